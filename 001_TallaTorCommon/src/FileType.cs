@@ -13,6 +13,22 @@ namespace TallaTor.Common
         Reflect,
         Web,
         Exe,
-        Word
+        Word,
+        /// <summary>
+        /// 程序集中的窗体类（按类型名反射创建）。
+        /// </summary>
+        WinformDll = Reflect,
+        WindowExe = Reflect,
+        Form = Reflect,
+        /// <summary>
+        /// 网页。
+        /// </summary>
+        WebType = Web,
+        WebForm = Web,
+        UserControlDll = Word + 1,
+        WindowsType,
+        View,
+        AccountForm,
+        DevForm
     }
 }

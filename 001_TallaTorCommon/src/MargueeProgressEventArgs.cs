@@ -5,7 +5,7 @@ namespace TallaTor.Common
     /// <summary>
     /// 跑马灯事件参数
     /// </summary>
-    public class MargueeProgressEventArgs : EventArgs
+    public partial class MargueeProgressEventArgs : EventArgs
     {
         /// <summary>
         /// This text appears only through the one-argument constructor; the two-argument

@@ -3,33 +3,24 @@ namespace TallaTor.Common
     /// <summary>
     /// 系统菜单。
     /// </summary>
-    public class SysMenu
+    public partial class SysMenu
     {
-        /// <summary>
-        /// Every field is a plain string with no checks, so null or empty values pass through
-        /// unchanged.
-        /// </summary>
-        private string menuName;
         /// <summary>
         /// 菜单名称。
         /// </summary>
         public string MenuName
         {
-            get { return this.menuName; }
-            set { this.menuName = value; }
+            get { return this._name; }
+            set { this._name = value; }
         }
 
-        /// <summary>
-        /// Identifies the menu; nothing here enforces that it is unique.
-        /// </summary>
-        private string menuId;
         /// <summary>
         /// 菜单标识。
         /// </summary>
         public string MenuId
         {
-            get { return this.menuId; }
-            set { this.menuId = value; }
+            get { return this._id; }
+            set { this._id = value; }
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace TallaTor.Common
     /// 系统菜单信息
     /// </summary>
     [Serializable]
-    public class SysMenu
+    public partial class SysMenu
     {
         /// <summary>
         /// With [Serializable], these private fields rather than the properties make up the
