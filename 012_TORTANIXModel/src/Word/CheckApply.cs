@@ -34,7 +34,7 @@ namespace TORTANIX.Model.Word
 
             DataSet ds = new DataSet();
             // Schema-only query; the single new row is built from the form.
-            mainTable = BusinessDbUtil.GetDataTable("SELECT * FROM CheckApply WHERE 1=0");
+            mainTable = BusinessDbUtil.GetDataTable("SELECT * FROM " + TableName + " WHERE 1=0");
             mainTable.TableName = TableName;
             ds.Tables.Add(mainTable);
 

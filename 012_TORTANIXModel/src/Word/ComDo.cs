@@ -329,9 +329,7 @@ namespace TORTANIX.Model.Word
                         // Column 4 holds free text that goes into Field3.
                         Dr["Field3"] = wCell.Range.Text.TrimEx();
                         wCell = wTable.Cell(i, 5);
-                        // Unlike the other member readers, Duration is stored here as the raw cell
-                        // text, not looked up in EnumDurationList.
-                        Dr["Duration"] = wCell.Range.Text.TrimEx();
+                        Dr["Duration"] = LookupUtil.GetEnumValue(wCell.Range.Text.TrimEx(), typeof(TORTANIX.Common.EnumDurationList));
                         wCell = wTable.Cell(i, 6);
                         Dr["Degree"] = LookupUtil.GetEnumValue(wCell.Range.Text.TrimEx(), typeof(TORTANIX.Common.EnumXueLiList));
                         wCell = wTable.Cell(i, 7);

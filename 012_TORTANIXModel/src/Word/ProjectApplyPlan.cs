@@ -35,7 +35,7 @@ namespace TORTANIX.Model.Word
             DataSet ds = new DataSet();
             // The WHERE 1=0 query returns no rows, only the table schema, so NewRow gets the real
             // column set.
-            mainTable = BusinessDbUtil.GetDataTable("SELECT * FROM BureauLevelProjectPlan WHERE 1=0");
+            mainTable = BusinessDbUtil.GetDataTable("SELECT * FROM " + TableName + " WHERE 1=0");
             mainTable.TableName = TableName;
             ds.Tables.Add(mainTable);
 

@@ -29,8 +29,8 @@ namespace TORTANIX.Model.Word
 
             // The WHERE 1=0 query returns no rows, only the schema, so the table starts empty but
             // has the database columns.
-            mainTable = BusinessDbUtil.GetDataTable("SELECT * FROM YearlyReportWS WHERE 1=0");
-            mainTable.TableName = "YearlyReportWS";
+            mainTable = BusinessDbUtil.GetDataTable("SELECT * FROM " + TableName + " WHERE 1=0");
+            mainTable.TableName = TableName;
             ds.Tables.Add(mainTable);
 
             System.Data.DataRow r_Main = mainTable.NewRow();

@@ -7,7 +7,8 @@ using W = DocumentFormat.OpenXml.Wordprocessing;
 namespace Microsoft.Office.Interop.Word
 {
     /// <summary>
-    /// 正文中的书签，按在文档中的先后。以下划线开头的隐藏书签（如 _GoBack）与 Word 一样不列出。
+    /// 正文中的书签，按在文档中的先后。以下划线开头的隐藏书签（如 _GoBack）与 Word 一样不列出；
+    /// 没有结束标记或重名的（转换来的 .doc 中会有）只取有结束标记的第一个。
     /// </summary>
     public class Bookmarks : IEnumerable
     {
@@ -19,6 +20,8 @@ namespace Microsoft.Office.Interop.Word
             items = body.Descendants<W.BookmarkStart>()
                 .Where(start => start.Name != null && !start.Name.Value.StartsWith("_"))
                 .Select(start => new Bookmark(document, body, start, ends.FirstOrDefault(end => end.Id == start.Id)))
+                .Where(bookmark => bookmark.End != null)
+                .GroupBy(bookmark => bookmark.Name).Select(group => group.First())
                 .ToList();
         }
 
@@ -48,14 +51,14 @@ namespace Microsoft.Office.Interop.Word
         private readonly Document document;
         private readonly W.Body body;
         private readonly W.BookmarkStart start;
-        private readonly W.BookmarkEnd end;
+        internal readonly W.BookmarkEnd End;
 
         internal Bookmark(Document document, W.Body body, W.BookmarkStart start, W.BookmarkEnd end)
         {
             this.document = document;
             this.body = body;
             this.start = start;
-            this.end = end;
+            this.End = end;
         }
 
         public string Name
@@ -68,7 +71,7 @@ namespace Microsoft.Office.Interop.Word
         /// </summary>
         public Range Range
         {
-            get { return new Range(document, body, start, end); }
+            get { return new Range(document, body, start, End); }
         }
     }
 }
