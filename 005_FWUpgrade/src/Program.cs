@@ -49,6 +49,7 @@ namespace FWUpgrade
                         // The port is optional; a non-numeric value throws here before any upgrade
                         // or restore runs.
                         ConfigUtil.Port = int.Parse(args[2]);
+                        ClientProxy.Run(ConfigUtil.Port);
                     }
                     // An unrecognised switch matches no case, so nothing is applied and the
                     // program goes straight to the exit prompt.
