@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using FWUpgrade.BusinessRule;
 using FWUpgrade.Common;
 
@@ -43,7 +44,7 @@ namespace FWUpgrade.Core
             }
 
             File.WriteAllText(UpgradeFolder.TaskQueueFile, DateTime.Now.ToString());
-            Console.WriteLine("下载完成，共{0}个文件，下次启动时更新。", files.Length);
+            Console.WriteLine("下载完成，共{0}个文件，下次启动时更新。", files.Count(file => !file.IsDirectory));
         }
 
         /// <summary>
