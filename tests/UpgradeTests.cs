@@ -114,13 +114,20 @@ namespace TORTANIX.Tests
             Assert.Equal(new[] { "_taskqueue", SamplePath },
                 Directory.GetFiles(download, "*", SearchOption.AllDirectories).Select(f => f.Substring(download.Length + 1)).OrderBy(f => f));
 
-            // -u with the name of a running process and the port it listens on: the status code arrives.
-            int port = PortUtil.GetAvaliablePort();
-            _server.Listen(port);
-            Updater(string.Format("-u {0} {1}", Process.GetCurrentProcess().ProcessName, port));
+            // The client's next start (TORTANIX.Upgrade, in a domain based in the client's bin) sees the
+            // mark and starts FWUpgrade -u with its name and a port it listens on; the status code arrives.
+            var clientBin = ClientFile(Path.Combine("TORTANIX.Client", "bin"));
+            foreach (var name in new[] { "TORTANIX.Upgrade.dll", "TallaTor.Common.dll", "TallaTor.Uitity.dll", "ProcessCommunication.Core.dll", "log4net.dll" })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), Path.Combine(clientBin, name));
+            var domain = AppDomain.CreateDomain("client", null, new AppDomainSetup { ApplicationBase = clientBin + Path.DirectorySeparatorChar });
+            var client = (ClientSide)domain.CreateInstanceFromAndUnwrap(typeof(ClientSide).Assembly.Location, typeof(ClientSide).FullName);
+            Assert.True(client.Start(Process.GetCurrentProcess().ProcessName));
+            for (int i = 0; i < 300 && client.Code == 0; i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.Equal(FWUpgrade.Core.AutoUpgrade.UpgradedCode, client.Code);
             Assert.Equal("v2", Read(ClientFile(SamplePath)));
             Assert.False(Directory.Exists(download));
-            Assert.Equal(FWUpgrade.Core.AutoUpgrade.UpgradedCode, _server.Code);
+            Assert.False(client.Start("TORTANIX.Client"));
 
             Updater("-m TORTANIX.Client");
             Assert.Equal("v1", Read(ClientFile(SamplePath)));
@@ -172,13 +179,11 @@ namespace TORTANIX.Tests
     }
 
     /// <summary>
-    /// Runs in the server's domain: the upgrade service, and a listener standing for the client.
+    /// Runs in the server's domain: the upgrade service.
     /// </summary>
     public class ServerSide : MarshalByRefObject
     {
         ServiceHost _host;
-
-        public int Code { get; private set; }
 
         public void Open(string url)
         {
@@ -187,15 +192,28 @@ namespace TORTANIX.Tests
             _host.Open();
         }
 
-        public void Listen(int port)
-        {
-            ServerProxy.ResponseAction = code => Code = code;
-            ServerProxy.Run(port);
-        }
-
         public void Close()
         {
             _host.Close();
+        }
+    }
+
+    /// <summary>
+    /// Runs in the client's domain: the start's upgrade step as the client program takes it.
+    /// </summary>
+    public class ClientSide : MarshalByRefObject
+    {
+        readonly TallaTor.Common.IAutoUpgrade _upgrade = new TORTANIX.Upgrade.AutoUpgrade();
+
+        public int Code => _upgrade.Code;
+
+        public bool Start(string processName)
+        {
+            bool ready = false;
+            _upgrade.Run(downloaded => ready = downloaded);
+            if (ready)
+                _upgrade.StartUpgradeProcess(new[] { "-u", processName });
+            return ready;
         }
     }
 }
