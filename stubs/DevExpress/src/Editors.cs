@@ -64,6 +64,26 @@ namespace DevExpress.XtraEditors
 
         public object MenuManager { get; set; }
 
+        /// <summary>The text the editor shows; setting it sets EditValue.</summary>
+        public override string Text
+        {
+            get
+            {
+                if (_inner == null) return base.Text;
+                // A date picker without a date shows a blank.
+                return _inner is DateTimePicker && (EditValue == null || EditValue is DBNull) ? string.Empty : _inner.Text;
+            }
+            set
+            {
+                if (_inner == null)
+                {
+                    base.Text = value;
+                    return;
+                }
+                EditValue = value;
+            }
+        }
+
         /// <summary>The control the editor shows.</summary>
         internal Control InnerControl
         {
@@ -158,6 +178,12 @@ namespace DevExpress.XtraEditors
             inner.KeyDown += (sender, e) => OnKeyDown(e);
             inner.KeyUp += (sender, e) => OnKeyUp(e);
             inner.KeyPress += (sender, e) => OnKeyPress(e);
+        }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            RefreshFromProperties();
         }
 
         protected override void OnEnabledChanged(EventArgs e)

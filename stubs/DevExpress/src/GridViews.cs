@@ -430,6 +430,12 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 gridColumn = new DataGridViewLinkColumn { TrackVisitedState = false };
             }
+            else if (edit != null && edit.GetType() == typeof(RepositoryItemButtonEdit))
+            {
+                // A button column without a field shows its NullText on every button.
+                var buttonEdit = (RepositoryItemButtonEdit)edit;
+                gridColumn = new DataGridViewButtonColumn { Text = buttonEdit.NullText, UseColumnTextForButtonValue = !bound, FlatStyle = FlatStyle.Flat };
+            }
             else
             {
                 gridColumn = new DataGridViewTextBoxColumn();
@@ -549,7 +555,15 @@ namespace DevExpress.XtraGrid.Views.Base
                 var entry = entries == null ? null : entries.FirstOrDefault(item => item.Text == Convert.ToString(formattedValue));
                 return entry == null ? formattedValue : entry.Value;
             }
-            return formattedValue;
+            // Typed text becomes a value of the column's type where it parses.
+            try
+            {
+                return cell.ParseFormattedValue(formattedValue, cell.InheritedStyle, null, null);
+            }
+            catch (Exception)
+            {
+                return formattedValue;
+            }
         }
 
         private void OnCurrentCellDirtyStateChanged(object sender, EventArgs e)
