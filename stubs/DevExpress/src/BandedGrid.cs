@@ -13,7 +13,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public class BandedGridColumn : GridColumn
     {
         /// <summary>The band that holds the column.</summary>
-        public GridBand OwnerBand { get; internal set; }
+        internal GridBand OwnerBand { get; set; }
     }
 
     public class BandedGridColumnCollection : GridColumnCollection
@@ -53,7 +53,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
         internal BandedGridView View { get; set; }
         internal GridBandCollection OwnerCollection { get; set; }
-        public GridBand ParentBand { get; internal set; }
+        internal GridBand ParentBand { get; set; }
         public AppearanceObject AppearanceHeader { get; private set; }
         public OptionsBand OptionsBand { get; private set; }
         public GridBandCollection Children { get; private set; }

@@ -117,12 +117,6 @@ namespace DevExpress.XtraBars
 
         public event ItemClickEventHandler ItemClick;
 
-        /// <summary>The links that show this item.</summary>
-        public IList<BarItemLink> Links
-        {
-            get { return _links.AsReadOnly(); }
-        }
-
         public void PerformClick()
         {
             OnClick(_links.FirstOrDefault());
@@ -235,11 +229,6 @@ namespace DevExpress.XtraBars
         {
             get { return _visible; }
             set { _visible = value; Refresh(); }
-        }
-
-        public string Caption
-        {
-            get { return Item.Caption; }
         }
 
         /// <summary>A new tool strip item for this link; it follows the item's state until disposed.</summary>
@@ -443,11 +432,8 @@ namespace DevExpress.XtraBars
                 if (_checked == value) return;
                 _checked = value;
                 Update();
-                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null));
             }
         }
-
-        public event ItemClickEventHandler CheckedChanged;
 
         internal override void OnClick(BarItemLink link)
         {

@@ -63,12 +63,6 @@ namespace DevExpress.XtraBars
             set { _standalone = value; Relayout(); }
         }
 
-        public bool Visible
-        {
-            get { return ToolStrip.Visible; }
-            set { ToolStrip.Visible = value; }
-        }
-
         internal ToolStrip ToolStrip { get; private set; }
 
         private void Relayout()
@@ -343,11 +337,6 @@ namespace DevExpress.XtraBars
             ItemLinks.RenderInto(_menu.Items, true);
             HideHiddenLinks(_menu.Items);
             _menu.Show(point);
-        }
-
-        public void HidePopup()
-        {
-            if (_menu != null) _menu.Close();
         }
 
         /// <summary>Makes a drop-down item show this menu's links.</summary>

@@ -171,11 +171,6 @@ namespace DevExpress.XtraBars.Docking
             TopZIndexControls = new StringCollection();
         }
 
-        public DockManager(IContainer container) : this()
-        {
-            if (container != null) container.Add(this);
-        }
-
         public ContainerControl Form { get; set; }
         public DockPanelCollection RootPanels { get; private set; }
 

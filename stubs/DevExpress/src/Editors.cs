@@ -533,13 +533,6 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        /// <summary>The row of the data source that EditValue points at.</summary>
-        public object GetSelectedDataRow()
-        {
-            int index = ItemIndex;
-            return index < 0 ? null : Properties.GetRows()[index];
-        }
-
         protected override RepositoryItem CreateProperties()
         {
             return new RepositoryItemLookUpEdit();
@@ -615,12 +608,6 @@ namespace DevExpress.XtraEditors
             get { return (RepositoryItemDateEdit)base.Properties; }
         }
 
-        public DateTime DateTime
-        {
-            get { return ToDate(EditValue) ?? DateTime.MinValue; }
-            set { EditValue = value; }
-        }
-
         protected override RepositoryItem CreateProperties()
         {
             return new RepositoryItemDateEdit();
@@ -690,12 +677,6 @@ namespace DevExpress.XtraEditors
             get { return (RepositoryItemSpinEdit)base.Properties; }
         }
 
-        public decimal Value
-        {
-            get { return EditValue == null || EditValue is DBNull ? 0m : Convert.ToDecimal(EditValue); }
-            set { EditValue = value; }
-        }
-
         protected override RepositoryItem CreateProperties()
         {
             return new RepositoryItemSpinEdit();
@@ -749,12 +730,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemProgressBar Properties
         {
             get { return (RepositoryItemProgressBar)base.Properties; }
-        }
-
-        public int Position
-        {
-            get { return ((ProgressBar)InnerControl).Value; }
-            set { EditValue = value; }
         }
 
         protected override RepositoryItem CreateProperties()

@@ -130,18 +130,15 @@ namespace DevExpress.XtraEditors.Controls
 
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 
-    /// <summary>The value an in-place editor is about to commit; Valid false rejects it.</summary>
+    /// <summary>The value an in-place editor is about to commit.</summary>
     public class BaseContainerValidateEditorEventArgs : EventArgs
     {
         public BaseContainerValidateEditorEventArgs(object value)
         {
             Value = value;
-            Valid = true;
         }
 
         public object Value { get; set; }
-        public bool Valid { get; set; }
-        public string ErrorText { get; set; }
     }
 
     public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
@@ -149,14 +146,8 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>An entry of an image combo box: the stored value and the text shown for it.</summary>
     public class ImageComboBoxItem
     {
-        public ImageComboBoxItem()
-        {
-            ImageIndex = -1;
-        }
-
         public string Description { get; set; }
         public object Value { get; set; }
-        public int ImageIndex { get; set; }
 
         public override string ToString()
         {

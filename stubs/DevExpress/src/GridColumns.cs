@@ -61,7 +61,7 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         /// <summary>The view the column belongs to.</summary>
-        public ColumnView View { get; internal set; }
+        internal ColumnView View { get; set; }
 
         public AppearanceObject AppearanceCell { get; private set; }
         public AppearanceObject AppearanceHeader { get; private set; }
@@ -153,16 +153,6 @@ namespace DevExpress.XtraGrid.Columns
                 }
                 return null;
             }
-        }
-
-        public GridColumn ColumnByFieldName(string fieldName)
-        {
-            return this[fieldName];
-        }
-
-        public void AddRange(GridColumn[] columns)
-        {
-            foreach (var column in columns) Add(column);
         }
 
         protected override void InsertItem(int index, GridColumn item)

@@ -75,7 +75,7 @@ namespace DevExpress.XtraGrid
     /// </summary>
     public class GridControl : Control, ISupportInitialize
     {
-        public const int InvalidRowHandle = int.MinValue;
+        internal const int InvalidRowHandle = int.MinValue;
 
         private readonly GridHost _mainHost;
         private readonly Splitter _splitter;
@@ -150,11 +150,6 @@ namespace DevExpress.XtraGrid
         }
 
         public object MenuManager { get; set; }
-
-        public BaseView FocusedView
-        {
-            get { return _detailView != null && _detailHost.Grid.Focused ? _detailView : _mainView; }
-        }
 
         /// <summary>Reads the data source again and redraws rows and footers.</summary>
         public void RefreshDataSource()

@@ -112,22 +112,15 @@ namespace DevExpress.XtraGrid.Views.Base
                 var cell = _host == null ? null : _host.Grid.CurrentCell;
                 return cell == null ? null : cell.OwningColumn.Tag as GridColumn;
             }
-            set
-            {
-                if (_host == null || value == null) return;
-                var grid = _host.Grid;
-                var column = grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == value);
-                if (column != null && column.Visible && grid.CurrentCell != null) grid.CurrentCell = grid.Rows[grid.CurrentCell.RowIndex].Cells[column.Index];
-            }
         }
 
         /// <summary>The number of data rows.</summary>
-        public int RowCount
+        internal int RowCount
         {
             get { return Rows.Count; }
         }
 
-        public object GetRow(int rowHandle)
+        internal object GetRow(int rowHandle)
         {
             var rows = Rows;
             return rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : null;
@@ -167,12 +160,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return _host.Grid.EndEdit();
         }
 
-        public void CloseEditor()
-        {
-            ValidateEditor();
-        }
-
-        public void RefreshData()
+        internal void RefreshData()
         {
             if (_host == null) return;
             _host.Grid.Invalidate();
@@ -180,7 +168,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Adds a column for every field of the data source.</summary>
-        public void PopulateColumns()
+        internal void PopulateColumns()
         {
             var properties = ListBindingHelper.GetListItemProperties(_source);
             _building = true;
@@ -525,11 +513,6 @@ namespace DevExpress.XtraGrid.Views.Base
             var cell = grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
             var args = new BaseContainerValidateEditorEventArgs(ToEditorValue(cell, e.FormattedValue));
             ValidatingEditor(this, args);
-            if (!args.Valid)
-            {
-                e.Cancel = true;
-                grid.Rows[e.RowIndex].ErrorText = args.ErrorText ?? string.Empty;
-            }
         }
 
         private void OnCellEndEdit(object sender, DataGridViewCellEventArgs e)

@@ -99,7 +99,7 @@ namespace DevExpress.LookAndFeel
 
         public string SkinName { get; private set; } = "Default";
 
-        public event EventHandler StyleChanged;
+        internal event EventHandler StyleChanged;
 
         public void SetSkinStyle(string skinName)
         {

@@ -45,16 +45,6 @@ namespace DevExpress.XtraTab
             _owner = owner;
         }
 
-        public int Count
-        {
-            get { return _owner.BasePages.Count; }
-        }
-
-        public XtraTabPage this[int index]
-        {
-            get { return (XtraTabPage)_owner.BasePages[index]; }
-        }
-
         public void Add(XtraTabPage page)
         {
             _owner.BasePages.Add(page);
@@ -63,16 +53,6 @@ namespace DevExpress.XtraTab
         public void AddRange(XtraTabPage[] pages)
         {
             foreach (var page in pages) _owner.BasePages.Add(page);
-        }
-
-        public void Remove(XtraTabPage page)
-        {
-            _owner.BasePages.Remove(page);
-        }
-
-        public int IndexOf(XtraTabPage page)
-        {
-            return _owner.BasePages.IndexOf(page);
         }
     }
 
@@ -152,15 +132,6 @@ namespace DevExpress.XtraTabbedMdi
         private Button _closeButton;
         private Panel _strip;
         private bool _syncing;
-
-        public XtraTabbedMdiManager()
-        {
-        }
-
-        public XtraTabbedMdiManager(IContainer container) : this()
-        {
-            if (container != null) container.Add(this);
-        }
 
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
         public DefaultBoolean ShowFloatingDropHint { get; set; }

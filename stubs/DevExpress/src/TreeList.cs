@@ -43,21 +43,6 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public object Tag { get; set; }
 
-        public TreeListNode ParentNode
-        {
-            get { return TreeNode.Parent == null ? null : TreeNode.Parent.Tag as TreeListNode; }
-        }
-
-        public bool Expanded
-        {
-            get { return TreeNode.IsExpanded; }
-            set
-            {
-                if (value) TreeNode.Expand();
-                else TreeNode.Collapse();
-            }
-        }
-
         /// <summary>Setting true before any child exists shows the expand button; BeforeExpand then loads them.</summary>
         public bool HasChildren
         {

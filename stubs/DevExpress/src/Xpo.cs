@@ -34,7 +34,7 @@ namespace DevExpress.Xpo
 
         public Session Session { get; private set; }
 
-        public bool IsNew
+        internal bool IsNew
         {
             get { return Oid <= 0; }
         }
@@ -148,12 +148,7 @@ namespace DevExpress.Xpo
         }
 
         /// <summary>The stored object with the given Oid, null if there is none.</summary>
-        public T GetObjectByKey<T>(int oid) where T : XPObject
-        {
-            return (T)GetObjectByKey(typeof(T), oid);
-        }
-
-        public object GetObjectByKey(Type type, int oid)
+        private object GetObjectByKey(Type type, int oid)
         {
             Dictionary<int, XPObject> objects;
             XPObject known;
