@@ -64,6 +64,26 @@ namespace DevExpress.XtraEditors
 
         public object MenuManager { get; set; }
 
+        /// <summary>The text the editor shows; setting it sets EditValue.</summary>
+        public override string Text
+        {
+            get
+            {
+                if (_inner == null) return base.Text;
+                // A date picker without a date shows a blank.
+                return _inner is DateTimePicker && (EditValue == null || EditValue is DBNull) ? string.Empty : _inner.Text;
+            }
+            set
+            {
+                if (_inner == null)
+                {
+                    base.Text = value;
+                    return;
+                }
+                EditValue = value;
+            }
+        }
+
         /// <summary>The control the editor shows.</summary>
         internal Control InnerControl
         {
@@ -158,6 +178,12 @@ namespace DevExpress.XtraEditors
             inner.KeyDown += (sender, e) => OnKeyDown(e);
             inner.KeyUp += (sender, e) => OnKeyUp(e);
             inner.KeyPress += (sender, e) => OnKeyPress(e);
+        }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            RefreshFromProperties();
         }
 
         protected override void OnEnabledChanged(EventArgs e)
@@ -507,13 +533,6 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        /// <summary>The row of the data source that EditValue points at.</summary>
-        public object GetSelectedDataRow()
-        {
-            int index = ItemIndex;
-            return index < 0 ? null : Properties.GetRows()[index];
-        }
-
         protected override RepositoryItem CreateProperties()
         {
             return new RepositoryItemLookUpEdit();
@@ -589,12 +608,6 @@ namespace DevExpress.XtraEditors
             get { return (RepositoryItemDateEdit)base.Properties; }
         }
 
-        public DateTime DateTime
-        {
-            get { return ToDate(EditValue) ?? DateTime.MinValue; }
-            set { EditValue = value; }
-        }
-
         protected override RepositoryItem CreateProperties()
         {
             return new RepositoryItemDateEdit();
@@ -664,12 +677,6 @@ namespace DevExpress.XtraEditors
             get { return (RepositoryItemSpinEdit)base.Properties; }
         }
 
-        public decimal Value
-        {
-            get { return EditValue == null || EditValue is DBNull ? 0m : Convert.ToDecimal(EditValue); }
-            set { EditValue = value; }
-        }
-
         protected override RepositoryItem CreateProperties()
         {
             return new RepositoryItemSpinEdit();
@@ -723,12 +730,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemProgressBar Properties
         {
             get { return (RepositoryItemProgressBar)base.Properties; }
-        }
-
-        public int Position
-        {
-            get { return ((ProgressBar)InnerControl).Value; }
-            set { EditValue = value; }
         }
 
         protected override RepositoryItem CreateProperties()
