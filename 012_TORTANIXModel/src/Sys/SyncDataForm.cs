@@ -13,14 +13,12 @@ using TallaTor.Config;
 using TallaTor.Controls;
 using TallaTor.Controls.Grid;
 using TallaTor.Enum;
-using TallaTor.Environment;
-using TallaTor.Environment.Exceptions;
 using TallaTor.Model;
 using TallaTor.Communication;
 
 using TORTANIX.Access;
 using TORTANIX.Model.Unit;
-using TORTANIX.Util.SecurityUtil;
+using static TORTANIX.Util.SecurityUtil;
 
 namespace TORTANIX.Model.Sys
 {

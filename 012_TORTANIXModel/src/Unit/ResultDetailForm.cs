@@ -2,9 +2,6 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using TallaTor.Model;
-using TORTANIX.Model.ControlTool;
-using TORTANIX.Util.Common;
-using TORTANIX.Util.Help;
 using System.Data;
 using System.Windows.Forms;
 #endregion
