@@ -31,7 +31,7 @@ namespace TORTANIX.CommonAccess
                 {   
                     Db.BeginTrans();
                     DBAdapter dba = new DBAdapter(Db);
-                    foreach (var item in PostSet.Tables)
+                    foreach (DataTable item in PostSet.Tables)
                     {
                         if (item != null)
                         {
@@ -80,7 +80,7 @@ namespace TORTANIX.CommonAccess
                         }
                     }
                     DBAdapter dba = new DBAdapter(Db);
-                    foreach (var item in PostSet.Tables)
+                    foreach (DataTable item in PostSet.Tables)
                     {
                         if (item!=null)
                         {

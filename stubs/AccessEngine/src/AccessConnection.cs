@@ -10,6 +10,7 @@ namespace AccessEngine.Stub
     /// Takes an ACE connection string ("Provider=...;Data Source=..\Xml\x.accdb;Jet OLEDB:Database
     /// Password=...") and opens its Data Source as a SQLite database. The file must exist, as with
     /// the engine; a relative path resolves against the working directory, with '\' as separator.
+    /// Transactions are the connection's own (BeginTransaction).
     /// </summary>
     public sealed class AccessConnection : DbConnection
     {
@@ -53,7 +54,10 @@ namespace AccessEngine.Stub
             var builder = new SqliteConnectionStringBuilder
             {
                 DataSource = GetFilePath(),
-                FailIfMissing = true
+                FailIfMissing = true,
+                // The engine takes no part in System.Transactions: an ambient transaction on the
+                // thread leaves the connection's own work as it is.
+                Enlist = false
             };
             Inner.ConnectionString = builder.ConnectionString;
             Inner.Open();
