@@ -134,6 +134,39 @@ CREATE TABLE YearlyReportWS (
     Cname TEXT, ResearchName TEXT, YiTuoDanWei TEXT, OrgName TEXT, UploadFlag INT, IsAudit INT, Status INT,
     Field6 TEXT, Category INT
 );
+-- The parsers' kinds that share a sibling's columns
+CREATE TABLE ResultAuthenticate (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT, Guid TEXT, CorgId TEXT, CreatedOn DATETIME,
+    UploadFlag INT, IsAudit INT, Status INT, Field6 TEXT, Category INT,
+    Cname TEXT, StartTime DATETIME, ResearchName TEXT, OrgName TEXT,
+    ResultName TEXT, Keyword TEXT, ResultReflect TEXT, ResultAttribute TEXT, MatureTechnology TEXT, TransRange TEXT,
+    ResearchForm TEXT, SubjectClassify TEXT, CLCClassify TEXT, RespectiveAreas INT, ResultLevel INT,
+    ApplicationIndustry INT, ProjectSource INT, UnitProperty INT, ProjectName TEXT, ProjectNo TEXT,
+    TotalInvestment CURRENCY, NationalInvestment CURRENCY, SectorInvestment CURRENCY, ProvincialInvestment CURRENCY,
+    RegionalInvestment CURRENCY, CountyInvestment CURRENCY, FundInvestment CURRENCY, PrivateFund CURRENCY,
+    BankLoans CURRENCY, ForeignFunds CURRENCY, Other CURRENCY,
+    EvaluatingMode TEXT, EvaluatingUnit TEXT, EvaluatingDate DATETIME, EvaluatingNo TEXT,
+    IntellectualPropertyForm TEXT, PatentStatus TEXT, AuthorizedPatentNum TEXT, AcceptedPatentNum TEXT,
+    AuthorizedPatentNo TEXT, AuthorizedPatentName TEXT, AcceptedPatenNo TEXT, AcceptedPatenName TEXT,
+    SoftwareRegistrationNo TEXT, SoftwareCopyrightName TEXT, ApplicationStatus TEXT, TransNumber TEXT,
+    TechniqueTransIncome TEXT, IntellectualTransIncome TEXT, RetainedProfits TEXT, RealTaxes TEXT, QCll TEXT,
+    SavingCapital TEXT, ExpectedInvest TEXT, ExpectedProfit TEXT,
+    ResultIntro TEXT, ExtendForm TEXT, DisableReasons TEXT, Relationship TEXT,
+    UnitName TEXT, Address TEXT, City TEXT, ZipCode TEXT, OrganizingCode TEXT, WebSite TEXT,
+    ContactMan TEXT, ContactPhone TEXT, OfficePhone TEXT, Fax TEXT, Email TEXT,
+    TransferMan TEXT, TransferPhone TEXT, TransferEmail TEXT,
+    AuthorizeRegister TEXT, AuthorizeRegisterOrg TEXT, AuthorizeRegisterPrincipal TEXT, AuthorizeRegisterDate DATETIME
+);
+CREATE TABLE CheckApplyWS (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT, Guid TEXT, CorgId TEXT, CreatedOn DATETIME, StartTime DATETIME, EndTime DATETIME,
+    Cname TEXT, ResearchName TEXT, YiTuoDanWei TEXT, OrgName TEXT, UploadFlag INT, IsAudit INT, Status INT,
+    Field6 TEXT, Category INT
+);
+CREATE TABLE YearlyReport (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT, Guid TEXT, CorgId TEXT, CreatedOn DATETIME, StartTime DATETIME, EndTime DATETIME,
+    Cname TEXT, ResearchName TEXT, YiTuoDanWei TEXT, OrgName TEXT, UploadFlag INT, IsAudit INT, Status INT,
+    Field6 TEXT, Category INT
+);
 
 -- Child tables of the project records (PID/PApplId: the master row's Guid) -----------------------
 
