@@ -224,10 +224,22 @@ namespace DevExpress.Xpo
         private DbConnection Open()
         {
             if (string.IsNullOrEmpty(ConnectionString)) throw new InvalidOperationException("The session has no connection string.");
-            var connection = DbProviderFactories.GetFactory(ProviderName).CreateConnection();
+            var connection = GetFactory().CreateConnection();
             connection.ConnectionString = ConnectionString;
             connection.Open();
             return connection;
+        }
+
+        /// <summary>The provider the program's configuration registers under ProviderName wins over the
+        /// framework's own one of that name, as the framework's DBManager has it.</summary>
+        private DbProviderFactory GetFactory()
+        {
+            var config = System.Configuration.ConfigurationManager.GetSection("system.data") as DataSet;
+            if (config != null && config.Tables.Contains("DbProviderFactories"))
+                foreach (DataRow row in config.Tables["DbProviderFactories"].Rows)
+                    if (string.Equals(row["InvariantName"] as string, ProviderName, StringComparison.OrdinalIgnoreCase))
+                        return DbProviderFactories.GetFactory(row);
+            return DbProviderFactories.GetFactory(ProviderName);
         }
 
         /// <summary>Creates the class's table when it does not exist yet.</summary>
