@@ -14,25 +14,14 @@ using Xunit;
 
 namespace TORTANIX.Tests
 {
-    /// <summary>
-    /// A source plug-in as GeneralSource and SingInSource declare themselves (those live in 011,
-    /// which the tests do not reference yet).
-    /// </summary>
-    [SourcePlugIn(RegName = "FrameworkTestSource", Author = "Tests", Description = "test plug-in")]
-    public class FrameworkTestSource : ISource
-    {
-        public void Initialize(IRequestData request) { }
-        public IResponseData FillCustomData(IRequestData request) { return null; }
-    }
-
     public class FrameworkTests
     {
         [Fact]
         public void SourcePlugInRegistration_NamedLookupFindsSourceAndUnknownNameGivesNull()
         {
-            GlobalContext.ServiceContainer.RegisterSourcePlugIns(typeof(FrameworkTestSource).Assembly);
+            GlobalContext.ServiceContainer.RegisterSourcePlugIns(typeof(TORTANIX.CommonAccess.GeneralSource).Assembly);
 
-            Assert.IsType<FrameworkTestSource>(GlobalContext.ServiceContainer.GetInstance<ISource>("FrameworkTestSource"));
+            Assert.IsType<TORTANIX.CommonAccess.GeneralSource>(GlobalContext.ServiceContainer.GetInstance<ISource>("GeneralSource"));
             // AccessProxy falls back on GeneralSource when a handler name gives null.
             Assert.Null(GlobalContext.ServiceContainer.GetInstance<ISource>("NoSuchSource"));
         }
@@ -64,20 +53,18 @@ namespace TORTANIX.Tests
         }
 
         [Fact]
-        public void SerializableClass_SurvivesBinaryAndJsonRoundTrips()
+        public void UserInfo_SurvivesBinaryAndJsonRoundTrips()
         {
-            // UserInfo (002) is not referenced yet; SysMenu is a [Serializable] class of the same kind.
-            var menu = new SysMenu { Id = "7", Name = "项目申报", FileType = FileType.View, Layer = 2 };
+            var user = new TallaTor.Communication.UserInfo { Id = 7, UserId = "u7", UserName = "项目申报" };
 
-            var binary = (SysMenu)ObjectUtil.Deserialize(ObjectUtil.Serialize(menu));
-            var json = (SysMenu)ObjectUtil.DeserializeJson(typeof(SysMenu), ObjectUtil.SerializeJson(menu));
+            var binary = (TallaTor.Communication.UserInfo)ObjectUtil.Deserialize(ObjectUtil.Serialize(user));
+            var json = (TallaTor.Communication.UserInfo)ObjectUtil.DeserializeJson(typeof(TallaTor.Communication.UserInfo), ObjectUtil.SerializeJson(user));
 
             foreach (var copy in new[] { binary, json })
             {
-                Assert.Equal("7", copy.Id);
-                Assert.Equal("项目申报", copy.Name);
-                Assert.Equal(FileType.View, copy.FileType);
-                Assert.Equal(2, copy.Layer);
+                Assert.Equal(7, copy.Id);
+                Assert.Equal("u7", copy.UserId);
+                Assert.Equal("项目申报", copy.UserName);
             }
         }
 
