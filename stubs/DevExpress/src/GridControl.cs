@@ -12,9 +12,22 @@ namespace DevExpress.XtraGrid
     /// <summary>A data grid with a footer row below it; one view shows its rows.</summary>
     internal class GridHost : Panel
     {
+        /// <summary>
+        /// Mono's DataGridView leaves a cell it has removed (the row deleted, the list reset) as
+        /// the current one and fails leaving it; such a cell is left without the event.
+        /// </summary>
+        private class RowsGrid : DataGridView
+        {
+            protected override void OnCellLeave(DataGridViewCellEventArgs e)
+            {
+                if (e.RowIndex < 0 || e.RowIndex >= Rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= Rows[e.RowIndex].Cells.Count) return;
+                base.OnCellLeave(e);
+            }
+        }
+
         public GridHost()
         {
-            Grid = new DataGridView
+            Grid = new RowsGrid
             {
                 Dock = DockStyle.Fill,
                 AllowUserToAddRows = false,

@@ -384,7 +384,8 @@ namespace DevExpress.XtraGrid.Views.Base
                     FalseValue = Normalize(check.ValueUnchecked, fieldType)
                 };
             }
-            else if (imageCombo != null || lookUp != null)
+            // An image combo without items shows its values as text, and keeps them.
+            else if ((imageCombo != null && imageCombo.Items.Count > 0) || lookUp != null)
             {
                 var entries = new List<ComboEntry>();
                 if (imageCombo != null)
@@ -416,7 +417,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             else if (edit is RepositoryItemHyperLinkEdit)
             {
-                gridColumn = new DataGridViewLinkColumn { TrackVisitedState = false };
+                gridColumn = new DataGridViewLinkColumn();
             }
             else if (edit != null && edit.GetType() == typeof(RepositoryItemButtonEdit))
             {

@@ -1,0 +1,344 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DocumentFormat.OpenXml.Packaging;
+using W = DocumentFormat.OpenXml.Wordprocessing;
+using TallaTor.Controls.Grid;
+using TORTANIX.Access;
+using TORTANIX.Model.Sys;
+using TORTANIX.Model.Unit;
+using TORTANIX.Util;
+using Xunit;
+
+namespace TORTANIX.Tests
+{
+    /// <summary>
+    /// The business forms of TORTANIX.Model, each driven through its own handlers on a fresh copy of
+    /// the client's database (..\Xml\TORTANIX.accdb from the working directory, as the client sees it).
+    /// </summary>
+    [Collection("WorkingDirectory")]
+    public class FormsTests : IDisposable
+    {
+        private readonly string _root = Path.Combine(Path.GetTempPath(), "tortanix-forms-" + Guid.NewGuid().ToString("N"));
+        private readonly string _workingDirectory = Environment.CurrentDirectory;
+        private readonly string _userId = "forms-test-" + Guid.NewGuid().ToString("N");
+
+        public FormsTests()
+        {
+            Directory.CreateDirectory(Path.Combine(_root, "bin"));
+            Directory.CreateDirectory(Path.Combine(_root, "Xml"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "TORTANIX.accdb"),
+                Path.Combine(_root, "Xml", "TORTANIX.accdb"));
+            Environment.CurrentDirectory = Path.Combine(_root, "bin");
+            SecurityUtil.ClientSession = new SecurityUtil.UserSession { UserId = _userId, UserName = "测试", OrganizationId = "org-1" };
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = _workingDirectory;
+            Directory.Delete(_root, true);
+            SecurityUtil.ClientSession = new SecurityUtil.UserSession();
+            // ProjectDocManager keeps the imported copies under the client's Xml\Document\<user>
+            string copies = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Xml", "Document", _userId);
+            if (Directory.Exists(copies)) Directory.Delete(copies, true);
+        }
+
+        private static void Execute(params string[] statements)
+        {
+            foreach (string sql in statements) BusinessDbUtil.ExecuteNonQuery(sql);
+        }
+
+        private static string Column(string sql)
+        {
+            return string.Join(",", BusinessDbUtil.GetDataTable(sql).Rows.Cast<DataRow>().Select(row => row[0].ToString()));
+        }
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            MethodInfo info = target.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .Single(m => m.Name == method && m.GetParameters().Length == args.Length
+                          && m.GetParameters().Zip(args, (p, a) => a == null || p.ParameterType.IsInstanceOfType(a)).All(ok => ok));
+            try { return info.Invoke(target, args); }
+            catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); throw; }
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            Type type = target.GetType();
+            FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+            if (field != null) return (T)field.GetValue(target);
+            return (T)type.GetProperty(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
+        }
+
+        /// <summary>
+        /// Shows the form (its own Shown handler loads its data first), runs the action and closes it.
+        /// </summary>
+        private static void Showing(Form form, Action action)
+        {
+            form.Shown += (sender, e) =>
+            {
+                try { action(); }
+                finally { form.Close(); }
+            };
+            Application.Run(form);
+        }
+
+        /// <summary>
+        /// Answers every modal window that opens while the action runs (message boxes, and the
+        /// dialogs that answer takes); returns the message boxes' texts.
+        /// </summary>
+        private static List<string> Answering(Action<Form> answer, Action action)
+        {
+            var shown = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.Modal && form.Visible).ToList())
+                    {
+                        var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        if (text != null) shown.Add((string)text.GetValue(box));
+                        answer(box);
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return shown;
+        }
+
+        private static void Ok(Form box)
+        {
+            box.DialogResult = DialogResult.OK;
+        }
+
+        [Fact]
+        public void SyncBusinessData_ReplacesTheRecordsAndTheirChildRows()
+        {
+            int year = DateTime.Now.Year;
+            Execute($"INSERT INTO BureauLevelProject (Guid, CorgId, CreatedOn, ResearchName, UploadFlag, IsAudit, Status) VALUES ('p1', 'org-1', '{year}-01-05', '旧名称', 1, 1, 3)",
+                    $"INSERT INTO BureauLevelProject (Guid, CorgId, CreatedOn, ResearchName, UploadFlag, IsAudit, Status) VALUES ('p2', 'org-1', '{year}-01-06', '本地', 1, 1, 3)",
+                    "INSERT INTO ResearchMembers (Pid, Cname) VALUES ('p1', '旧成员')",
+                    "INSERT INTO AttachFile (DataId, FileName) VALUES ('p1', 'old.doc')");
+            DataTable master = BusinessDbUtil.GetDataTable("SELECT * FROM BureauLevelProject WHERE 1=0");
+            master.TableName = "BureauLevelProject";
+            master.Rows.Add(master.NewRow().ItemArray);
+            master.Rows[0]["Id"] = 100; master.Rows[0]["Guid"] = "p1"; master.Rows[0]["CorgId"] = "org-1";
+            master.Rows[0]["CreatedOn"] = new DateTime(year, 1, 5); master.Rows[0]["ResearchName"] = "服务器名称";
+            DataTable members = BusinessDbUtil.GetDataTable("SELECT * FROM ResearchMembers WHERE 1=0");
+            members.TableName = "ResearchMembers";
+            members.Rows.Add(null, "1", "p1", null, null, null, "新成员");
+            DataTable attach = BusinessDbUtil.GetDataTable("SELECT * FROM AttachFile WHERE 1=0");
+            attach.TableName = "AttachFile";
+            attach.Rows.Add(7, 1, "p1", ".doc", "new.doc");
+            var tuples = new[] { Tuple.Create(master, new[] { members, attach }) };
+
+            Call(new SyncDataForm(), "DoResult", tuples, "");
+
+            Assert.Equal("p1 服务器名称,p2 本地", Column("SELECT Guid || ' ' || ResearchName FROM BureauLevelProject ORDER BY Guid"));
+            Assert.Equal("新成员", Column("SELECT Cname FROM ResearchMembers"));
+            Assert.Equal("new.doc", Column("SELECT FileName FROM AttachFile"));
+            // This year's local record that the server no longer has is marked for upload again
+            Assert.Equal("0 0 1", Column("SELECT UploadFlag || ' ' || IsAudit || ' ' || Status FROM BureauLevelProject WHERE Guid='p2'"));
+        }
+
+        [Fact]
+        public void SyncBaseData_ReplacesTheOrganizationsAndTakesTheOwnApproval()
+        {
+            Execute("INSERT INTO Organization (Guid, CName) VALUES ('old', '旧单位')",
+                    "INSERT INTO ThisOrganization (Guid, OrgCode, CName, IsAudit) VALUES ('org-1', 'MDAwMDAwMDA=', '本单位', 0)");
+            DataTable server = BusinessDbUtil.GetDataTable("SELECT * FROM Organization WHERE 1=0");
+            server.TableName = "Organization";
+            foreach (var org in new[] { new object[] { 1, "org-1", "本单位（已审核）", 1 }, new object[] { 2, "org-2", "上级单位", 1 } })
+            {
+                DataRow row = server.NewRow();
+                row["Id"] = org[0]; row["Guid"] = org[1]; row["CName"] = org[2]; row["IsAudit"] = org[3]; row["OrgCode"] = "MTIzNDU2Nzg=";
+                server.Rows.Add(row);
+            }
+
+            Call(new SyncDataForm(), "DoResult", server);
+
+            Assert.Equal("org-1,org-2", Column("SELECT Guid FROM Organization ORDER BY Guid"));
+            Assert.Equal("本单位（已审核） 1", Column("SELECT CName || ' ' || IsAudit FROM ThisOrganization"));
+            Assert.True(SecurityUtil.ClientSession.IsAuthenticated);
+        }
+
+        [Fact]
+        public void SyncScreen_ListsTheTablesOfTheChosenKindAllTicked()
+        {
+            var form = new SyncDataForm();
+            var listed = new List<string>();
+            Showing(form, () =>
+            {
+                var type = Field<DevExpress.XtraBars.BarEditItem>(form, "bbiType");
+                foreach (string kind in new[] { "BaseData", "Business" })
+                {
+                    type.EditValue = kind;
+                    listed.Add(string.Join(" ", Field<DataTable>(form, "DataSource").Rows.Cast<DataRow>().Select(row => row["TableName"] + ":" + row["Choose"])));
+                }
+            });
+
+            Assert.Equal(new[] { "Organization:1", "BureauLevelProject:1 BureauLevelProjectPlan:1" }, listed);
+        }
+
+        private void OwnOrganization()
+        {
+            Execute("INSERT INTO ThisOrganization (Guid, OrgCode, CName, Nature, PID, CAddress, Tel, LinkMan, Email, AgencyCode, Bank, BankAccount, AccountName, MPhone, IsAudit) " +
+                    "VALUES ('org-1', 'MTIzNDU2Nzg=', '本单位', '1', 'org-2', '地址', '电话', '联系人', 'a@b.c', '机构代码', '开户行', '账号', '开户名', '手机', 1)",
+                    "INSERT INTO Organization (Guid, CName, DisplayLevel) VALUES ('org-2', '上级单位', 1)");
+        }
+
+        [Theory]
+        [InlineData("teOrgName", "请填写单位名称")]
+        [InlineData("teEmail", "请填写邮箱")]
+        public void OwnOrganizationSave_RequiresTheStarredFields(string editor, string message)
+        {
+            OwnOrganization();
+            var form = new OrgSettingForm();
+            List<string> shown = null;
+            Showing(form, () =>
+            {
+                Assert.Equal("12345678", Field<DevExpress.XtraEditors.TextEdit>(form, "teOrgCode").Text);
+                Field<DevExpress.XtraEditors.TextEdit>(form, editor).Text = " ";
+                shown = Answering(Ok, () => Call(form, "btnSave_Click", form, EventArgs.Empty));
+            });
+
+            Assert.Equal(new[] { message }, shown);
+            Assert.Equal("本单位 a@b.c MTIzNDU2Nzg=", Column("SELECT CName || ' ' || Email || ' ' || OrgCode FROM ThisOrganization"));
+        }
+
+        [Fact]
+        public void OwnOrganization_TheFirstTimeTakesTheUnitChosenFromTheList()
+        {
+            SecurityUtil.ClientSession.OrganizationId = null;
+            Execute("INSERT INTO Organization (Guid, OrgCode, CName, CAddress, IsAudit) VALUES ('org-7', 'MTIzNDU2Nzg=', '选中的单位', '某地', 1)");
+            var form = new OrgSettingForm();
+            string taken = null;
+            Answering(ChooseFirstUnit, () => Showing(form, () =>
+            {
+                DataRow row = Field<DataTable>(form, "DataSource").Rows[0];
+                taken = string.Join(" ", row["Guid"], row["OrgCode"], row["CName"], row["CAddress"], SecurityUtil.ClientSession.OrganizationId);
+            }));
+            // BindData opens the unit list (the form's Shown) and the test picks the focused row
+            Assert.Equal("org-7 12345678 选中的单位 某地 org-7", taken);
+        }
+
+        /// <summary>
+        /// Answers the unit list, once its rows are in (its Shown loads them), by choosing the
+        /// focused first row.
+        /// </summary>
+        private static void ChooseFirstUnit(Form box)
+        {
+            var unit = box as UnitChooseForm;
+            if (unit == null) box.DialogResult = DialogResult.OK;
+            else if (Field<ExtendGridControl>(unit, "OrgGrid").MainGridView.FocusedRowHandle >= 0)
+                unit.BeginInvoke(new Action(Field<DevExpress.XtraEditors.SimpleButton>(unit, "btnOk").PerformClick));
+        }
+
+        [Theory]
+        [InlineData(typeof(ProjectDetailForm), "BureauLevelProject", "ResearchName")]
+        [InlineData(typeof(ProjectPlanDetailForm), "BureauLevelProjectPlan", "ResearchName")]
+        [InlineData(typeof(PolicyDetailForm), "PolicyResearch", "ResearchName")]
+        [InlineData(typeof(PolicyPlanDetailForm), "PolicyResearchPlan", "ResearchName")]
+        [InlineData(typeof(ResultDetailForm), "ResultRegister", "ResultName")]
+        public void DetailEditor_SavesTheEditedProjectAndItsMembers(Type editor, string table, string nameField)
+        {
+            Execute($"INSERT INTO {table} (Guid, CorgId, {nameField}) VALUES ('p1', 'org-1', '旧名称')",
+                    "INSERT INTO ResearchMembers (Pid, Cname) VALUES ('p1', '旧成员')",
+                    "INSERT INTO ResearchMembers (Pid, Cname) VALUES ('other', '别的项目')");
+            var form = (Form)Activator.CreateInstance(editor, "p1");
+            Showing(form, () =>
+            {
+                var grid = Field<ExtendGridControl>(form, "TableGrid");
+                Assert.Equal(1, Field<DataTable>(form, "MemberTable").Rows.Count);
+                Control name = AllControls(form).Single(control => control.DataBindings.Cast<Binding>().Any(b => b.BindingMemberInfo.BindingField == nameField));
+                Assert.Equal("旧名称", name.Text);
+                ((DevExpress.XtraEditors.BaseEdit)name).EditValue = "新名称";
+                grid.MainGridView.FocusedRowHandle = 0;
+                Call(form, "bbiDelete_ItemClick", null, null);
+                Call(form, "bbiAdd_ItemClick", null, null);
+                Field<DataTable>(form, "MemberTable").Rows.Cast<DataRow>().Single(row => row.RowState == DataRowState.Added)["Cname"] = "新成员";
+                Call(form, "btnSave_Click", form, EventArgs.Empty);
+            });
+
+            Assert.Equal("新名称", Column($"SELECT {nameField} FROM {table}"));
+            Assert.Equal("别的项目 other,新成员 p1", Column("SELECT Cname || ' ' || Pid FROM ResearchMembers ORDER BY Id"));
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in AllControls(child)) yield return grandChild;
+            }
+        }
+
+        [Fact]
+        public void AttachmentList_ShowsTheProjectsAttachments()
+        {
+            Execute("INSERT INTO AttachFile (ModelType, DataId, FileName, OrgFileName, Path, IsMain) VALUES (1, 'p1', 'a.docx', '申请书.docx', '..\\Xml\\Document', 1)",
+                    "INSERT INTO AttachFile (ModelType, DataId, FileName, OrgFileName, Path, IsMain) VALUES (1, 'p1', 'b.txt', '附件.txt', '..\\Xml\\Document', 0)",
+                    "INSERT INTO AttachFile (ModelType, DataId, FileName, OrgFileName, Path, IsMain) VALUES (1, 'p2', 'c.txt', '别的.txt', '..\\Xml\\Document', 0)");
+            var form = new AttachListForm("p1");
+            string listed = null;
+            Showing(form, () =>
+            {
+                var rows = (DataView)Field<ExtendGridControl>(form, "AttachGrid").DataSource;
+                listed = string.Join(",", rows.Cast<DataRowView>().Select(row => row["OrgFileName"]));
+            });
+
+            Assert.Equal("申请书.docx,附件.txt", listed);
+        }
+
+        private string Document(string name, string code)
+        {
+            string file = Path.Combine(_root, name);
+            using (WordprocessingDocument doc = WordprocessingDocument.Create(file, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+            {
+                W.Body body = new W.Body();
+                int id = 0;
+                foreach (var mark in new[] { Tuple.Create("Code", code), Tuple.Create("ResearchName", "肝病研究"), Tuple.Create("Cname", "张三") })
+                {
+                    if (mark.Item2 == null) continue;
+                    body.Append(new W.Paragraph(new W.BookmarkStart { Id = (++id).ToString(), Name = mark.Item1 }, new W.Run(new W.Text(mark.Item2)), new W.BookmarkEnd { Id = id.ToString() }));
+                }
+                doc.AddMainDocumentPart().Document = new W.Document(body);
+            }
+            return file;
+        }
+
+        [Fact]
+        public void ProjectImport_ListsEachDocumentAsDoneOrFailed()
+        {
+            string good = Document("申请书.docx", "1-0001"), bad = Document("无编号.docx", null);
+            // 解析 works from the program's folder, so the database is the one beside it
+            string database = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Xml", "TORTANIX.accdb");
+            File.Copy(Path.Combine(_root, "Xml", "TORTANIX.accdb"), database, true);
+            try
+            {
+                var form = new ProjectEditForm(BusinessDbUtil.GetDataTable("SELECT * FROM V_Project WHERE 1=0"));
+                List<string> shown = null;
+                string listed = null;
+                Showing(form, () =>
+                {
+                    Field<DevExpress.XtraEditors.TextEdit>(form, "tePath").Text = good + "," + bad;
+                    shown = Answering(Ok, () => Call(form, "btnParse_Click", form, EventArgs.Empty));
+                    listed = string.Join(",", Field<DataTable>(form, "ProjectTable").Rows.Cast<DataRow>().Select(row => row["ProjectName"] + " " + row["DoStatus"]));
+                });
+
+                Assert.Single(shown);
+                Assert.Equal("肝病研究 处理成功, 处理失败", listed);
+                Assert.Equal("肝病研究 org-1", Column("SELECT ResearchName || ' ' || CorgId FROM BureauLevelProject"));
+            }
+            finally
+            {
+                File.Delete(database);
+            }
+        }
+    }
+}
