@@ -88,7 +88,7 @@ namespace TORTANIX.Client
             bbiInfo.Caption = string.Format("欢迎，{0}！", SecurityUtil.ClientSession.UserName);
             // The count is fetched off the UI thread. The plain welcome caption set above stays
             // unless the count is above zero.
-            Task.Factory.StartNew(() =>
+            System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
                 var count = GetUnCheckData();
                 if (count > 0)
@@ -136,7 +136,7 @@ namespace TORTANIX.Client
             };
             // The timer fires every 15000 ms, which is 15 seconds. A System.Timers.Timer raises
             // Elapsed on a thread-pool thread, not the UI thread.
-            Task.Factory.StartNew(() =>
+            System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
                 var timer = new System.Timers.Timer();
                 timer.Enabled = true;
@@ -293,7 +293,7 @@ namespace TORTANIX.Client
                 _searchInput = new MenuSearchInput(Menus);
                 _searchInput.InitMenuSearchInput(searchEditRepository.Edit);
                 //必须放在后面执行，不然form将不能被实例化
-                Task.Factory.StartNew(() =>
+                System.Threading.Tasks.Task.Factory.StartNew(() =>
                 {
                     _searchInput.ConvertMenuToSearchTag();
                 });
@@ -320,6 +320,12 @@ namespace TORTANIX.Client
                     break;
                 case "3":
                     fileType = FileType.WindowsType;
+                    break;
+                case "4":
+                    fileType = FileType.View;
+                    break;
+                case "5":
+                    fileType = FileType.AccountForm;
                     break;
             }
             return fileType;

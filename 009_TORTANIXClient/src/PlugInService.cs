@@ -22,11 +22,11 @@ namespace TORTANIX.Client
                 DevExpress.Skins.SkinManager.EnableFormSkins();
             }
             //依赖注入
-            GlobalContext.ServiceContainer.RegisterType(typeof(IMainFormView), typeof(MainForm), new Microsoft.Practices.Unity.ContainerControlledLifetimeManager());
+            GlobalContext.ServiceContainer.RegisterType(typeof(IMainFormView), typeof(MainForm), new Unity.Lifetime.ContainerControlledLifetimeManager());
             // ContainerControlledLifetimeManager keeps one shared instance per container.
             // MenuSelector resolves IMainFormView, so these registrations must come first.
-            GlobalContext.ServiceContainer.RegisterType(typeof(IFormProcessor), typeof(TallaTor.Controls.Common.FormProcessor), new Microsoft.Practices.Unity.ContainerControlledLifetimeManager());
-            GlobalContext.ServiceContainer.RegisterType(typeof(IEventPublisher), typeof(EventPublisher), new Microsoft.Practices.Unity.ContainerControlledLifetimeManager());
+            GlobalContext.ServiceContainer.RegisterType(typeof(IFormProcessor), typeof(TallaTor.Controls.Common.FormProcessor), new Unity.Lifetime.ContainerControlledLifetimeManager());
+            GlobalContext.ServiceContainer.RegisterType(typeof(IEventPublisher), typeof(EventPublisher), new Unity.Lifetime.ContainerControlledLifetimeManager());
 
             //升级程序注册
             Assembly assembly = Assembly.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TORTANIX.Upgrade.dll"));

@@ -20,7 +20,7 @@ using TallaTor.Communication;
 
 using TORTANIX.Access;
 using TORTANIX.Model.Unit;
-using TORTANIX.Util.SecurityUtil;
+using static TORTANIX.Util.SecurityUtil;
 
 namespace TORTANIX.Model.Sys
 {

@@ -4,7 +4,7 @@ using TallaTor.Controls.Grid;
 using TallaTor.Enum;
 using TORTANIX.Access;
 using TORTANIX.Model.Word;
-using TORTANIX.Util.SecurityUtil;
+using static TORTANIX.Util.SecurityUtil;
 using System;
 using System.Collections.Generic;
 using System.Data;

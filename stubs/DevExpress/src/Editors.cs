@@ -160,6 +160,12 @@ namespace DevExpress.XtraEditors
             inner.KeyPress += (sender, e) => OnKeyPress(e);
         }
 
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            base.OnKeyUp(e);
+            _properties.RaiseKeyUp(this, e);
+        }
+
         protected override void OnEnabledChanged(EventArgs e)
         {
             base.OnEnabledChanged(e);
@@ -310,7 +316,9 @@ namespace DevExpress.XtraEditors
         /// <summary>What a click on a button does.</summary>
         internal virtual void OnButtonPressed(EditorButton button)
         {
-            ButtonClick?.Invoke(this, new ButtonPressedEventArgs(button));
+            var args = new ButtonPressedEventArgs(button);
+            ButtonClick?.Invoke(this, args);
+            Properties.RaiseButtonClick(this, args);
         }
 
         private void BuildButtons()

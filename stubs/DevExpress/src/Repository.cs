@@ -23,6 +23,9 @@ namespace DevExpress.XtraEditors.Repository
 
         internal event EventHandler Changed;
 
+        /// <summary>Raised by an editor made from this item when a key is released in it.</summary>
+        public event KeyEventHandler KeyUp;
+
         public bool AutoHeight { get; set; }
         public FormatInfo DisplayFormat { get; private set; }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
@@ -46,6 +49,11 @@ namespace DevExpress.XtraEditors.Repository
         protected void OnChanged()
         {
             Changed?.Invoke(this, EventArgs.Empty);
+        }
+
+        internal void RaiseKeyUp(object editor, KeyEventArgs e)
+        {
+            KeyUp?.Invoke(editor, e);
         }
 
         /// <summary>The stand-alone editor this item describes (a bar edit item shows it).</summary>
@@ -112,6 +120,14 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public EditorButtonCollection Buttons { get; private set; }
+
+        /// <summary>Raised by an editor made from this item when one of its buttons is clicked.</summary>
+        public event ButtonPressedEventHandler ButtonClick;
+
+        internal void RaiseButtonClick(object editor, ButtonPressedEventArgs e)
+        {
+            ButtonClick?.Invoke(editor, e);
+        }
 
         public TextEditStyles TextEditStyle
         {

@@ -1,0 +1,42 @@
+using System;
+using System.Diagnostics;
+using System.Windows.Forms;
+using TallaTor.Common;
+using TallaTor.Uitity;
+
+namespace TORTANIX.Client
+{
+    static class Program
+    {
+        /// <summary>
+        /// 应用程序的主入口点：注册插件，检查升级，登录后打开主窗体
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            //注册数据源插件
+            GlobalContext.ServiceContainer.RegisterSourcePlugIns(AppDomain.CurrentDomain.BaseDirectory);
+            PlugInService.Register();
+            //升级：已下载完成时启动升级程序并退出
+            var autoUpgrade = GlobalContext.ServiceContainer.GetInstance<IAutoUpgrade>();
+            var upgrading = false;
+            autoUpgrade.Run(downloaded =>
+            {
+                if (downloaded)
+                {
+                    autoUpgrade.StartUpgradeProcess(new[] { "-u", Process.GetCurrentProcess().ProcessName });
+                    upgrading = true;
+                }
+            });
+            if (upgrading) return;
+            //登录
+            ILogInView logInView = new LogonForm();
+            logInView.ShowDialog();
+            if (!logInView.IsSuccess) return;
+            var mainFormView = GlobalContext.ServiceContainer.GetInstance<IMainFormView>();
+            Application.Run(mainFormView.Form);
+        }
+    }
+}
