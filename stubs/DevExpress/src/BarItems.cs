@@ -167,7 +167,8 @@ namespace DevExpress.XtraBars
             target.ToolTipText = string.IsNullOrEmpty(Hint) ? Caption : Hint;
             target.Enabled = Enabled;
             target.Available = Visibility != BarItemVisibility.Never && Visibility != BarItemVisibility.OnlyInCustomizing && link.Visible;
-            target.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
+            // Left alone otherwise: the ribbon's page header aligns its links to the right.
+            if (Alignment == BarItemLinkAlignment.Right) target.Alignment = ToolStripItemAlignment.Right;
             if (inMenu)
             {
                 target.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
@@ -587,7 +588,7 @@ namespace DevExpress.XtraBars
             panel.Controls.Add(caption);
             _editors.Add(editor);
             _captions.Add(caption);
-            var host = new ToolStripControlHost(panel) { AutoSize = false };
+            var host = new SizedControlHost(panel);
             host.Disposed += (sender, e) =>
             {
                 _editors.Remove(editor);
@@ -611,6 +612,20 @@ namespace DevExpress.XtraBars
             int captionWidth = caption != null && caption.Visible ? caption.PreferredWidth : 0;
             host.Width = Width + captionWidth;
             host.Height = 20;
+        }
+    }
+
+    /// <summary>A tool strip host as wide as it is set (Mono lays tool strip items out by their preferred size).</summary>
+    internal class SizedControlHost : ToolStripControlHost
+    {
+        public SizedControlHost(Control control) : base(control)
+        {
+            AutoSize = false;
+        }
+
+        public override Size GetPreferredSize(Size constrainingSize)
+        {
+            return Size;
         }
     }
 }

@@ -58,6 +58,13 @@ namespace DevExpress.XtraBars.Docking
         }
 
         public Guid ID { get; set; }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            // The caption is docked first, so the content fills the space under it.
+            if (e.Control != _caption) _caption.SendToBack();
+        }
         public Size OriginalSize { get; set; }
 
         public new DockingStyle Dock

@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress WinForms controls: persistent objects kept in a table per class of the client's database (DevExpress.Xpo).
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Data.Common;
 using System.Linq;
@@ -229,10 +230,28 @@ namespace DevExpress.Xpo
         private DbConnection Open()
         {
             if (string.IsNullOrEmpty(ConnectionString)) throw new InvalidOperationException("The session has no connection string.");
-            var connection = DbProviderFactories.GetFactory(ProviderName).CreateConnection();
+            var connection = GetFactory().CreateConnection();
             connection.ConnectionString = ConnectionString;
             connection.Open();
             return connection;
+        }
+
+        /// <summary>
+        /// The provider registered in the program's configuration (system.data) comes first: Mono's
+        /// own provider of the same invariant name would otherwise win over it.
+        /// </summary>
+        private static DbProviderFactory GetFactory()
+        {
+            var config = ConfigurationManager.GetSection("system.data") as DataSet;
+            if (config != null && config.Tables.Contains("DbProviderFactories"))
+            {
+                foreach (DataRow row in config.Tables["DbProviderFactories"].Rows)
+                {
+                    if (string.Equals(row["InvariantName"] as string, ProviderName, StringComparison.OrdinalIgnoreCase))
+                        return DbProviderFactories.GetFactory(row);
+                }
+            }
+            return DbProviderFactories.GetFactory(ProviderName);
         }
 
         /// <summary>Creates the class's table when it does not exist yet.</summary>
