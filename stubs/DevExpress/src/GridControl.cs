@@ -184,6 +184,8 @@ namespace DevExpress.XtraGrid
         {
             base.OnBindingContextChanged(e);
             HookMasterManager();
+            // Data bound before the grid stood on a form shows its detail rows now.
+            BindDetail();
         }
 
         private void BindViews()

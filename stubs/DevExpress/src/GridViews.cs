@@ -53,6 +53,39 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     /// <summary>
+    /// A check box cell over a field of any type: it shows the column's TrueValue as ticked and
+    /// writes TrueValue or FalseValue back (Mono's own cell compares only booleans).
+    /// </summary>
+    internal sealed class CheckEditCell : DataGridViewCheckBoxCell
+    {
+        /// <summary>Mono paints the cell from its value: the field's value shows as a boolean.</summary>
+        protected override object GetValue(int rowIndex)
+        {
+            return IsChecked(base.GetValue(rowIndex));
+        }
+
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            return IsChecked(value);
+        }
+
+        private object IsChecked(object value)
+        {
+            var column = OwningColumn as DataGridViewCheckBoxColumn;
+            if (column == null || column.TrueValue == null || value is bool) return value;
+            return Equals(Convert.ToString(value), Convert.ToString(column.TrueValue));
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            var column = OwningColumn as DataGridViewCheckBoxColumn;
+            if (column == null || column.TrueValue == null) return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            bool isChecked = formattedValue is bool ? (bool)formattedValue : formattedValue is CheckState && (CheckState)formattedValue == CheckState.Checked;
+            return isChecked ? column.TrueValue : column.FalseValue;
+        }
+    }
+
+    /// <summary>
     /// A view with columns. Bound to a grid host, it makes one data grid column per view column,
     /// and its row handles are the positions of the data source's currency manager.
     /// </summary>
@@ -373,6 +406,14 @@ namespace DevExpress.XtraGrid.Views.Base
                 grid.Columns.Add(CreateGridColumn(column, property == null ? null : property.PropertyType, property != null));
             }
             grid.AutoSizeColumnsMode = AutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            // Mono sizes the headers to one line: headers of several lines (band captions) get their height here.
+            var font = grid.ColumnHeadersDefaultCellStyle.Font ?? grid.Font;
+            var texts = grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText ?? string.Empty).Where(t => t.Contains("\n")).ToList();
+            if (texts.Count > 0)
+            {
+                grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+                grid.ColumnHeadersHeight = texts.Max(t => TextRenderer.MeasureText(t, font).Height) + 8;
+            }
         }
 
         internal virtual bool AutoWidth
@@ -392,6 +433,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 gridColumn = new DataGridViewCheckBoxColumn
                 {
+                    CellTemplate = new CheckEditCell(),
                     TrueValue = Normalize(check.ValueChecked, fieldType),
                     FalseValue = Normalize(check.ValueUnchecked, fieldType)
                 };
