@@ -63,7 +63,7 @@ namespace TallaTor.Controls.Common
             {
                 if (DoBeforeAction != null)
                 {
-                    RunWork(DoBeforeAction);
+                    RunWork(DoBeforeAction, control);
                 }
 
                 if (DoAfterAction != null)
@@ -82,12 +82,14 @@ namespace TallaTor.Controls.Common
         }
 
         /// <summary>
-        /// Runs the work on a pool thread. A thread with a message loop keeps pumping its messages
-        /// while it waits, so the window stays responsive; without a loop the work runs right here.
+        /// Runs the work on a pool thread. The UI thread keeps pumping its messages while it waits,
+        /// so the window stays responsive; a thread with no message loop and no window of the
+        /// control runs the work right here.
         /// </summary>
-        private static void RunWork(Action work)
+        private static void RunWork(Action work, Control control)
         {
-            if (!Application.MessageLoop)
+            bool uiThread = Application.MessageLoop || (control != null && control.IsHandleCreated && !control.InvokeRequired);
+            if (!uiThread)
             {
                 work();
                 return;
