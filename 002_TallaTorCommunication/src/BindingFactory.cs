@@ -27,5 +27,16 @@ namespace TallaTor.Communication
             if (binary != null)
                 XmlDictionaryReaderQuotas.Max.CopyTo(binary.ReaderQuotas);
         }
+
+        /// <summary>
+        /// 按地址的协议取绑定：net.tcp 为 CustomTcpBinding，其余（http）为 CustomHttpBinding
+        /// </summary>
+        public static Binding GetBinding(string address)
+        {
+            if (address.StartsWith(Uri.UriSchemeNetTcp + ":", StringComparison.OrdinalIgnoreCase))
+                return new CustomTcpBinding();
+
+            return new CustomHttpBinding();
+        }
     }
 }
