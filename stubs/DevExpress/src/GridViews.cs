@@ -53,6 +53,39 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     /// <summary>
+    /// A check box cell over a field of any type: it shows the column's TrueValue as ticked and
+    /// writes TrueValue or FalseValue back (Mono's own cell compares only booleans).
+    /// </summary>
+    internal sealed class CheckEditCell : DataGridViewCheckBoxCell
+    {
+        /// <summary>Mono paints the cell from its value: the field's value shows as a boolean.</summary>
+        protected override object GetValue(int rowIndex)
+        {
+            return IsChecked(base.GetValue(rowIndex));
+        }
+
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            return IsChecked(value);
+        }
+
+        private object IsChecked(object value)
+        {
+            var column = OwningColumn as DataGridViewCheckBoxColumn;
+            if (column == null || column.TrueValue == null || value is bool) return value;
+            return Equals(Convert.ToString(value), Convert.ToString(column.TrueValue));
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            var column = OwningColumn as DataGridViewCheckBoxColumn;
+            if (column == null || column.TrueValue == null) return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            bool isChecked = formattedValue is bool ? (bool)formattedValue : formattedValue is CheckState && (CheckState)formattedValue == CheckState.Checked;
+            return isChecked ? column.TrueValue : column.FalseValue;
+        }
+    }
+
+    /// <summary>
     /// A view with columns. Bound to a grid host, it makes one data grid column per view column,
     /// and its row handles are the positions of the data source's currency manager.
     /// </summary>
@@ -112,22 +145,15 @@ namespace DevExpress.XtraGrid.Views.Base
                 var cell = _host == null ? null : _host.Grid.CurrentCell;
                 return cell == null ? null : cell.OwningColumn.Tag as GridColumn;
             }
-            set
-            {
-                if (_host == null || value == null) return;
-                var grid = _host.Grid;
-                var column = grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == value);
-                if (column != null && column.Visible && grid.CurrentCell != null) grid.CurrentCell = grid.Rows[grid.CurrentCell.RowIndex].Cells[column.Index];
-            }
         }
 
         /// <summary>The number of data rows.</summary>
-        public int RowCount
+        internal int RowCount
         {
             get { return Rows.Count; }
         }
 
-        public object GetRow(int rowHandle)
+        internal object GetRow(int rowHandle)
         {
             var rows = Rows;
             return rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : null;
@@ -167,12 +193,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return _host.Grid.EndEdit();
         }
 
-        public void CloseEditor()
-        {
-            ValidateEditor();
-        }
-
-        public void RefreshData()
+        internal void RefreshData()
         {
             if (_host == null) return;
             _host.Grid.Invalidate();
@@ -180,7 +201,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Adds a column for every field of the data source.</summary>
-        public void PopulateColumns()
+        internal void PopulateColumns()
         {
             var properties = ListBindingHelper.GetListItemProperties(_source);
             _building = true;
@@ -373,6 +394,14 @@ namespace DevExpress.XtraGrid.Views.Base
                 grid.Columns.Add(CreateGridColumn(column, property == null ? null : property.PropertyType, property != null));
             }
             grid.AutoSizeColumnsMode = AutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            // Mono sizes the headers to one line: headers of several lines (band captions) get their height here.
+            var font = grid.ColumnHeadersDefaultCellStyle.Font ?? grid.Font;
+            var texts = grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText ?? string.Empty).Where(t => t.Contains("\n")).ToList();
+            if (texts.Count > 0)
+            {
+                grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+                grid.ColumnHeadersHeight = texts.Max(t => TextRenderer.MeasureText(t, font).Height) + 8;
+            }
         }
 
         internal virtual bool AutoWidth
@@ -392,6 +421,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 gridColumn = new DataGridViewCheckBoxColumn
                 {
+                    CellTemplate = new CheckEditCell(),
                     TrueValue = Normalize(check.ValueChecked, fieldType),
                     FalseValue = Normalize(check.ValueUnchecked, fieldType)
                 };
@@ -429,6 +459,12 @@ namespace DevExpress.XtraGrid.Views.Base
             else if (edit is RepositoryItemHyperLinkEdit)
             {
                 gridColumn = new DataGridViewLinkColumn { TrackVisitedState = false };
+            }
+            else if (edit != null && edit.GetType() == typeof(RepositoryItemButtonEdit))
+            {
+                // A button column without a field shows its NullText on every button.
+                var buttonEdit = (RepositoryItemButtonEdit)edit;
+                gridColumn = new DataGridViewButtonColumn { Text = buttonEdit.NullText, UseColumnTextForButtonValue = !bound, FlatStyle = FlatStyle.Flat };
             }
             else
             {
@@ -519,11 +555,6 @@ namespace DevExpress.XtraGrid.Views.Base
             var cell = grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
             var args = new BaseContainerValidateEditorEventArgs(ToEditorValue(cell, e.FormattedValue));
             ValidatingEditor(this, args);
-            if (!args.Valid)
-            {
-                e.Cancel = true;
-                grid.Rows[e.RowIndex].ErrorText = args.ErrorText ?? string.Empty;
-            }
         }
 
         private void OnCellEndEdit(object sender, DataGridViewCellEventArgs e)
@@ -549,7 +580,15 @@ namespace DevExpress.XtraGrid.Views.Base
                 var entry = entries == null ? null : entries.FirstOrDefault(item => item.Text == Convert.ToString(formattedValue));
                 return entry == null ? formattedValue : entry.Value;
             }
-            return formattedValue;
+            // Typed text becomes a value of the column's type where it parses.
+            try
+            {
+                return cell.ParseFormattedValue(formattedValue, cell.InheritedStyle, null, null);
+            }
+            catch (Exception)
+            {
+                return formattedValue;
+            }
         }
 
         private void OnCurrentCellDirtyStateChanged(object sender, EventArgs e)

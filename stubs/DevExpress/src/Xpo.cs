@@ -1,7 +1,6 @@
 // Stand-in for the DevExpress WinForms controls: persistent objects kept in a table per class of the client's database (DevExpress.Xpo).
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.Data.Common;
 using System.Linq;
@@ -35,7 +34,7 @@ namespace DevExpress.Xpo
 
         public Session Session { get; private set; }
 
-        public bool IsNew
+        internal bool IsNew
         {
             get { return Oid <= 0; }
         }
@@ -149,12 +148,7 @@ namespace DevExpress.Xpo
         }
 
         /// <summary>The stored object with the given Oid, null if there is none.</summary>
-        public T GetObjectByKey<T>(int oid) where T : XPObject
-        {
-            return (T)GetObjectByKey(typeof(T), oid);
-        }
-
-        public object GetObjectByKey(Type type, int oid)
+        private object GetObjectByKey(Type type, int oid)
         {
             Dictionary<int, XPObject> objects;
             XPObject known;
@@ -236,21 +230,15 @@ namespace DevExpress.Xpo
             return connection;
         }
 
-        /// <summary>
-        /// The provider registered in the program's configuration (system.data) comes first: Mono's
-        /// own provider of the same invariant name would otherwise win over it.
-        /// </summary>
-        private static DbProviderFactory GetFactory()
+        /// <summary>The provider the program's configuration registers under ProviderName wins over the
+        /// framework's own one of that name, as the framework's DBManager has it.</summary>
+        private DbProviderFactory GetFactory()
         {
-            var config = ConfigurationManager.GetSection("system.data") as DataSet;
+            var config = System.Configuration.ConfigurationManager.GetSection("system.data") as DataSet;
             if (config != null && config.Tables.Contains("DbProviderFactories"))
-            {
                 foreach (DataRow row in config.Tables["DbProviderFactories"].Rows)
-                {
                     if (string.Equals(row["InvariantName"] as string, ProviderName, StringComparison.OrdinalIgnoreCase))
                         return DbProviderFactories.GetFactory(row);
-                }
-            }
             return DbProviderFactories.GetFactory(ProviderName);
         }
 
