@@ -1,7 +1,10 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 using TallaTor.Common;
+using TallaTor.Config;
+using TallaTor.Model;
 using TallaTor.Uitity;
 
 namespace TORTANIX.Client
@@ -18,6 +21,12 @@ namespace TORTANIX.Client
             Application.SetCompatibleTextRenderingDefault(false);
             //注册数据源插件
             GlobalContext.ServiceContainer.RegisterSourcePlugIns(AppDomain.CurrentDomain.BaseDirectory);
+            //注册视图菜单的模块配置（视图文件Xml\View\{菜单编码}.xml）
+            foreach (var file in Directory.GetFiles(Path.Combine(AppSetting.AppXmlDirectory, "View"), "*.xml"))
+            {
+                var code = Path.GetFileNameWithoutExtension(file);
+                GlobalContext.ServiceContainer.RegisterInstance(typeof(IModuleConfig), code, new ModuleConfig(code));
+            }
             PlugInService.Register();
             //升级：已下载完成时启动升级程序并退出
             var autoUpgrade = GlobalContext.ServiceContainer.GetInstance<IAutoUpgrade>();

@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using TallaTor.Common;
+using TallaTor.Config;
+using TallaTor.Uitity;
+using TORTANIX.Access;
+using TORTANIX.Client;
+using TORTANIX.Client.MainView;
+using TORTANIX.Config.Sys;
+using TORTANIX.Util;
+using Xunit;
+
+namespace TORTANIX.Tests
+{
+    /// <summary>
+    /// The client's login, main window and menus on a fresh copy of the client's database, laid out as
+    /// the client sees it (..\Xml\TORTANIX.accdb from the working directory), with the container joined
+    /// as the client's start joins it.
+    /// </summary>
+    [Collection("WorkingDirectory")]
+    public class ClientTests : IDisposable
+    {
+        private const string SyncMenuId = "2b3e982d-ce65-4ed9-8d2c-ff260ad5ba81";
+        private readonly string _root = Path.Combine(Path.GetTempPath(), "tortanix-client-" + Guid.NewGuid().ToString("N"));
+        private readonly string _workingDirectory = Environment.CurrentDirectory;
+        private readonly List<Form> _forms = new List<Form>();
+
+        static ClientTests()
+        {
+            PlugInService.Register();
+        }
+
+        public ClientTests()
+        {
+            Directory.CreateDirectory(Path.Combine(_root, "bin"));
+            Directory.CreateDirectory(Path.Combine(_root, "Xml"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "TORTANIX.accdb"), Path.Combine(_root, "Xml", "TORTANIX.accdb"));
+            Environment.CurrentDirectory = Path.Combine(_root, "bin");
+            SecurityUtil.ClientSession = new SecurityUtil.UserSession { UserId = "admin", UserName = "admin", OrganizationId = string.Empty };
+        }
+
+        public void Dispose()
+        {
+            // A main window asks before it closes.
+            AnsweringMessageBoxes(() => _forms.ForEach(form => form.Dispose()));
+            SecurityUtil.ClientSession = new SecurityUtil.UserSession();
+            Environment.CurrentDirectory = _workingDirectory;
+            Directory.Delete(_root, true);
+        }
+
+        [Theory]
+        [InlineData(" ", "123456", "请输入用户名！")]
+        [InlineData("admin", "654321", "用户名或密码错误，请重新输入！")]
+        public void LogIn_RefusesAnEmptyNameOrAWrongPassword(string userName, string passWord, string message)
+        {
+            SecurityUtil.ClientSession = new SecurityUtil.UserSession();
+
+            Assert.Equal(message, LogonForm.LogIn(userName, passWord));
+            Assert.Null(SecurityUtil.ClientSession.UserId);
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void LogIn_TakesTheUserAndTheOrganisationWithItsApproval(bool registered)
+        {
+            if (registered)
+            {
+                BusinessDbUtil.ExecuteNonQuery(string.Format("INSERT INTO ThisOrganization (Guid, OrgCode, CName, IsAudit) VALUES ('org-1', '{0}', '示例医院', 1)",
+                    Convert.ToBase64String(Encoding.Default.GetBytes("12345678"))));
+            }
+
+            Assert.Null(LogonForm.LogIn(" user ", "123456"));
+
+            var session = SecurityUtil.ClientSession;
+            Assert.Equal(new[] { "user", "user" }, new[] { session.UserId, session.UserName });
+            Assert.Equal(registered ? "org-1" : string.Empty, session.OrganizationId);
+            Assert.Equal(registered ? "12345678" : string.Empty, session.OrganizationCode);
+            Assert.Equal(registered, session.IsAuthenticated);
+        }
+
+        [Theory]
+        [InlineData("admin", "B,b1,A,a1,a2")]
+        [InlineData("user", "B,b1")]
+        public void MainForm_ShowsTheUsersMenusAsATwoLevelTreeInMenuOrder(string userId, string names)
+        {
+            BusinessDbUtil.ExecuteNonQuery("DELETE FROM SYS_MENU");
+            BusinessDbUtil.ExecuteNonQuery("DELETE FROM SYS_ROLE_MENU");
+            Menu("A", "A", "/", "0", "", "", 2);
+            Menu("B", "B", "/", "0", "", "", 1);
+            Menu("a2", "A2", "A", "0", "", "", 2);
+            Menu("a1", "A1", "A", "0", "", "", 1);
+            Menu("a11", "A11", "a1", "0", "", "", 1);
+            Menu("b1", "B1", "B", "0", "", "", 1);
+            BusinessDbUtil.ExecuteNonQuery("INSERT INTO SYS_ROLE_MENU (MENUID, ROLEID) VALUES ('B', 'R01')");
+            BusinessDbUtil.ExecuteNonQuery("INSERT INTO SYS_ROLE_MENU (MENUID, ROLEID) VALUES ('b1', 'R01')");
+            SecurityUtil.ClientSession.UserId = userId;
+
+            var menus = ShownMainForm().Menus;
+
+            Assert.Equal(names, string.Join(",", menus.Select(menu => menu.Id)));
+        }
+
+        [Theory]
+        [InlineData("0", "TORTANIX.Client.SchedulerForm", "", typeof(SchedulerForm), false)]
+        [InlineData("0", "TORTANIX.Client.SchedulerForm", "MODEL:TRUE", typeof(SchedulerForm), true)]
+        [InlineData("2", "http://127.0.0.1/", "", typeof(WebBrowserForm), false)]
+        [InlineData("5", "", "", typeof(WebBrowserForm), false)]
+        public void MenuUI_OpensTheKindThatTheStoredFileTypeCodeNames(string fileType, string openName, string parameters, Type formType, bool modal)
+        {
+            BusinessDbUtil.ExecuteNonQuery("DELETE FROM SYS_MENU");
+            Menu("R", "R", "/", "0", "", "", 1);
+            Menu("L", "OFUNDS", "R", "1", openName, fileType, 1, "TORTANIX.Client.exe", parameters);
+            SecurityUtil.ClientSession.OrganizationId = "org-1";
+            SysMenu leaf = ShownMainForm().Menus.Single(menu => menu.IsLastLevel);
+
+            MenuParameter parameter = MenuUI.GetForm(leaf);
+            _forms.Add(parameter.Form);
+
+            Assert.IsType(formType, parameter.Form);
+            Assert.Equal(modal, parameter.IsModel);
+            Assert.Same(leaf, parameter.Form.Tag);
+            if (fileType == "5")
+            {
+                Assert.Equal(SysRoleConfig.GetOrgFundsSearchUrl() + "org-1", leaf.OpenName);
+            }
+        }
+
+        [Theory]
+        [InlineData(false, SyncMenuId, true)]
+        [InlineData(false, "other", false)]
+        [InlineData(true, "other", true)]
+        public void OpenChildForm_AnUnapprovedOrganisationOpensOnlyThePermittedMenus(bool approved, string menuId, bool opens)
+        {
+            SecurityUtil.ClientSession.IsAuthenticated = approved;
+            var mainForm = ShownMainForm();
+            var menu = new SysMenu { Id = menuId, Name = "日程", FileName = "TORTANIX.Client.exe", OpenName = "TORTANIX.Client.SchedulerForm", FileType = FileType.WinformDll, IsLastLevel = true };
+
+            var shown = AnsweringMessageBoxes(() =>
+            {
+                mainForm.OpenChildForm(menu);
+                mainForm.OpenChildForm(menu);
+            });
+
+            Assert.Equal(opens ? 1 : 0, mainForm.MdiChildren.Count(form => form.Tag == menu));
+            Assert.Equal(opens ? new string[0] : new[] { "未注册单位无操作权限,审批通过后，请点【同步数据】，并重新登录系统！", "未注册单位无操作权限,审批通过后，请点【同步数据】，并重新登录系统！" }, shown);
+        }
+
+        [Fact]
+        public void FirstPageModel_GivesBackTheSavedMenuToItsUserOnly()
+        {
+            var menu = new SysMenu { Id = "m1", Name = "专家管理", OpenName = "TORTANIX.Client.SchedulerForm", FileType = FileType.WebForm, IsLastLevel = true };
+            SecurityUtil.ClientSession.UserId = "first-page-" + Guid.NewGuid().ToString("N");
+            var file = Path.Combine(AppSetting.AppXmlDirectory, "FirstPage", SecurityUtil.ClientSession.UserId + ".dat");
+            try
+            {
+                Assert.Null(new FirstPageModel().Read());
+                new FirstPageModel().Save(menu);
+
+                SysMenu read = new FirstPageModel().Read();
+                Assert.Equal(new object[] { "m1", "专家管理", "TORTANIX.Client.SchedulerForm", FileType.WebForm, true },
+                    new object[] { read.Id, read.Name, read.OpenName, read.FileType, read.IsLastLevel });
+                SecurityUtil.ClientSession.UserId = "another";
+                Assert.Null(new FirstPageModel().Read());
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        private static void Menu(string id, string code, string parentId, string isLastLevel, string openName, string fileType, int order, string fileName = "", string parameters = "")
+        {
+            BusinessDbUtil.ExecuteNonQuery(string.Format(
+                "INSERT INTO SYS_MENU (MID, MCODE, MNAME, PID, ISLASTLEVEL, OPENNAME, FILENAME, FILETYPE, PARAMLIST, LAYER, MORDER, SHORTCUT) VALUES ('{0}', '{1}', '{0}', '{2}', '{3}', '{4}', '{5}', '{6}', '{7}', 1, {8}, '')",
+                id, code, parentId, isLastLevel, openName, fileName, fileType, parameters, order));
+        }
+
+        /// <summary>A main window, shown: its Shown handler builds the menus.</summary>
+        private MainForm ShownMainForm()
+        {
+            var mainForm = new MainForm();
+            _forms.Add(mainForm);
+            mainForm.Show();
+            for (int i = 0; i < 200 && mainForm.Menus == null; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return mainForm;
+        }
+
+        /// <summary>Runs the action, closing each message box it shows; gives back their texts.</summary>
+        private static List<string> AnsweringMessageBoxes(Action action)
+        {
+            var shown = new List<string>();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
+                    {
+                        var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        shown.Add(text == null ? box.Text : (string)text.GetValue(box));
+                        box.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return shown;
+        }
+    }
+}
