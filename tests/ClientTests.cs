@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using TallaTor.Common;
 using TallaTor.Config;
+using TallaTor.Model;
 using TallaTor.Uitity;
 using TORTANIX.Access;
 using TORTANIX.Client;
@@ -107,22 +108,27 @@ namespace TORTANIX.Tests
         }
 
         [Theory]
-        [InlineData("0", "TORTANIX.Client.SchedulerForm", "", typeof(SchedulerForm), false)]
-        [InlineData("0", "TORTANIX.Client.SchedulerForm", "MODEL:TRUE", typeof(SchedulerForm), true)]
-        [InlineData("2", "http://127.0.0.1/", "", typeof(WebBrowserForm), false)]
-        [InlineData("5", "", "", typeof(WebBrowserForm), false)]
-        public void MenuUI_OpensTheKindThatTheStoredFileTypeCodeNames(string fileType, string openName, string parameters, Type formType, bool modal)
+        [InlineData("0", "L", "TORTANIX.Client.SchedulerForm", "", typeof(SchedulerForm), false)]
+        [InlineData("0", "L", "TORTANIX.Client.SchedulerForm", "MODEL:TRUE", typeof(SchedulerForm), true)]
+        [InlineData("2", "L", "http://127.0.0.1/", "", typeof(WebBrowserForm), false)]
+        [InlineData("4", "ADMIN", "", "", typeof(Form), false)]
+        [InlineData("5", "OFUNDS", "", "", typeof(WebBrowserForm), false)]
+        public void MenuUI_OpensTheKindThatTheStoredFileTypeCodeNames(string fileType, string code, string openName, string parameters, Type formType, bool modal)
         {
             BusinessDbUtil.ExecuteNonQuery("DELETE FROM SYS_MENU");
             Menu("R", "R", "/", "0", "", "", 1);
-            Menu("L", "OFUNDS", "R", "1", openName, fileType, 1, "TORTANIX.Client.exe", parameters);
-            SecurityUtil.ClientSession.OrganizationId = "org-1";
+            Menu("L", code, "R", "1", openName, fileType, 1, "TORTANIX.Client.exe", parameters);
+            // As the client's start registers the view menus' configurations, for the shipped view file.
+            var views = Directory.CreateDirectory(Path.Combine(AppSetting.AppXmlDirectory, "View")).FullName;
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "View", "ADMIN.xml"), Path.Combine(views, "ADMIN.xml"), true);
+            GlobalContext.ServiceContainer.RegisterInstance(typeof(IModuleConfig), "ADMIN", new ModuleConfig("ADMIN"));
             SysMenu leaf = ShownMainForm().Menus.Single(menu => menu.IsLastLevel);
+            SecurityUtil.ClientSession.OrganizationId = "org-1";
 
             MenuParameter parameter = MenuUI.GetForm(leaf);
             _forms.Add(parameter.Form);
 
-            Assert.IsType(formType, parameter.Form);
+            Assert.IsAssignableFrom(formType, parameter.Form);
             Assert.Equal(modal, parameter.IsModel);
             Assert.Same(leaf, parameter.Form.Tag);
             if (fileType == "5")

@@ -24,7 +24,6 @@ using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using TallaTor.Communication;
 using TallaTor.Common;
-using TallaTor.Controls.Controls;
 using TallaTor.Uitity;
 using TORTANIX.Util;
 using TORTANIX.Access;

@@ -589,6 +589,8 @@ namespace DevExpress.XtraBars
             var host = target as ToolStripControlHost;
             if (host == null) return;
             var panel = host.Control;
+            // Mono leaves the hosted control of a hidden item on the strip.
+            panel.Visible = host.Available;
             var caption = panel.Controls.OfType<Label>().FirstOrDefault();
             if (caption != null)
             {
