@@ -35,6 +35,8 @@ namespace TallaTor.Communication
         public override BindingElementCollection CreateBindingElements()
         {
             BindingElementCollection bc = base.CreateBindingElements();
+            // TransactionFlow is off; under Mono its element still leaves an ambient transaction on the calling thread.
+            bc.Remove<TransactionFlowBindingElement>();
             BindingFactory.BindMessageEncoding(bc);
             return bc;
         }
