@@ -83,20 +83,19 @@ namespace TallaTor.Model
             for (int i = 0; i < gridConfigs.Count(); i++)
             {
                 GridConfig gridConfig = gridConfigs.ElementAt(i);
-                // A skipped duplicate still had its "|" decided by its index, so skipping a table
-                // can leave a trailing or missing separator.
                 if (exsitTablenames.Contains(gridConfig.TableName.ToUpper()))
                     continue;
 
+                // Blocks are separated by "|", so a skipped duplicate leaves no stray separator.
+                if (!string.IsNullOrEmpty(columns))
+                {
+                    columns += "|";
+                }
                 columns += string.Format("TABLENAME:{0};", gridConfig.TableName);
                 columns += string.Format("FIELDS:{0};", string.Join(",", gridConfig.Columns.Select(column => column.FieldName)));
                 columns += string.IsNullOrEmpty(gridConfig.Filter) ? string.Empty : string.Format("CONDITION:{0};", gridConfig.Filter);
                 columns += (gridConfig.Sort == null || gridConfig.Sort.Count < 1) ? string.Empty : string.Format("SORT:{0};", string.Join(",", gridConfig.Sort.Select(sort => string.Format("{0} {1}", sort.FieldName, sort.Type.ToString()))));
 
-                if (i < gridConfigs.Count() - 1)
-                {
-                    columns += "|";
-                }
                 exsitTablenames.Add(gridConfig.TableName.ToUpper());
             }
             // A lookup's table is fetched only if no grid already claims it; its fields are the
@@ -107,16 +106,16 @@ namespace TallaTor.Model
                 if (exsitTablenames.Contains(lookupConfig.TableName.ToUpper()))
                     continue;
 
+                if (!string.IsNullOrEmpty(columns))
+                {
+                    columns += "|";
+                }
                 columns += string.Format("TABLENAME:{0};", lookupConfig.TableName);
                 // For example, Name "CNAME" and Value "CID" give "FIELDS:CNAME,CID;".
                 columns += string.Format("FIELDS:{0};", string.Format("{0},{1}", lookupConfig.Name, lookupConfig.Value));
                 columns += string.IsNullOrEmpty(lookupConfig.Filter) ? string.Empty : string.Format("CONDITION:{0};", lookupConfig.Filter);
                 columns += (lookupConfig.Sort == null || lookupConfig.Sort.Count < 1) ? string.Empty : string.Format("SORT:{0};", string.Join(",", lookupConfig.Sort.Select(sort => string.Format("{0} {1}", sort.FieldName, sort.Type.ToString()))));
 
-                if (j < lookupConfigs.Count() - 1)
-                {
-                    columns += "|";
-                }
                 exsitTablenames.Add(lookupConfig.TableName.ToUpper());
             }
             // The key is written only when at least one block was built; otherwise any earlier

@@ -59,6 +59,14 @@ namespace TallaTor.Uitity
         }
 
         /// <summary>
+        /// 以名称注册实例。
+        /// </summary>
+        public void RegisterInstance(Type type, string name, object instance)
+        {
+            _container.RegisterInstance(type, name, instance);
+        }
+
+        /// <summary>
         /// 把程序集中标有 SourcePlugInAttribute 的 ISource 类型以其 RegName 注册为 ISource。
         /// </summary>
         public void RegisterSourcePlugIns(Assembly assembly)

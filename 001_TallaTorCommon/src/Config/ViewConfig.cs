@@ -50,5 +50,9 @@ namespace TallaTor.Config
         /// 明细页签。
         /// </summary>
         public List<DetailPageConfig> DetailAreas { get; set; } = new List<DetailPageConfig>();
+        /// <summary>
+        /// 主表与明细表的关联：明细页按它取当前行的明细，删除时按它删除明细行。
+        /// </summary>
+        public DataRelationConfig DataRelation { get; set; }
     }
 }

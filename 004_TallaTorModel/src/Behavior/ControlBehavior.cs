@@ -39,12 +39,14 @@ namespace TallaTor.Model.Behavior
                             {
                                current = sender as IUIControl;
                             }
-                            // The loop ends only once a control that is not read-only is found.
+                            // The next control that is not read-only; with none, the loop ends
+                            // back at the current one.
+                            IUIControl start = current;
                             do
                             {
                                 current = collection.Next(current);
                             }
-                            while (current.ReadOnly);
+                            while (current.ReadOnly && current != start);
                             current.Owner.Focus();
                             current.Owner.Select();
                         }
