@@ -34,11 +34,15 @@ namespace TallaTor.Model.Converter
 
         /// <summary>
         /// 主表单（及 "Other" 页的表单）绑定到主表，帮助和表单中的表格绑定到 Load 时取得的数据；
-        /// 按 DataRelation 取当前行的明细表到 DetailSet，明细页的表格和表单绑定到明细表。
+        /// 按 DataRelation 取当前行的明细表到 DetailSet，明细页的表格和表单绑定到明细表。新增时当前行为新增的行（末行）。
         /// </summary>
         public void BindDetailPage(string command)
         {
             ViewConfig viewConfig = _viewModel.ViewConfig;
+            if (_viewModel.Status == FormStatus.Adding)
+            {
+                _viewModel.BindContext.Position = _viewModel.BindContext.Count - 1;
+            }
             DataTable masterTable = _viewModel.MasterSet.Tables[viewConfig.BrowseArea.TableName];
             BindForm(viewConfig.PrimaryForm, masterTable);
             foreach (DetailPageConfig page in viewConfig.DetailAreas.Where(page => page.Tag == "Other" && page.Form != null))
