@@ -75,7 +75,7 @@ namespace DevExpress.XtraGrid
     /// </summary>
     public class GridControl : Control, ISupportInitialize
     {
-        public const int InvalidRowHandle = int.MinValue;
+        internal const int InvalidRowHandle = int.MinValue;
 
         private readonly GridHost _mainHost;
         private readonly Splitter _splitter;
@@ -151,11 +151,6 @@ namespace DevExpress.XtraGrid
 
         public object MenuManager { get; set; }
 
-        public BaseView FocusedView
-        {
-            get { return _detailView != null && _detailHost.Grid.Focused ? _detailView : _mainView; }
-        }
-
         /// <summary>Reads the data source again and redraws rows and footers.</summary>
         public void RefreshDataSource()
         {
@@ -184,6 +179,8 @@ namespace DevExpress.XtraGrid
         {
             base.OnBindingContextChanged(e);
             HookMasterManager();
+            // Data bound before the grid stood on a form shows its detail rows now.
+            BindDetail();
         }
 
         private void BindViews()
