@@ -175,7 +175,8 @@ namespace TORTANIX.Tests
         [InlineData("O'Brien", "")]
         public void MenuModelGivesAdminEveryMenuAndOthersTheMenusOfTheirRoles(string userId, string menus)
         {
-            Insert("INSERT INTO SYS_MENU (MID, MCODE, MNAME, PID, ISLASTLEVEL) VALUES ('m1', '002', 'One', '/', '1')",
+            Insert("DELETE FROM SYS_MENU",
+                "INSERT INTO SYS_MENU (MID, MCODE, MNAME, PID, ISLASTLEVEL) VALUES ('m1', '002', 'One', '/', '1')",
                 "INSERT INTO SYS_MENU (MID, MCODE, MNAME, PID, ISLASTLEVEL) VALUES ('m2', '001', 'Two', '/', '1')",
                 "INSERT INTO SYS_MENU (MID, MCODE, MNAME, PID, ISLASTLEVEL) VALUES ('m3', '003', 'Three', '/', '1')",
                 "INSERT INTO SYS_ROLE_MENU (MENUID, ROLEID) VALUES ('m1', 'R01')",

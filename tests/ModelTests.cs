@@ -18,7 +18,12 @@ using TallaTor.Model.Converter;
 using TallaTor.Uitity;
 using TORTANIX.Access;
 using TORTANIX.CommonAccess;
+using Unity.Lifetime;
 using Xunit;
+
+// The tests that show windows and answer message boxes (ControlsTests, ModelTests) share the open forms
+// and the container's registrations, so no two tests run at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace TORTANIX.Tests
 {
@@ -39,8 +44,10 @@ namespace TORTANIX.Tests
             Directory.CreateDirectory(Path.Combine(_root, "Xml"));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "TORTANIX.accdb"), Path.Combine(_root, "Xml", "TORTANIX.accdb"));
             Environment.CurrentDirectory = Path.Combine(_root, "bin");
+            // As the client's start registers them.
             GlobalContext.ServiceContainer.RegisterSourcePlugIns(typeof(GeneralSource).Assembly);
-            GlobalContext.ServiceContainer.RegisterType(typeof(IFormProcessor), typeof(FormProcessor));
+            GlobalContext.ServiceContainer.RegisterType(typeof(IFormProcessor), typeof(FormProcessor), new ContainerControlledLifetimeManager());
+            GlobalContext.ServiceContainer.RegisterType(typeof(IEventPublisher), typeof(EventPublisher), new ContainerControlledLifetimeManager());
         }
 
         public void Dispose()
@@ -117,7 +124,7 @@ namespace TORTANIX.Tests
 
         private static int GridRows(ViewModel viewModel)
         {
-            return ((ExtendGridControl)viewModel.Controls[viewModel.ViewConfig.BrowseArea.Tag]).MainGridView.RowCount;
+            return ((DataView)((ExtendGridControl)viewModel.Controls[viewModel.ViewConfig.BrowseArea.Tag]).DataSource).Count;
         }
 
         [Fact]

@@ -21,15 +21,14 @@ namespace TallaTor.Model.Converter
         }
 
         /// <summary>
-        /// 浏览区表格显示主表；BindContext 为表格所显示的同一列表的 CurrencyManager，表单的编辑控件随它的位置显示当前行。
+        /// 浏览区表格显示主表；BindContext 为表格所显示的同一列表的 CurrencyManager，主表单的编辑控件绑定到同一列表，随它的位置显示当前行。
         /// </summary>
         public void BindBrowserArea()
         {
             GridConfig browseArea = _viewModel.ViewConfig.BrowseArea;
             ExtendGridControl gridControl = _viewModel.Controls[browseArea.Tag] as ExtendGridControl;
-            DataTable masterTable = _viewModel.MasterSet.Tables[browseArea.TableName];
-            gridControl.DataSource = masterTable;
-            _viewModel.BindContext = gridControl.BindingContext[masterTable] as CurrencyManager;
+            gridControl.Refresh(_viewModel.MasterSet.Tables[browseArea.TableName]);
+            _viewModel.BindContext = gridControl.BindingContext[gridControl.DataSource] as CurrencyManager;
         }
 
         /// <summary>
@@ -43,11 +42,11 @@ namespace TallaTor.Model.Converter
             {
                 _viewModel.BindContext.Position = _viewModel.BindContext.Count - 1;
             }
-            DataTable masterTable = _viewModel.MasterSet.Tables[viewConfig.BrowseArea.TableName];
-            BindForm(viewConfig.PrimaryForm, masterTable);
+            object masterList = (_viewModel.Controls[viewConfig.BrowseArea.Tag] as ExtendGridControl).DataSource;
+            BindForm(viewConfig.PrimaryForm, masterList);
             foreach (DetailPageConfig page in viewConfig.DetailAreas.Where(page => page.Tag == "Other" && page.Form != null))
             {
-                BindForm(page.Form, masterTable);
+                BindForm(page.Form, masterList);
             }
 
             if (!string.IsNullOrEmpty(_viewModel.Parameter["DetailTableField"]) && viewConfig.DataRelation != null)
@@ -59,16 +58,15 @@ namespace TallaTor.Model.Converter
                 bool readOnly = _viewModel.Status != FormStatus.Adding && _viewModel.Status != FormStatus.Modifying;
                 foreach (DetailPageConfig page in viewConfig.DetailAreas.Where(page => page.Grid != null))
                 {
-                    DataTable detailTable = _viewModel.DetailSet.Tables[page.Grid.TableName];
-                    IUIControl gridControl = _viewModel.Controls[page.Grid.Tag];
-                    (gridControl as ExtendGridControl).DataSource = detailTable;
+                    ExtendGridControl gridControl = _viewModel.Controls[page.Grid.Tag] as ExtendGridControl;
+                    gridControl.Refresh(_viewModel.DetailSet.Tables[page.Grid.TableName]);
                     if (!_viewModel.BindCompleted)
                     {
                         gridControl.ReadOnly = readOnly;
                     }
                     if (page.Form != null)
                     {
-                        BindForm(page.Form, detailTable);
+                        BindForm(page.Form, gridControl.DataSource);
                     }
                 }
             }
@@ -76,15 +74,15 @@ namespace TallaTor.Model.Converter
         }
 
         /// <summary>
-        /// 表单的编辑控件绑定到表的字段，帮助的下拉数据和表单中的表格绑定到同名的数据表
+        /// 表单的编辑控件绑定到列表（表格所显示的）的字段，帮助的下拉数据和表单中的表格绑定到同名的数据表
         /// </summary>
-        private void BindForm(TableConfig tableConfig, DataTable table)
+        private void BindForm(TableConfig tableConfig, object list)
         {
             foreach (FieldConfig field in tableConfig.Rows.SelectMany(row => row.Cells).Select(cell => cell.FieldConfig))
             {
                 if (field.Grid != null)
                 {
-                    (_viewModel.Controls[field.Grid.Tag] as ExtendGridControl).DataSource = _viewModel.MasterSet.Tables[field.Grid.TableName];
+                    (_viewModel.Controls[field.Grid.Tag] as ExtendGridControl).Refresh(_viewModel.MasterSet.Tables[field.Grid.TableName]);
                 }
                 if (field.IsHidden || !_viewModel.Controls.ContainsKey(field.FileName)) continue;
                 IUIControl control = _viewModel.Controls[field.FileName];
@@ -93,7 +91,7 @@ namespace TallaTor.Model.Converter
                     (control.Owner as LookUpEdit).Properties.DataSource = _viewModel.MasterSet.Tables[field.LookUp.TableName];
                 }
                 control.Owner.DataBindings.Clear();
-                control.AddBinding("EditValue", table, field.FileName, true, DataSourceUpdateMode.OnPropertyChanged);
+                control.AddBinding("EditValue", list, field.FileName, true, DataSourceUpdateMode.OnPropertyChanged);
             }
         }
     }
