@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using TallaTor.Common;
 using TallaTor.Config;
 using TallaTor.Controls.Common;
@@ -167,7 +168,8 @@ namespace TORTANIX.Tests
             DataTable roles = viewModel.DetailSet.Tables["SYS_USER_ROLE"];
             Assert.Equal("R01", roles.Rows.Cast<DataRow>().Single()["ROLEID"]);
             Type(viewModel, "Password", "secret");
-            roles.Rows[0]["ROLEID"] = "R02";
+            GridView roleView = ((ExtendGridControl)viewModel.Controls["RoleGrid"]).MainGridView;
+            roleView.SetRowCellValue(0, roleView.Columns["ROLEID"], "R02");
             viewModel.InvokeCommand("Save");
 
             Assert.Equal("123456,secret", Column("SELECT Password FROM SYS_ADMIN ORDER BY Id"));

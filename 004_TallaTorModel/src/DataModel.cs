@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using TallaTor.Config;
+using TallaTor.Controls.Grid;
 using TallaTor.Model.Page;
 
 namespace TallaTor.Model
@@ -76,6 +77,14 @@ namespace TallaTor.Model
         /// </summary>
         public static void Save(DataTable table, DataSet detailSet, ViewModel viewModel)
         {
+            // 明细表格中正在编辑的值和行先提交到明细表
+            foreach (DetailPageConfig page in viewModel.ViewConfig.DetailAreas.Where(page => page.Grid != null && viewModel.Controls.ContainsKey(page.Grid.Tag)))
+            {
+                ExtendGridControl gridControl = viewModel.Controls[page.Grid.Tag] as ExtendGridControl;
+                if (gridControl.DataSource == null) continue;
+                gridControl.MainGridView.ValidateEditor();
+                gridControl.BindingContext[gridControl.DataSource].EndCurrentEdit();
+            }
             DataSet postSet = new DataSet();
             IEnumerable<DataTable> tables = new DataTable[] { table };
             if (detailSet != null)
