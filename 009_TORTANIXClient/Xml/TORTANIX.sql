@@ -248,11 +248,6 @@ INSERT INTO SYS_USER_ROLE (ROLEID, USERID) VALUES ('R01', 'user');
 --   INSERT INTO SYS_MENU (MID, MCODE, MNAME, PID, ISLASTLEVEL, OPENNAME, FILENAME, FILETYPE, PARAMLIST, LAYER, MORDER, SHORTCUT) VALUES (...);
 --   INSERT INTO SYS_ROLE_MENU (MENUID, ROLEID) VALUES ('<MID>', 'R01');
 
--- The configured screens (FILETYPE '4': a view, read from Xml/View/<MCODE>.xml), for the administrator only.
-INSERT INTO SYS_MENU (MID, MCODE, MNAME, PID, ISLASTLEVEL, OPENNAME, FILENAME, FILETYPE, PARAMLIST, LAYER, MORDER, SHORTCUT) VALUES ('9c96b61b-a41c-4a48-970b-46b4aeb292f0', 'SYSVIEW', '系统维护', '/', '0', '', '', '', '', 1, 90, '');
-INSERT INTO SYS_MENU (MID, MCODE, MNAME, PID, ISLASTLEVEL, OPENNAME, FILENAME, FILETYPE, PARAMLIST, LAYER, MORDER, SHORTCUT) VALUES ('285875cb-5491-4e24-be0a-fcdb8a1cf263', 'ADMIN', '管理员', '9c96b61b-a41c-4a48-970b-46b4aeb292f0', '1', '', '', '4', '', 2, 1, '');
-INSERT INTO SYS_MENU (MID, MCODE, MNAME, PID, ISLASTLEVEL, OPENNAME, FILENAME, FILETYPE, PARAMLIST, LAYER, MORDER, SHORTCUT) VALUES ('aabbe2d7-1c1a-44ce-b70f-12045179cabe', 'USERROLE', '用户角色', '9c96b61b-a41c-4a48-970b-46b4aeb292f0', '1', '', '', '4', '', 2, 2, '');
-
 INSERT INTO ZhiCheng (ZCode, ZName) VALUES ('1', '无');
 INSERT INTO ZhiCheng (ZCode, ZName) VALUES ('2', '研究实习员');
 INSERT INTO ZhiCheng (ZCode, ZName) VALUES ('2', '医师');
@@ -278,3 +273,8 @@ INSERT INTO ZhiCheng (ZCode, ZName) VALUES ('5', '主任护师');
 INSERT INTO ZhiCheng (ZCode, ZName) VALUES ('5', '主任药师');
 INSERT INTO ZhiCheng (ZCode, ZName) VALUES ('5', '主任技师');
 INSERT INTO ZhiCheng (ZCode, ZName) VALUES ('6', '其他');
+
+-- The configured screens (FILETYPE '4': a view, read from Xml/View/<MCODE>.xml) under 系统管理, for the
+-- administrator only.
+INSERT INTO SYS_MENU (MID, MCODE, MNAME, PID, ISLASTLEVEL, OPENNAME, FILENAME, FILETYPE, PARAMLIST, LAYER, MORDER, SHORTCUT) VALUES ('285875cb-5491-4e24-be0a-fcdb8a1cf263', 'ADMIN', '管理员', 'eefebe52-386f-436e-b4d2-b5eb4d66af5c', '1', '', '', '4', '', 2, 11, 'GLY');
+INSERT INTO SYS_MENU (MID, MCODE, MNAME, PID, ISLASTLEVEL, OPENNAME, FILENAME, FILETYPE, PARAMLIST, LAYER, MORDER, SHORTCUT) VALUES ('aabbe2d7-1c1a-44ce-b70f-12045179cabe', 'USERROLE', '用户角色', 'eefebe52-386f-436e-b4d2-b5eb4d66af5c', '1', '', '', '4', '', 2, 12, 'YHJS');
