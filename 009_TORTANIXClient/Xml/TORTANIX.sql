@@ -14,7 +14,7 @@ CREATE TABLE SYS_MENU (
     PARAMLIST TEXT, LAYER INT, MORDER INT, SHORTCUT TEXT
 );
 CREATE TABLE SYS_ROLE_MENU (MENUID TEXT, ROLEID TEXT);
-CREATE TABLE SYS_USER_ROLE (ROLEID TEXT, USERID TEXT);
+CREATE TABLE SYS_USER_ROLE (Id INTEGER PRIMARY KEY AUTOINCREMENT, ROLEID TEXT, USERID TEXT);
 CREATE TABLE SYS_ADMIN (Id INTEGER PRIMARY KEY AUTOINCREMENT, AdminName TEXT, Password TEXT);
 
 -- Organisations -------------------------------------------------------------------------------
@@ -289,3 +289,8 @@ INSERT INTO ZhiCheng (ZCode, ZName) VALUES ('5', '主任护师');
 INSERT INTO ZhiCheng (ZCode, ZName) VALUES ('5', '主任药师');
 INSERT INTO ZhiCheng (ZCode, ZName) VALUES ('5', '主任技师');
 INSERT INTO ZhiCheng (ZCode, ZName) VALUES ('6', '其他');
+
+-- The configured screens (FILETYPE '4': a view, read from Xml/View/<MCODE>.xml) under 系统管理, for the
+-- administrator only.
+INSERT INTO SYS_MENU (MID, MCODE, MNAME, PID, ISLASTLEVEL, OPENNAME, FILENAME, FILETYPE, PARAMLIST, LAYER, MORDER, SHORTCUT) VALUES ('285875cb-5491-4e24-be0a-fcdb8a1cf263', 'ADMIN', '管理员', 'eefebe52-386f-436e-b4d2-b5eb4d66af5c', '1', '', '', '4', '', 2, 11, 'GLY');
+INSERT INTO SYS_MENU (MID, MCODE, MNAME, PID, ISLASTLEVEL, OPENNAME, FILENAME, FILETYPE, PARAMLIST, LAYER, MORDER, SHORTCUT) VALUES ('aabbe2d7-1c1a-44ce-b70f-12045179cabe', 'USERROLE', '用户角色', 'eefebe52-386f-436e-b4d2-b5eb4d66af5c', '1', '', '', '4', '', 2, 12, 'YHJS');
