@@ -180,6 +180,12 @@ namespace DevExpress.XtraEditors
             inner.KeyPress += (sender, e) => OnKeyPress(e);
         }
 
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            base.OnKeyUp(e);
+            _properties.RaiseKeyUp(this, e);
+        }
+
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
@@ -336,7 +342,9 @@ namespace DevExpress.XtraEditors
         /// <summary>What a click on a button does.</summary>
         internal virtual void OnButtonPressed(EditorButton button)
         {
-            ButtonClick?.Invoke(this, new ButtonPressedEventArgs(button));
+            var args = new ButtonPressedEventArgs(button);
+            ButtonClick?.Invoke(this, args);
+            Properties.RaiseButtonClick(this, args);
         }
 
         private void BuildButtons()

@@ -192,6 +192,8 @@ namespace DevExpress.XtraGrid
         {
             base.OnBindingContextChanged(e);
             HookMasterManager();
+            // Data bound before the grid stood on a form shows its detail rows now.
+            BindDetail();
         }
 
         private void BindViews()
