@@ -7,7 +7,18 @@ using System.Reflection;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml.Packaging;
 using W = DocumentFormat.OpenXml.Wordprocessing;
+using System.Diagnostics;
+using System.Threading;
+using System.Xml.Serialization;
+using TallaTor.Common;
+using TallaTor.Config;
+using TallaTor.Controls.Common;
+using TallaTor.Controls.Form;
 using TallaTor.Controls.Grid;
+using TallaTor.Model.Converter;
+using TallaTor.Uitity;
+using TORTANIX.CommonAccess;
+using TORTANIX.Model.Project;
 using TORTANIX.Access;
 using TORTANIX.Model.Sys;
 using TORTANIX.Model.Unit;
@@ -339,6 +350,58 @@ namespace TORTANIX.Tests
             {
                 File.Delete(database);
             }
+        }
+    
+        [Fact]
+        public void ProjectList_ListsTheProjectsAndOpensTheirEditorsAndAttachments()
+        {
+            Execute("INSERT INTO BureauLevelProject (Guid, CorgId, ResearchName, StartTime) VALUES ('p1', 'org-1', '课题', '2024-03-01')",
+                    "INSERT INTO ResultRegister (Guid, CorgId, ResultName, EvaluatingDate) VALUES ('r1', 'org-1', '成果', '2023-03-01')",
+                    "INSERT INTO CheckApply (Guid, CorgId, ResearchName, StartTime) VALUES ('c1', 'org-1', '验收', '2022-03-01')");
+            // As the client's start registers them, and as MenuUI opens a view menu
+            GlobalContext.ServiceContainer.RegisterSourcePlugIns(typeof(GeneralSource).Assembly);
+            GlobalContext.ServiceContainer.RegisterType(typeof(IFormProcessor), typeof(FormProcessor), new Unity.Lifetime.ContainerControlledLifetimeManager());
+            GlobalContext.ServiceContainer.RegisterType(typeof(IEventPublisher), typeof(EventPublisher), new Unity.Lifetime.ContainerControlledLifetimeManager());
+            GlobalContext.ServiceContainer.RegisterType(typeof(IViewModel), typeof(ProjectListViewModel), "ProjectListViewModel");
+            ViewConfig view;
+            using (var stream = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "View", "XMLB.xml")))
+                view = (ViewConfig)new XmlSerializer(typeof(ViewConfig)).Deserialize(stream);
+            var viewModel = (ProjectListViewModel)GlobalContext.ServiceContainer.GetInstance<IViewModel>(view.Model);
+            viewModel.PlugInName = "GeneralSource";
+            new ViewConverter(view, viewModel).Initialize();
+            Form form = ((DevForm)viewModel.Controls[view.Tag]).Form;
+            var opened = new List<string>();
+            using (var host = new Form { Size = new System.Drawing.Size(900, 600) })
+            {
+                host.Controls.Add(form);
+                host.Show();
+                form.Show();
+                Action loaded = () =>
+                {
+                    var watch = Stopwatch.StartNew();
+                    do
+                    {
+                        Assert.True(watch.Elapsed < TimeSpan.FromSeconds(20), "timed out");
+                        Application.DoEvents();
+                        Thread.Sleep(10);
+                    }
+                    while (viewModel.BindContext == null || !viewModel.Commands["Refresh"].Enabled);
+                };
+                loaded();
+                DataTable rows = viewModel.MasterSet.Tables["V_Project"];
+                Assert.Equal("BureauLevelProject,CheckApply,ResultRegister", string.Join(",", rows.Rows.Cast<DataRow>().Select(row => row["TableName"])));
+                Action<Form> close = box => { opened.Add(box.GetType().Name); box.DialogResult = DialogResult.Cancel; };
+                for (int i = 0; i < 3; i++)
+                {
+                    viewModel.BindContext.Position = i;
+                    Answering(close, () => viewModel.InvokeCommand("Modify"));
+                    loaded();
+                }
+                Answering(close, () => viewModel.InvokeCommand("Attach"));
+                Answering(close, () => viewModel.InvokeCommand("Insert"));
+            }
+            // The kinds without a detail editor only list
+            Assert.Equal(new[] { "ProjectDetailForm", "ResultDetailForm", "AttachListForm", "ProjectEditForm" }, opened);
         }
     }
 }

@@ -233,7 +233,25 @@ CREATE VIEW V_Project AS
       FROM PolicyResearch
     UNION ALL
     SELECT Id, Guid, 'PolicyResearchPlan', StartTime, Cname, ResearchName, OrgName, '政策研究计划书', CorgId, Status, IsAudit, CreatedOn
-      FROM PolicyResearchPlan;
+      FROM PolicyResearchPlan
+    UNION ALL
+    SELECT Id, Guid, 'ResultAuthenticate', StartTime, Cname, ResultName, OrgName, '成果鉴定', CorgId, Status, IsAudit, CreatedOn
+      FROM ResultAuthenticate
+    UNION ALL
+    SELECT Id, Guid, 'ResultRegister', EvaluatingDate, ContactMan, ResultName, UnitName, '成果登记', CorgId, Status, IsAudit, CreatedOn
+      FROM ResultRegister
+    UNION ALL
+    SELECT Id, Guid, 'CheckApply', StartTime, Cname, ResearchName, OrgName, '委级课题验收申请', CorgId, Status, IsAudit, CreatedOn
+      FROM CheckApply
+    UNION ALL
+    SELECT Id, Guid, 'CheckApplyWS', StartTime, Cname, ResearchName, OrgName, '卫生政策验收申请', CorgId, Status, IsAudit, CreatedOn
+      FROM CheckApplyWS
+    UNION ALL
+    SELECT Id, Guid, 'YearlyReport', StartTime, Cname, ResearchName, OrgName, '委级课题年度报告', CorgId, Status, IsAudit, CreatedOn
+      FROM YearlyReport
+    UNION ALL
+    SELECT Id, Guid, 'YearlyReportWS', StartTime, Cname, ResearchName, OrgName, '卫生政策期中报告', CorgId, Status, IsAudit, CreatedOn
+      FROM YearlyReportWS;
 
 -- Seed rows ------------------------------------------------------------------------------------
 
@@ -263,6 +281,13 @@ INSERT INTO SYS_ROLE_MENU (MENUID, ROLEID) VALUES ('eefebe52-386f-436e-b4d2-b5eb
 INSERT INTO SYS_ROLE_MENU (MENUID, ROLEID) VALUES ('2b3e982d-ce65-4ed9-8d2c-ff260ad5ba81', 'R01');
 INSERT INTO SYS_ROLE_MENU (MENUID, ROLEID) VALUES ('7f62a9a4-de81-447b-b643-347f03fac15b', 'R01');
 INSERT INTO SYS_ROLE_MENU (MENUID, ROLEID) VALUES ('3f2e3538-0e72-4991-915a-7b3476eaa72b', 'R01');
+
+-- The project list (issue 11): a configured view over V_Project (Xml/View/XMLB.xml) whose view model,
+-- in TORTANIX.Model.dll, imports applications and opens a project's detail editor and attachments.
+INSERT INTO SYS_MENU (MID, MCODE, MNAME, PID, ISLASTLEVEL, OPENNAME, FILENAME, FILETYPE, PARAMLIST, LAYER, MORDER, SHORTCUT) VALUES ('5c0d6b8e-2f4a-4c1e-9a57-3e8b1d7f6a21', 'XMGL', '项目管理', '/', '0', '', '', '', '', 1, 4, 'XMGL');
+INSERT INTO SYS_MENU (MID, MCODE, MNAME, PID, ISLASTLEVEL, OPENNAME, FILENAME, FILETYPE, PARAMLIST, LAYER, MORDER, SHORTCUT) VALUES ('8e3f1a47-6b2d-4f0c-b1e9-5d7a2c4e8f13', 'XMLB', '项目列表', '5c0d6b8e-2f4a-4c1e-9a57-3e8b1d7f6a21', '1', '', '', '4', '', 2, 1, 'XMLB');
+INSERT INTO SYS_ROLE_MENU (MENUID, ROLEID) VALUES ('5c0d6b8e-2f4a-4c1e-9a57-3e8b1d7f6a21', 'R01');
+INSERT INTO SYS_ROLE_MENU (MENUID, ROLEID) VALUES ('8e3f1a47-6b2d-4f0c-b1e9-5d7a2c4e8f13', 'R01');
 
 INSERT INTO ZhiCheng (ZCode, ZName) VALUES ('1', '无');
 INSERT INTO ZhiCheng (ZCode, ZName) VALUES ('2', '研究实习员');

@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using TallaTor.Common;
 using TallaTor.Config;
@@ -26,6 +28,12 @@ namespace TORTANIX.Client
             {
                 var code = Path.GetFileNameWithoutExtension(file);
                 GlobalContext.ServiceContainer.RegisterInstance(typeof(IModuleConfig), code, new ModuleConfig(code));
+            }
+            //注册业务插件的视图模型，以类名为名（视图文件的 Model）
+            var modelPlugIn = Assembly.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"ModuleModelPlugIn\TORTANIX.Model.dll"));
+            foreach (var type in modelPlugIn.GetTypes().Where(type => typeof(IViewModel).IsAssignableFrom(type) && !type.IsAbstract))
+            {
+                GlobalContext.ServiceContainer.RegisterType(typeof(IViewModel), type, type.Name);
             }
             PlugInService.Register();
             //升级：已下载完成时启动升级程序并退出
