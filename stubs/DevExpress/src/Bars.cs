@@ -107,8 +107,9 @@ namespace DevExpress.XtraBars
                 strip.BringToFront();
             }
             if (this is StandaloneBarDockControl) return;
-            if (vertical) Width = strips.Where(s => s.Visible).Sum(s => s.Width);
-            else Height = strips.Where(s => s.Visible).Sum(s => s.Height);
+            // Every bar counts: laid out before the form shows, the strips are not yet Visible.
+            if (vertical) Width = strips.Sum(s => s.Width);
+            else Height = strips.Sum(s => s.Height);
         }
     }
 

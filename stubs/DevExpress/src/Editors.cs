@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
@@ -41,6 +42,28 @@ namespace DevExpress.XtraEditors
                 Controls.Add(_inner);
                 ForwardEvents(_inner);
             }
+            DataBindings.CollectionChanged += (sender, e) => FollowRowEdits(e.Element as Binding);
+        }
+
+        /// <summary>
+        /// Mono's bindings do not show what is written to the current row after it became current
+        /// (a new row filled in by code); the editor reads its value again when that row changes.
+        /// </summary>
+        private void FollowRowEdits(Binding binding)
+        {
+            if (binding == null) return;
+            var view = binding.DataSource as DataView;
+            var table = view != null ? view.Table : binding.DataSource as DataTable;
+            if (table == null) return;
+            table.RowChanged += (sender, e) =>
+            {
+                var manager = binding.BindingManagerBase;
+                if (IsDisposed || manager == null || manager.Position < 0 || manager.Position >= manager.Count) return;
+                var current = manager.Current as DataRowView;
+                if (current == null || current.Row != e.Row) return;
+                if (InvokeRequired) BeginInvoke((MethodInvoker)binding.ReadValue);
+                else binding.ReadValue();
+            };
         }
 
         protected override Size DefaultSize
