@@ -60,7 +60,13 @@ namespace DevExpress.XtraBars
         public StandaloneBarDockControl StandaloneBarDockControl
         {
             get { return _standalone; }
-            set { _standalone = value; Relayout(); }
+            set
+            {
+                // A bar given a standalone dock control stands in it, whatever dock style it had.
+                _standalone = value;
+                if (value != null) _dockStyle = BarDockStyle.Standalone;
+                Relayout();
+            }
         }
 
         internal ToolStrip ToolStrip { get; private set; }
