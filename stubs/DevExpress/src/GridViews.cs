@@ -97,6 +97,28 @@ namespace DevExpress.XtraGrid.Views.Base
             public string Text { get; set; }
         }
 
+        /// <summary>A combo cell that shows the text of its value's entry and writes the chosen entry's value (Mono's shows and writes the text).</summary>
+        private sealed class ComboEditCell : DataGridViewComboBoxCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                var entry = ((List<ComboEntry>)DataSource).FirstOrDefault(item => Equals(item.Value, value));
+                return entry != null ? entry.Text : base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                var entry = ((List<ComboEntry>)DataSource).FirstOrDefault(item => item.Text == Convert.ToString(formattedValue));
+                return entry != null ? entry.Value : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+
+            public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                ((ComboBox)DataGridView.EditingControl).SelectedIndex = ((List<ComboEntry>)DataSource).FindIndex(item => item.Text == Convert.ToString(initialFormattedValue));
+            }
+        }
+
         private GridColumnCollection _columns;
         private GridHost _host;
         private object _source;
@@ -387,12 +409,17 @@ namespace DevExpress.XtraGrid.Views.Base
             var grid = _host.Grid;
             if (grid.IsCurrentCellInEditMode) grid.CancelEdit();
             var properties = ListBindingHelper.GetListItemProperties(_source);
+            // Mono binds the rows again on each added column; an editor opened on enter meanwhile is left
+            // over the cell by the next binding, bound to no cell, so what is typed in it reaches no row.
+            var editMode = grid.EditMode;
+            grid.EditMode = DataGridViewEditMode.EditProgrammatically;
             grid.Columns.Clear();
             foreach (var column in OrderedColumns())
             {
                 var property = properties.Find(column.FieldName, true);
                 grid.Columns.Add(CreateGridColumn(column, property == null ? null : property.PropertyType, property != null));
             }
+            grid.EditMode = editMode;
             grid.AutoSizeColumnsMode = AutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             // Mono sizes the headers to one line: headers of several lines (band captions) get their height here.
             var font = grid.ColumnHeadersDefaultCellStyle.Font ?? grid.Font;
@@ -447,6 +474,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 var combo = new DataGridViewComboBoxColumn
                 {
+                    CellTemplate = new ComboEditCell(),
                     DataSource = entries,
                     ValueMember = "Value",
                     DisplayMember = "Text",
