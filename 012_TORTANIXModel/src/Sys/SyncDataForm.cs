@@ -13,8 +13,6 @@ using TallaTor.Config;
 using TallaTor.Controls;
 using TallaTor.Controls.Grid;
 using TallaTor.Enum;
-using TallaTor.Environment;
-using TallaTor.Environment.Exceptions;
 using TallaTor.Model;
 using TallaTor.Communication;
 
