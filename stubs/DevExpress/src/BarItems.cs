@@ -539,8 +539,29 @@ namespace DevExpress.XtraBars
         private readonly List<Label> _captions = new List<Label>();
         private object _editValue;
         private int _width = 100;
+        private RepositoryItem _edit;
 
-        public RepositoryItem Edit { get; set; }
+        /// <summary>
+        /// The designer sets the kind after the item stands in its bar: the editors shown are made again.
+        /// </summary>
+        public RepositoryItem Edit
+        {
+            get { return _edit; }
+            set
+            {
+                _edit = value;
+                foreach (var old in _editors.ToArray())
+                {
+                    var panel = old.Parent;
+                    _editors.Remove(old);
+                    panel.Controls.Remove(old);
+                    old.Dispose();
+                    var editor = NewEditor();
+                    panel.Controls.Add(editor);
+                    panel.Controls.SetChildIndex(editor, 0);
+                }
+            }
+        }
 
         public int Width
         {
@@ -564,23 +585,29 @@ namespace DevExpress.XtraBars
 
         internal override ToolStripItem CreateToolStripItem(BarItemLink link, bool inMenu)
         {
-            var editor = Edit == null ? new TextEdit() : Edit.CreateEditor();
-            editor.EditValue = _editValue;
-            editor.EditValueChanged += (sender, e) => EditValue = editor.EditValue;
-            editor.Dock = DockStyle.Fill;
+            var editor = NewEditor();
             var caption = new Label { AutoSize = true, Dock = DockStyle.Left, TextAlign = ContentAlignment.MiddleLeft };
             var panel = new Panel { Height = 20, BackColor = Color.Transparent };
             panel.Controls.Add(editor);
             panel.Controls.Add(caption);
-            _editors.Add(editor);
             _captions.Add(caption);
             var host = new SizedControlHost(panel);
             host.Disposed += (sender, e) =>
             {
-                _editors.Remove(editor);
+                _editors.RemoveAll(item => item.Parent == panel);
                 _captions.Remove(caption);
             };
             return host;
+        }
+
+        private BaseEdit NewEditor()
+        {
+            var editor = Edit == null ? new TextEdit() : Edit.CreateEditor();
+            editor.EditValue = _editValue;
+            editor.EditValueChanged += (sender, e) => EditValue = editor.EditValue;
+            editor.Dock = DockStyle.Fill;
+            _editors.Add(editor);
+            return editor;
         }
 
         internal override void ApplyTo(ToolStripItem target, BarItemLink link, bool inMenu)
