@@ -138,7 +138,8 @@ namespace TORTANIX.Tests
             DataTable master = BusinessDbUtil.GetDataTable("SELECT * FROM BureauLevelProject WHERE 1=0");
             master.TableName = "BureauLevelProject";
             master.Rows.Add(master.NewRow().ItemArray);
-            master.Rows[0]["Id"] = 100; master.Rows[0]["Guid"] = "p1"; master.Rows[0]["CorgId"] = "org-1";
+            // The server's own Id, which here is a local record's
+            master.Rows[0]["Id"] = 2; master.Rows[0]["Guid"] = "p1"; master.Rows[0]["CorgId"] = "org-1";
             master.Rows[0]["CreatedOn"] = new DateTime(year, 1, 5); master.Rows[0]["ResearchName"] = "服务器名称";
             DataTable members = BusinessDbUtil.GetDataTable("SELECT * FROM ResearchMembers WHERE 1=0");
             members.TableName = "ResearchMembers";

@@ -400,6 +400,10 @@ namespace TORTANIX.Model.Sys
                         {
                             row.SetAdded();
                         }
+                        if (tuple.Item1.Columns.Contains("ID"))
+                        {
+                            tuple.Item1.Columns.Remove("ID");
+                        }
                         BusinessDbUtil.Save(tuple.Item1);
                     }
 
