@@ -57,14 +57,17 @@ namespace TORTANIX.Tests
         {
             var user = new TallaTor.Communication.UserInfo { Id = 7, UserId = "u7", UserName = "项目申报" };
 
-            var binary = (TallaTor.Communication.UserInfo)ObjectUtil.Deserialize(ObjectUtil.Serialize(user));
-            var json = (TallaTor.Communication.UserInfo)ObjectUtil.DeserializeJson(typeof(TallaTor.Communication.UserInfo), ObjectUtil.SerializeJson(user));
+            object binary = ObjectUtil.Deserialize(ObjectUtil.Serialize(user));
+            object json = ObjectUtil.DeserializeJson(typeof(TallaTor.Communication.UserInfo), ObjectUtil.SerializeJson(user));
 
+            // Read by name, not cast: under Mono the host tests' AppDomain can leave a second copy of
+            // TallaTor.Communication in this one, and the formatter may bind to either copy.
             foreach (var copy in new[] { binary, json })
             {
-                Assert.Equal(7, copy.Id);
-                Assert.Equal("u7", copy.UserId);
-                Assert.Equal("项目申报", copy.UserName);
+                Assert.Equal("TallaTor.Communication.UserInfo", copy.GetType().FullName);
+                Assert.Equal(7, copy.GetType().GetProperty("Id").GetValue(copy));
+                Assert.Equal("u7", copy.GetType().GetProperty("UserId").GetValue(copy));
+                Assert.Equal("项目申报", copy.GetType().GetProperty("UserName").GetValue(copy));
             }
         }
 
