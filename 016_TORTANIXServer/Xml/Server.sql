@@ -66,3 +66,8 @@ CREATE TABLE AttachFile (
     Id INTEGER PRIMARY KEY AUTOINCREMENT, ModelType INT, DataId TEXT, MimeType TEXT, FileName TEXT, OrgFileName TEXT,
     Path TEXT, IsNew INT, IsMain INT, CreateOn DATETIME, CreateBy TEXT
 );
+
+-- Seed: the supervising units a new organisation chooses as its parent (OrgSettingForm offers the
+-- units at DisplayLevel 1 and the children of 6E10ED5F-53F5-4C27-A4AE-4E41406A18D5)
+INSERT INTO Organization (Guid, CName, Pid, DisplayLevel, DisplayOrder, IsAudit) VALUES ('6E10ED5F-53F5-4C27-A4AE-4E41406A18D5', '市卫生健康委员会', '', 0, 1, 1);
+INSERT INTO Organization (Guid, CName, Pid, DisplayLevel, DisplayOrder, IsAudit) VALUES ('0B8F4E2A-7C1D-4F6B-9E3A-5D2C1B0A9F81', '区卫生健康局', '6E10ED5F-53F5-4C27-A4AE-4E41406A18D5', 1, 2, 1);
