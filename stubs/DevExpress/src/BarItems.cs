@@ -37,14 +37,12 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link)
+        public ItemClickEventArgs(BarItem item)
         {
             Item = item;
-            Link = link;
         }
 
         public BarItem Item { get; private set; }
-        public BarItemLink Link { get; private set; }
     }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
@@ -125,7 +123,7 @@ namespace DevExpress.XtraBars
         internal virtual void OnClick(BarItemLink link)
         {
             if (!Enabled) return;
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
+            ItemClick?.Invoke(this, new ItemClickEventArgs(this));
         }
 
         internal BarItemLink CreateLink(bool beginGroup)
@@ -296,15 +294,6 @@ namespace DevExpress.XtraBars
             _links.Add(link);
             OnChanged();
             return link;
-        }
-
-        public void Remove(BarItemLink link)
-        {
-            if (_links.Remove(link))
-            {
-                link.Item.RemoveLink(link);
-                OnChanged();
-            }
         }
 
         public void Clear()

@@ -36,7 +36,6 @@ namespace DevExpress.XtraEditors.Controls
             Enabled = enabled;
             Visible = visible;
             Image = image;
-            ToolTip = toolTip;
             Tag = tag;
         }
 
@@ -46,7 +45,6 @@ namespace DevExpress.XtraEditors.Controls
         public bool Enabled { get; set; }
         public bool Visible { get; set; }
         public Image Image { get; set; }
-        public string ToolTip { get; set; }
         public object Tag { get; set; }
 
         /// <summary>The text a button of this kind shows when it has no image.</summary>

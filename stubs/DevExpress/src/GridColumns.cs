@@ -16,7 +16,6 @@ namespace DevExpress.XtraGrid.Columns
         private readonly GridColumn _owner;
         private DefaultBoolean _allowMerge;
         private bool _readOnly;
-        private bool _allowEdit = true;
 
         internal OptionsColumn(GridColumn owner)
         {
@@ -33,12 +32,6 @@ namespace DevExpress.XtraGrid.Columns
         {
             get { return _readOnly; }
             set { _readOnly = value; _owner.OnChanged(); }
-        }
-
-        public bool AllowEdit
-        {
-            get { return _allowEdit; }
-            set { _allowEdit = value; _owner.OnChanged(); }
         }
     }
 

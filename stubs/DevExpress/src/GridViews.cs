@@ -440,7 +440,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             DataGridViewColumn gridColumn;
             var edit = column.ColumnEdit;
-            bool readOnly = column.OptionsColumn.ReadOnly || !column.OptionsColumn.AllowEdit || (edit != null && edit.ReadOnly) || !Editable;
+            bool readOnly = column.OptionsColumn.ReadOnly || (edit != null && edit.ReadOnly) || !Editable;
             var check = edit as RepositoryItemCheckEdit;
             var imageCombo = edit as RepositoryItemImageComboBox;
             var lookUp = edit as RepositoryItemLookUpEditBase;
@@ -517,7 +517,6 @@ namespace DevExpress.XtraGrid.Views.Base
             else if (edit is RepositoryItemSpinEdit) gridColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             if (column.AppearanceHeader.Options.UseTextOptions) gridColumn.HeaderCell.Style.Alignment = column.AppearanceHeader.TextOptions.ToCellAlignment();
             if (!column.AppearanceCell.ForeColor.IsEmpty) gridColumn.DefaultCellStyle.ForeColor = column.AppearanceCell.ForeColor;
-            if (!column.AppearanceCell.BackColor.IsEmpty) gridColumn.DefaultCellStyle.BackColor = column.AppearanceCell.BackColor;
             if (column.AppearanceCell.Font != null) gridColumn.DefaultCellStyle.Font = column.AppearanceCell.Font;
             gridColumn.DefaultCellStyle.NullValue = edit is RepositoryItemTextEdit ? ((RepositoryItemTextEdit)edit).NullText : string.Empty;
             if (gridColumn is DataGridViewCheckBoxColumn) gridColumn.DefaultCellStyle.NullValue = false;
@@ -940,7 +939,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var appearance = new AppearanceObject();
                 RowStyle(this, new RowStyleEventArgs(e.RowIndex, appearance));
                 if (!appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = appearance.ForeColor;
-                if (!appearance.BackColor.IsEmpty) e.CellStyle.BackColor = appearance.BackColor;
                 if (appearance.Font != null) e.CellStyle.Font = appearance.Font;
             }
             // A cell merged with the one above shows no text of its own.

@@ -14,14 +14,6 @@ namespace DevExpress.XtraTab
 
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page)
-        {
-            PrevPage = prevPage;
-            Page = page;
-        }
-
-        public XtraTabPage PrevPage { get; private set; }
-        public XtraTabPage Page { get; private set; }
     }
 
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
@@ -105,9 +97,8 @@ namespace DevExpress.XtraTab
             base.OnSelectedIndexChanged(e);
             var page = SelectedTabPage;
             if (page == _previous) return;
-            var previous = _previous;
             _previous = page;
-            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previous, page));
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs());
         }
 
         public void BeginInit()

@@ -112,11 +112,9 @@ namespace DevExpress.XtraTreeList
         public BeforeExpandEventArgs(TreeListNode node)
         {
             Node = node;
-            CanExpand = true;
         }
 
         public TreeListNode Node { get; private set; }
-        public bool CanExpand { get; set; }
     }
 
     public delegate void BeforeExpandEventHandler(object sender, BeforeExpandEventArgs e);
@@ -259,7 +257,6 @@ namespace DevExpress.XtraTreeList
             var args = new BeforeExpandEventArgs(node);
             BeforeExpand(this, args);
             e.Node.Nodes.RemoveByKey(TreeListNode.PlaceholderKey);
-            if (!args.CanExpand) e.Cancel = true;
         }
 
         public void BeginInit()

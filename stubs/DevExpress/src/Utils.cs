@@ -20,7 +20,7 @@ namespace DevExpress.Utils
         public string FormatString { get; set; } = string.Empty;
 
         /// <summary>The value as text: "{0:...}" patterns go through string.Format, plain patterns through IFormattable.</summary>
-        public string GetDisplayText(object value)
+        internal string GetDisplayText(object value)
         {
             if (value == null || value is DBNull) return string.Empty;
             if (string.IsNullOrEmpty(FormatString)) return value.ToString();
@@ -51,8 +51,6 @@ namespace DevExpress.Utils
     public class AppearanceOptions
     {
         public bool UseFont { get; set; }
-        public bool UseForeColor { get; set; }
-        public bool UseBackColor { get; set; }
         public bool UseTextOptions { get; set; }
     }
 
@@ -81,7 +79,6 @@ namespace DevExpress.Utils
     {
         private Font _font;
         private Color _foreColor = Color.Empty;
-        private Color _backColor = Color.Empty;
 
         public AppearanceObject()
         {
@@ -101,13 +98,7 @@ namespace DevExpress.Utils
         public Color ForeColor
         {
             get { return _foreColor; }
-            set { _foreColor = value; Options.UseForeColor = true; OnChanged(); }
-        }
-
-        public Color BackColor
-        {
-            get { return _backColor; }
-            set { _backColor = value; Options.UseBackColor = true; OnChanged(); }
+            set { _foreColor = value; OnChanged(); }
         }
 
         public AppearanceOptions Options { get; private set; }
@@ -124,7 +115,6 @@ namespace DevExpress.Utils
             if (control == null) return;
             if (_font != null && Options.UseFont) control.Font = _font;
             if (!_foreColor.IsEmpty) control.ForeColor = _foreColor;
-            if (!_backColor.IsEmpty) control.BackColor = _backColor;
         }
     }
 
@@ -136,10 +126,7 @@ namespace DevExpress.Utils
     {
         public KeyShortcut(Keys key)
         {
-            Key = key;
         }
-
-        public Keys Key { get; private set; }
     }
 
     public class SuperToolTip

@@ -57,27 +57,20 @@ namespace DevExpress.Xpo
     /// </summary>
     public class Session : IDisposable
     {
-        public const string ProviderName = "System.Data.OleDb";
+        private const string ProviderName = "System.Data.OleDb";
         private const int DefaultStringSize = 100;
 
         private readonly Dictionary<Type, Dictionary<int, XPObject>> _loaded = new Dictionary<Type, Dictionary<int, XPObject>>();
         private readonly HashSet<Type> _checkedTables = new HashSet<Type>();
-
-        /// <summary>The connection string a session made without one uses.</summary>
-        public static string DefaultConnectionString { get; set; }
-
-        public Session() : this(DefaultConnectionString)
-        {
-        }
 
         public Session(string connectionString)
         {
             ConnectionString = connectionString;
         }
 
-        public string ConnectionString { get; private set; }
+        private string ConnectionString { get; set; }
 
-        public void Save(XPObject obj)
+        internal void Save(XPObject obj)
         {
             var type = obj.GetType();
             var members = Members(type);
@@ -122,7 +115,7 @@ namespace DevExpress.Xpo
             Remember(obj);
         }
 
-        public void Delete(XPObject obj)
+        internal void Delete(XPObject obj)
         {
             if (obj.IsNew) return;
             var type = obj.GetType();
