@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using TallaTor.Common;
 using TallaTor.Config;
+using TallaTor.Controls.Form;
 using TallaTor.Enum;
 using TallaTor.Model.Behavior;
 
@@ -101,7 +102,7 @@ namespace TallaTor.Model.Converter
                 case ColumnControlType.Date:
                     return new FieldDateEdit();
                 case ColumnControlType.Lookup:
-                    FieldLookUpEdit lookUpEdit = new FieldLookUpEdit();
+                    DevLookUpEdit lookUpEdit = new DevLookUpEdit();
                     lookUpEdit.Properties.DisplayMember = field.LookUp.Name;
                     lookUpEdit.Properties.ValueMember = field.LookUp.Value;
                     return lookUpEdit;
@@ -131,16 +132,6 @@ namespace TallaTor.Model.Converter
         }
 
         private class FieldDateEdit : DateEdit, IUIControl
-        {
-            public Control Owner { get { return this; } }
-            public bool ReadOnly { get { return Properties.ReadOnly; } set { Properties.ReadOnly = value; } }
-            public void AddBinding(string propertyName, object dataSource, string dataMember, bool formattingEnabled, DataSourceUpdateMode updateMode)
-            {
-                DataBindings.Add(propertyName, dataSource, dataMember, formattingEnabled, updateMode);
-            }
-        }
-
-        private class FieldLookUpEdit : LookUpEdit, IUIControl
         {
             public Control Owner { get { return this; } }
             public bool ReadOnly { get { return Properties.ReadOnly; } set { Properties.ReadOnly = value; } }
