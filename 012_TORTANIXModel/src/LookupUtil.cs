@@ -31,7 +31,7 @@ namespace TORTANIX.Model
             edit.Properties.DropDownRows = nameValues.Length;
         }
 
-        private static NameValue[] GetDataSource(Type enumType)
+        internal static NameValue[] GetDataSource(Type enumType)
         {
             Array values = Enum.GetValues(enumType);
             if (values == null) { return null; }

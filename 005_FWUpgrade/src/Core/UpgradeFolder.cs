@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using FWUpgrade.Common;
 
 namespace FWUpgrade.Core
 {
@@ -35,7 +36,7 @@ namespace FWUpgrade.Core
         /// </summary>
         public static string ToLocalPath(string path)
         {
-            return path.Replace('\\', Path.DirectorySeparatorChar).Replace('/', Path.DirectorySeparatorChar).TrimStart(Path.DirectorySeparatorChar);
+            return UpgradePathUtil.ToLocalPath(path).TrimStart(Path.DirectorySeparatorChar);
         }
 
         /// <summary>

@@ -27,7 +27,10 @@ namespace FWUpgrade.Common
             return upgradePath;
         }
 
-        private static string ToLocalPath(string path)
+        /// <summary>
+        /// 相对路径转为本机的分隔符。
+        /// </summary>
+        public static string ToLocalPath(string path)
         {
             return path.Trim().Replace('\\', Path.DirectorySeparatorChar).Replace('/', Path.DirectorySeparatorChar);
         }

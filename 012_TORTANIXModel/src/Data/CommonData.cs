@@ -1,5 +1,3 @@
-using System;
-using System.Linq;
 using TORTANIX.Common;
 
 namespace TORTANIX.Model.Data
@@ -14,8 +12,7 @@ namespace TORTANIX.Model.Data
         /// </summary>
         public static object[] GetOrgNature()
         {
-            return Enum.GetValues(typeof(EnumOrgNatureList)).Cast<EnumOrgNatureList>()
-                .Select(item => (object)new NameValue { Name = item.ToString(), Value = (int)item }).ToArray();
+            return LookupUtil.GetDataSource(typeof(EnumOrgNatureList));
         }
     }
 }

@@ -112,8 +112,8 @@ namespace TORTANIX.Model.Word
 
             System.Data.DataSet ds = new System.Data.DataSet();
 
-            mainTable = BusinessDbUtil.GetDataTable("SELECT * FROM ResultRegister WHERE 1=0");
-            mainTable.TableName = "ResultRegister";
+            mainTable = BusinessDbUtil.GetDataTable("SELECT * FROM " + TableName + " WHERE 1=0");
+            mainTable.TableName = TableName;
             ds.Tables.Add(mainTable);
 
             System.Data.DataRow r_Main = mainTable.NewRow();
@@ -138,7 +138,7 @@ namespace TORTANIX.Model.Word
                         ds.Tables.Add(dataTable);
                         break;
                     case "ResearchMembers":
-                        dataTable = ComDo.CreateMemberTable_CGDJ(bookmark, r_Main, applId);
+                        dataTable = CreateMemberTable(bookmark, r_Main, applId);
                         ds.Tables.Add(dataTable);
                         break;
                     case "CertificateCheckExpert":
@@ -202,6 +202,14 @@ namespace TORTANIX.Model.Word
             dataTable2.Columns.Remove("Id");
             BusinessDbUtil.Save(ds);
 
+        }
+
+        /// <summary>
+        /// 成员表：按成果登记的格式（_CGDJ）读取
+        /// </summary>
+        protected virtual System.Data.DataTable CreateMemberTable(Microsoft.Office.Interop.Word.Bookmark bookmark, System.Data.DataRow r_Main, string applId)
+        {
+            return ComDo.CreateMemberTable_CGDJ(bookmark, r_Main, applId);
         }
 
 
