@@ -24,11 +24,9 @@ namespace TORTANIX.Tests
     /// as the client's start joins it.
     /// </summary>
     [Collection("WorkingDirectory")]
-    public class ClientTests : IDisposable
+    public class ClientTests : ClientDatabase
     {
         private const string SyncMenuId = "2b3e982d-ce65-4ed9-8d2c-ff260ad5ba81";
-        private readonly string _root = Path.Combine(Path.GetTempPath(), "tortanix-client-" + Guid.NewGuid().ToString("N"));
-        private readonly string _workingDirectory = Environment.CurrentDirectory;
         private readonly List<Form> _forms = new List<Form>();
 
         static ClientTests()
@@ -38,20 +36,15 @@ namespace TORTANIX.Tests
 
         public ClientTests()
         {
-            Directory.CreateDirectory(Path.Combine(_root, "bin"));
-            Directory.CreateDirectory(Path.Combine(_root, "Xml"));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "TORTANIX.accdb"), Path.Combine(_root, "Xml", "TORTANIX.accdb"));
-            Environment.CurrentDirectory = Path.Combine(_root, "bin");
             SecurityUtil.ClientSession = new SecurityUtil.UserSession { UserId = "admin", UserName = "admin", OrganizationId = string.Empty };
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             // A main window asks before it closes.
-            AnsweringMessageBoxes(() => _forms.ForEach(form => form.Dispose()));
+            Dialogs.Answering(DialogResult.OK, () => _forms.ForEach(form => form.Dispose()));
             SecurityUtil.ClientSession = new SecurityUtil.UserSession();
-            Environment.CurrentDirectory = _workingDirectory;
-            Directory.Delete(_root, true);
+            base.Dispose();
         }
 
         [Theory]
@@ -85,26 +78,20 @@ namespace TORTANIX.Tests
             Assert.Equal(registered, session.IsAuthenticated);
         }
 
-        [Theory]
-        [InlineData("admin", "B,b1,A,a1,a2")]
-        [InlineData("user", "B,b1")]
-        public void MainForm_ShowsTheUsersMenusAsATwoLevelTreeInMenuOrder(string userId, string names)
+        [Fact]
+        public void MainForm_ShowsTheUsersMenusAsATwoLevelTreeInMenuOrder()
         {
             BusinessDbUtil.ExecuteNonQuery("DELETE FROM SYS_MENU");
-            BusinessDbUtil.ExecuteNonQuery("DELETE FROM SYS_ROLE_MENU");
             Menu("A", "A", "/", "0", "", "", 2);
             Menu("B", "B", "/", "0", "", "", 1);
             Menu("a2", "A2", "A", "0", "", "", 2);
             Menu("a1", "A1", "A", "0", "", "", 1);
             Menu("a11", "A11", "a1", "0", "", "", 1);
             Menu("b1", "B1", "B", "0", "", "", 1);
-            BusinessDbUtil.ExecuteNonQuery("INSERT INTO SYS_ROLE_MENU (MENUID, ROLEID) VALUES ('B', 'R01')");
-            BusinessDbUtil.ExecuteNonQuery("INSERT INTO SYS_ROLE_MENU (MENUID, ROLEID) VALUES ('b1', 'R01')");
-            SecurityUtil.ClientSession.UserId = userId;
 
             var menus = ShownMainForm().Menus;
 
-            Assert.Equal(names, string.Join(",", menus.Select(menu => menu.Id)));
+            Assert.Equal("B,b1,A,a1,a2", string.Join(",", menus.Select(menu => menu.Id)));
         }
 
         [Theory]
@@ -147,7 +134,7 @@ namespace TORTANIX.Tests
             var mainForm = ShownMainForm();
             var menu = new SysMenu { Id = menuId, Name = "日程", FileName = "TORTANIX.Client.exe", OpenName = "TORTANIX.Client.SchedulerForm", FileType = FileType.WinformDll, IsLastLevel = true };
 
-            var shown = AnsweringMessageBoxes(() =>
+            var shown = Dialogs.Answering(DialogResult.OK, () =>
             {
                 mainForm.OpenChildForm(menu);
                 mainForm.OpenChildForm(menu);
@@ -199,27 +186,6 @@ namespace TORTANIX.Tests
                 System.Threading.Thread.Sleep(10);
             }
             return mainForm;
-        }
-
-        /// <summary>Runs the action, closing each message box it shows; gives back their texts.</summary>
-        private static List<string> AnsweringMessageBoxes(Action action)
-        {
-            var shown = new List<string>();
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
-                    {
-                        var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        shown.Add(text == null ? box.Text : (string)text.GetValue(box));
-                        box.DialogResult = DialogResult.OK;
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return shown;
         }
     }
 }

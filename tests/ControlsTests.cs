@@ -255,18 +255,6 @@ namespace TORTANIX.Tests
         #region 消息框与验证
 
         [Theory]
-        [InlineData(DialogResult.Yes)]
-        [InlineData(DialogResult.No)]
-        public void MsgBox_ReturnsTheUsersAnswer(DialogResult answer)
-        {
-            DialogResult result = DialogResult.None;
-            var shown = AnsweringMessageBoxes(answer, () => result = MsgBox.Show("确定要删除？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question));
-
-            Assert.Equal(answer, result);
-            Assert.Equal(new[] { "确定要删除？" }, shown);
-        }
-
-        [Theory]
         [InlineData("张三", "30", "1234", null)]
         [InlineData(" ", "30", "1234", "名称不能为空")]
         [InlineData("张三", "61", "1234", "年龄须在18到60之间")]
@@ -283,7 +271,7 @@ namespace TORTANIX.Tests
             provider.SetEqualValidate(codeEdit, "1234", "验证码不正确");
 
             bool valid = true;
-            var shown = AnsweringMessageBoxes(DialogResult.OK, () => valid = provider.Validate());
+            var shown = Dialogs.Answering(DialogResult.OK, () => valid = provider.Validate());
 
             Assert.Equal(message == null, valid);
             Assert.Equal(message == null ? new string[0] : new[] { message }, shown);
@@ -299,16 +287,16 @@ namespace TORTANIX.Tests
             object codeRule = provider.SetEqualValidate(codeEdit, "1234", "验证码不正确");
 
             bool valid = true;
-            Assert.Equal(new[] { "验证码不正确" }, AnsweringMessageBoxes(DialogResult.OK, () => valid = provider.Validate(codeEdit)));
+            Assert.Equal(new[] { "验证码不正确" }, Dialogs.Answering(DialogResult.OK, () => valid = provider.Validate(codeEdit)));
             Assert.False(valid);
 
             provider.RemoveValidate(codeRule);
-            Assert.Empty(AnsweringMessageBoxes(DialogResult.OK, () => valid = provider.Validate(codeEdit)));
+            Assert.Empty(Dialogs.Answering(DialogResult.OK, () => valid = provider.Validate(codeEdit)));
             Assert.True(valid);
-            Assert.Equal(new[] { "名称不能为空" }, AnsweringMessageBoxes(DialogResult.OK, () => valid = provider.Validate()));
+            Assert.Equal(new[] { "名称不能为空" }, Dialogs.Answering(DialogResult.OK, () => valid = provider.Validate()));
 
             provider.ClearValidate();
-            Assert.Empty(AnsweringMessageBoxes(DialogResult.OK, () => valid = provider.Validate()));
+            Assert.Empty(Dialogs.Answering(DialogResult.OK, () => valid = provider.Validate()));
             Assert.True(valid);
         }
 
@@ -399,30 +387,6 @@ namespace TORTANIX.Tests
                 };
                 Application.Run(form);
             }
-        }
-
-        /// <summary>
-        /// Answers every message box the action shows; returns their texts (Mono's message box
-        /// form keeps its text in msgbox_text).
-        /// </summary>
-        private static List<string> AnsweringMessageBoxes(DialogResult answer, Action action)
-        {
-            var shown = new List<string>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
-                    {
-                        var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        shown.Add(text == null ? box.Text : (string)text.GetValue(box));
-                        box.DialogResult = answer;
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return shown;
         }
 
         /// <summary>

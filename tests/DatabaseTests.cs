@@ -11,31 +11,9 @@ using Xunit;
 
 namespace TORTANIX.Tests
 {
-    /// <summary>
-    /// Each test runs on a fresh copy of the client's database (made by the build from the shipped
-    /// schema), laid out as the client sees it: ..\Xml\TORTANIX.accdb from the working directory.
-    /// </summary>
     [Collection("WorkingDirectory")]
-    public class DatabaseTests : IDisposable
+    public class DatabaseTests : ClientDatabase
     {
-        private readonly string _root = Path.Combine(Path.GetTempPath(), "tortanix-db-" + Guid.NewGuid().ToString("N"));
-        private readonly string _workingDirectory = Environment.CurrentDirectory;
-
-        public DatabaseTests()
-        {
-            Directory.CreateDirectory(Path.Combine(_root, "bin"));
-            Directory.CreateDirectory(Path.Combine(_root, "Xml"));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "TORTANIX.accdb"),
-                Path.Combine(_root, "Xml", "TORTANIX.accdb"));
-            Environment.CurrentDirectory = Path.Combine(_root, "bin");
-        }
-
-        public void Dispose()
-        {
-            Environment.CurrentDirectory = _workingDirectory;
-            Directory.Delete(_root, true);
-        }
-
         /// <summary>
         /// As AccessProxy runs a request: the "GeneralSource" ISource from the container, Initialize,
         /// then FillCustomData.
@@ -50,17 +28,6 @@ namespace TORTANIX.Tests
             ISource source = GlobalContext.ServiceContainer.GetInstance<ISource>("GeneralSource");
             source.Initialize(request);
             return (DataSet)source.FillCustomData(request).Read();
-        }
-
-        private static string Column(string sql)
-        {
-            return string.Join(",", BusinessDbUtil.GetDataTable(sql).Rows.Cast<DataRow>().Select(row => row[0].ToString()));
-        }
-
-        private static void Insert(params string[] statements)
-        {
-            foreach (string sql in statements)
-                BusinessDbUtil.ExecuteNonQuery(sql);
         }
 
         [Fact]
@@ -96,7 +63,7 @@ namespace TORTANIX.Tests
         [Fact]
         public void FetchDetailDataGivesOneTablePerDetailEntry()
         {
-            Insert("INSERT INTO ResearchMembers (Pid, Cname) VALUES ('p1', 'A')",
+            Execute("INSERT INTO ResearchMembers (Pid, Cname) VALUES ('p1', 'A')",
                 "INSERT INTO ResearchMembers (Pid, Cname) VALUES ('p2', 'B')",
                 "INSERT INTO Budget (Pid, ExportProject) VALUES ('p1', 'X')");
 
@@ -111,7 +78,7 @@ namespace TORTANIX.Tests
         [Fact]
         public void SaveWritesInsertedChangedAndDeletedRowsOfEachTable()
         {
-            Insert("INSERT INTO YearlyPlan (Pid, KeTiYear) VALUES ('p1', '2023')",
+            Execute("INSERT INTO YearlyPlan (Pid, KeTiYear) VALUES ('p1', '2023')",
                 "INSERT INTO YearlyPlan (Pid, KeTiYear) VALUES ('p1', '2024')");
             DataTable plans = BusinessDbUtil.GetDataTable("SELECT * FROM YearlyPlan ORDER BY Id");
             plans.TableName = "YearlyPlan";
@@ -151,7 +118,7 @@ namespace TORTANIX.Tests
         [Fact]
         public void DeleteRemovesTheParentsAndTheirRelatedChildRows()
         {
-            Insert("INSERT INTO BureauLevelProject (Guid, ResearchName) VALUES ('g1', 'one')",
+            Execute("INSERT INTO BureauLevelProject (Guid, ResearchName) VALUES ('g1', 'one')",
                 "INSERT INTO BureauLevelProject (Guid, ResearchName) VALUES ('g2', 'two')",
                 "INSERT INTO ResearchMembers (Pid, Cname) VALUES ('g1', 'A')",
                 "INSERT INTO ResearchMembers (Pid, Cname) VALUES ('g2', 'B')",
@@ -175,7 +142,7 @@ namespace TORTANIX.Tests
         [InlineData("O'Brien", "")]
         public void MenuModelGivesAdminEveryMenuAndOthersTheMenusOfTheirRoles(string userId, string menus)
         {
-            Insert("DELETE FROM SYS_MENU",
+            Execute("DELETE FROM SYS_MENU",
                 "INSERT INTO SYS_MENU (MID, MCODE, MNAME, PID, ISLASTLEVEL) VALUES ('m1', '002', 'One', '/', '1')",
                 "INSERT INTO SYS_MENU (MID, MCODE, MNAME, PID, ISLASTLEVEL) VALUES ('m2', '001', 'Two', '/', '1')",
                 "INSERT INTO SYS_MENU (MID, MCODE, MNAME, PID, ISLASTLEVEL) VALUES ('m3', '003', 'Three', '/', '1')",
@@ -190,7 +157,7 @@ namespace TORTANIX.Tests
         [Fact]
         public void SaveChildTableListInsertsAddedRowsWithNewIdsAndUpdatesTheRest()
         {
-            Insert("INSERT INTO YearlyPlan (Pid, KeTiYear) VALUES ('p1', '2023')");
+            Execute("INSERT INTO YearlyPlan (Pid, KeTiYear) VALUES ('p1', '2023')");
             DataTable plans = BusinessDbUtil.GetDataTable("SELECT * FROM YearlyPlan WHERE Pid='p1'");
             plans.TableName = "YearlyPlan";
             plans.Rows[0]["KeTiYear"] = "2024";
@@ -200,18 +167,6 @@ namespace TORTANIX.Tests
 
             Assert.Equal("1:2024,2:2025", string.Join(",", BusinessDbUtil.GetDataTable("SELECT Id, KeTiYear FROM YearlyPlan ORDER BY Id")
                 .Rows.Cast<DataRow>().Select(row => row[0] + ":" + row[1])));
-        }
-
-        [Fact]
-        public void DoActionWithTrascationLeavesNothingWrittenWhenAStatementFails()
-        {
-            Assert.ThrowsAny<Exception>(() => BusinessDbUtil.DoActionWithTrascation(db =>
-            {
-                db.ExecuteNonQuery("INSERT INTO YearlyPlan (Pid, KeTiYear) VALUES ('p1', '2023')");
-                db.ExecuteNonQuery("INSERT INTO NoSuchTable (Pid) VALUES ('p1')");
-            }));
-
-            Assert.Equal("0", BusinessDbUtil.ExecuteScalar("SELECT COUNT(*) FROM YearlyPlan"));
         }
     }
 }

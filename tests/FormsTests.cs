@@ -5,8 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using DocumentFormat.OpenXml.Packaging;
-using W = DocumentFormat.OpenXml.Wordprocessing;
 using System.Diagnostics;
 using System.Threading;
 using System.Xml.Serialization;
@@ -32,40 +30,22 @@ namespace TORTANIX.Tests
     /// the client's database (..\Xml\TORTANIX.accdb from the working directory, as the client sees it).
     /// </summary>
     [Collection("WorkingDirectory")]
-    public class FormsTests : IDisposable
+    public class FormsTests : ClientDatabase
     {
-        private readonly string _root = Path.Combine(Path.GetTempPath(), "tortanix-forms-" + Guid.NewGuid().ToString("N"));
-        private readonly string _workingDirectory = Environment.CurrentDirectory;
         private readonly string _userId = "forms-test-" + Guid.NewGuid().ToString("N");
 
         public FormsTests()
         {
-            Directory.CreateDirectory(Path.Combine(_root, "bin"));
-            Directory.CreateDirectory(Path.Combine(_root, "Xml"));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "TORTANIX.accdb"),
-                Path.Combine(_root, "Xml", "TORTANIX.accdb"));
-            Environment.CurrentDirectory = Path.Combine(_root, "bin");
             SecurityUtil.ClientSession = new SecurityUtil.UserSession { UserId = _userId, UserName = "测试", OrganizationId = "org-1" };
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            Environment.CurrentDirectory = _workingDirectory;
-            Directory.Delete(_root, true);
+            base.Dispose();
             SecurityUtil.ClientSession = new SecurityUtil.UserSession();
             // ProjectDocManager keeps the imported copies under the client's Xml\Document\<user>
             string copies = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Xml", "Document", _userId);
             if (Directory.Exists(copies)) Directory.Delete(copies, true);
-        }
-
-        private static void Execute(params string[] statements)
-        {
-            foreach (string sql in statements) BusinessDbUtil.ExecuteNonQuery(sql);
-        }
-
-        private static string Column(string sql)
-        {
-            return string.Join(",", BusinessDbUtil.GetDataTable(sql).Rows.Cast<DataRow>().Select(row => row[0].ToString()));
         }
 
         private static object Call(object target, string method, params object[] args)
@@ -96,35 +76,6 @@ namespace TORTANIX.Tests
                 finally { form.Close(); }
             };
             Application.Run(form);
-        }
-
-        /// <summary>
-        /// Answers every modal window that opens while the action runs (message boxes, and the
-        /// dialogs that answer takes); returns the message boxes' texts.
-        /// </summary>
-        private static List<string> Answering(Action<Form> answer, Action action)
-        {
-            var shown = new List<string>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.Modal && form.Visible).ToList())
-                    {
-                        var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        if (text != null) shown.Add((string)text.GetValue(box));
-                        answer(box);
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return shown;
-        }
-
-        private static void Ok(Form box)
-        {
-            box.DialogResult = DialogResult.OK;
         }
 
         [Fact]
@@ -216,7 +167,7 @@ namespace TORTANIX.Tests
             {
                 Assert.Equal("12345678", Field<DevExpress.XtraEditors.TextEdit>(form, "teOrgCode").Text);
                 Field<DevExpress.XtraEditors.TextEdit>(form, editor).Text = " ";
-                shown = Answering(Ok, () => Call(form, "btnSave_Click", form, EventArgs.Empty));
+                shown = Dialogs.Answering(DialogResult.OK, () => Call(form, "btnSave_Click", form, EventArgs.Empty));
             });
 
             Assert.Equal(new[] { message }, shown);
@@ -230,7 +181,7 @@ namespace TORTANIX.Tests
             Execute("INSERT INTO Organization (Guid, OrgCode, CName, CAddress, IsAudit) VALUES ('org-7', 'MTIzNDU2Nzg=', '选中的单位', '某地', 1)");
             var form = new OrgSettingForm();
             string taken = null;
-            Answering(ChooseFirstUnit, () => Showing(form, () =>
+            Dialogs.Answering(ChooseFirstUnit, () => Showing(form, () =>
             {
                 DataRow row = Field<DataTable>(form, "DataSource").Rows[0];
                 taken = string.Join(" ", row["Guid"], row["OrgCode"], row["CName"], row["CAddress"], SecurityUtil.ClientSession.OrganizationId);
@@ -307,23 +258,6 @@ namespace TORTANIX.Tests
             Assert.Equal("申请书.docx,附件.txt", listed);
         }
 
-        private string Document(string name, string code)
-        {
-            string file = Path.Combine(_root, name);
-            using (WordprocessingDocument doc = WordprocessingDocument.Create(file, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
-            {
-                W.Body body = new W.Body();
-                int id = 0;
-                foreach (var mark in new[] { Tuple.Create("Code", code), Tuple.Create("ResearchName", "肝病研究"), Tuple.Create("Cname", "张三") })
-                {
-                    if (mark.Item2 == null) continue;
-                    body.Append(new W.Paragraph(new W.BookmarkStart { Id = (++id).ToString(), Name = mark.Item1 }, new W.Run(new W.Text(mark.Item2)), new W.BookmarkEnd { Id = id.ToString() }));
-                }
-                doc.AddMainDocumentPart().Document = new W.Document(body);
-            }
-            return file;
-        }
-
         [Fact]
         public void ProjectImport_ListsEachDocumentAsDoneOrFailed()
         {
@@ -339,7 +273,7 @@ namespace TORTANIX.Tests
                 Showing(form, () =>
                 {
                     Field<DevExpress.XtraEditors.TextEdit>(form, "tePath").Text = good + "," + bad;
-                    shown = Answering(Ok, () => Call(form, "btnParse_Click", form, EventArgs.Empty));
+                    shown = Dialogs.Answering(DialogResult.OK, () => Call(form, "btnParse_Click", form, EventArgs.Empty));
                     listed = string.Join(",", Field<DataTable>(form, "ProjectTable").Rows.Cast<DataRow>().Select(row => row["ProjectName"] + " " + row["DoStatus"]));
                 });
 
@@ -352,7 +286,7 @@ namespace TORTANIX.Tests
                 File.Delete(database);
             }
         }
-    
+
         [Fact]
         public void ProjectList_ListsTheProjectsAndOpensTheirEditorsAndAttachments()
         {
@@ -360,46 +294,24 @@ namespace TORTANIX.Tests
                     "INSERT INTO ResultRegister (Guid, CorgId, ResultName, EvaluatingDate) VALUES ('r1', 'org-1', '成果', '2023-03-01')",
                     "INSERT INTO CheckApply (Guid, CorgId, ResearchName, StartTime) VALUES ('c1', 'org-1', '验收', '2022-03-01')");
             // As the client's start registers them, and as MenuUI opens a view menu
-            GlobalContext.ServiceContainer.RegisterSourcePlugIns(typeof(GeneralSource).Assembly);
-            GlobalContext.ServiceContainer.RegisterType(typeof(IFormProcessor), typeof(FormProcessor), new Unity.Lifetime.ContainerControlledLifetimeManager());
-            GlobalContext.ServiceContainer.RegisterType(typeof(IEventPublisher), typeof(EventPublisher), new Unity.Lifetime.ContainerControlledLifetimeManager());
+            JoinContainer();
             GlobalContext.ServiceContainer.RegisterType(typeof(IViewModel), typeof(ProjectListViewModel), "ProjectListViewModel");
-            ViewConfig view;
-            using (var stream = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "View", "XMLB.xml")))
-                view = (ViewConfig)new XmlSerializer(typeof(ViewConfig)).Deserialize(stream);
+            ViewConfig view = View("XMLB");
             var viewModel = (ProjectListViewModel)GlobalContext.ServiceContainer.GetInstance<IViewModel>(view.Model);
-            viewModel.PlugInName = "GeneralSource";
-            new ViewConverter(view, viewModel).Initialize();
-            Form form = ((DevForm)viewModel.Controls[view.Tag]).Form;
             var opened = new List<string>();
-            using (var host = new Form { Size = new System.Drawing.Size(900, 600) })
+            using (Show(view, viewModel))
             {
-                host.Controls.Add(form);
-                host.Show();
-                form.Show();
-                Action loaded = () =>
-                {
-                    var watch = Stopwatch.StartNew();
-                    do
-                    {
-                        Assert.True(watch.Elapsed < TimeSpan.FromSeconds(20), "timed out");
-                        Application.DoEvents();
-                        Thread.Sleep(10);
-                    }
-                    while (viewModel.BindContext == null || !viewModel.Commands["Refresh"].Enabled);
-                };
-                loaded();
                 DataTable rows = viewModel.MasterSet.Tables["V_Project"];
                 Assert.Equal("BureauLevelProject,CheckApply,ResultRegister", string.Join(",", rows.Rows.Cast<DataRow>().Select(row => row["TableName"])));
                 Action<Form> close = box => { opened.Add(box.GetType().Name); box.DialogResult = DialogResult.Cancel; };
                 for (int i = 0; i < 3; i++)
                 {
                     viewModel.BindContext.Position = i;
-                    Answering(close, () => viewModel.InvokeCommand("Modify"));
-                    loaded();
+                    Dialogs.Answering(close, () => viewModel.InvokeCommand("Modify"));
+                    WaitForLoad(viewModel);
                 }
-                Answering(close, () => viewModel.InvokeCommand("Attach"));
-                Answering(close, () => viewModel.InvokeCommand("Insert"));
+                Dialogs.Answering(close, () => viewModel.InvokeCommand("Attach"));
+                Dialogs.Answering(close, () => viewModel.InvokeCommand("Insert"));
             }
             // The kinds without a detail editor only list
             Assert.Equal(new[] { "ProjectDetailForm", "ResultDetailForm", "AttachListForm", "ProjectEditForm" }, opened);

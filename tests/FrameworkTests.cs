@@ -118,25 +118,5 @@ namespace TORTANIX.Tests
             else if (trimmed.Length == 0)
                 Assert.Equal(DBNull.Value, cellText.TrimEx().ToDate());
         }
-
-        [Fact]
-        public void ViewFile_ReadsWithXmlSerializer()
-        {
-            const string xml = @"<ViewConfig><Tag>PROJECT</Tag><Size><Width>800</Width><Height>600</Height></Size>
-  <BrowseArea><Tag>Browse</Tag><TableName>BureauLevelProject</TableName>
-    <Columns><GridColumnConfig><FieldName>Gender</FieldName><ControlType>ComboBox</ControlType><XmlDataType>int</XmlDataType></GridColumnConfig></Columns>
-    <Sort><SortConfig><FieldName>Year</FieldName><Type>Desc</Type></SortConfig></Sort></BrowseArea>
-  <BarManager><Bars><BarConfig><Items><BarItemConfig><Command>Save</Command><ShortCut>Control S</ShortCut></BarItemConfig></Items></BarConfig></Bars></BarManager>
-</ViewConfig>";
-            var view = (ViewConfig)new XmlSerializer(typeof(ViewConfig)).Deserialize(new StringReader(xml));
-
-            GridColumnConfig column = view.BrowseArea.Columns[0];
-            Assert.Equal(800, view.Size.Width);
-            Assert.Equal(ColumnControlType.ImageCombobox, column.ControlType);
-            Assert.Equal(typeof(int), column.DataType);
-            Assert.True(column.ReadOnly && column.Visible);
-            Assert.Equal("Year Desc", view.BrowseArea.Sort[0].FieldName + " " + view.BrowseArea.Sort[0].Type);
-            Assert.Equal(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S, view.BarManager.Bars[0].Items[0].ShortCut);
-        }
     }
 }

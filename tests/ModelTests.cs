@@ -33,58 +33,29 @@ namespace TORTANIX.Tests
     /// its commands run through ViewModel.InvokeCommand, on a fresh copy of the client's database.
     /// </summary>
     [Collection("WorkingDirectory")]
-    public class ModelTests : IDisposable
+    public class ModelTests : ClientDatabase
     {
-        private readonly string _root = Path.Combine(Path.GetTempPath(), "tortanix-model-" + Guid.NewGuid().ToString("N"));
-        private readonly string _workingDirectory = Environment.CurrentDirectory;
         private Form _host;
 
         public ModelTests()
         {
-            Directory.CreateDirectory(Path.Combine(_root, "bin"));
-            Directory.CreateDirectory(Path.Combine(_root, "Xml"));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "TORTANIX.accdb"), Path.Combine(_root, "Xml", "TORTANIX.accdb"));
-            Environment.CurrentDirectory = Path.Combine(_root, "bin");
-            // As the client's start registers them.
-            GlobalContext.ServiceContainer.RegisterSourcePlugIns(typeof(GeneralSource).Assembly);
-            GlobalContext.ServiceContainer.RegisterType(typeof(IFormProcessor), typeof(FormProcessor), new ContainerControlledLifetimeManager());
-            GlobalContext.ServiceContainer.RegisterType(typeof(IEventPublisher), typeof(EventPublisher), new ContainerControlledLifetimeManager());
+            JoinContainer();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             if (_host != null) _host.Dispose();
-            Environment.CurrentDirectory = _workingDirectory;
-            Directory.Delete(_root, true);
+            base.Dispose();
         }
 
         /// <summary>Opens a shipped view as MenuUI does and waits for its Load.</summary>
         private ViewModel Open(string code, Action<ViewConfig> change = null)
         {
-            ViewConfig view;
-            using (var stream = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "View", code + ".xml")))
-                view = (ViewConfig)new XmlSerializer(typeof(ViewConfig)).Deserialize(stream);
+            ViewConfig view = View(code);
             change?.Invoke(view);
-            var viewModel = new ViewModel { PlugInName = "GeneralSource" };
-            new ViewConverter(view, viewModel).Initialize();
-            Form form = ((DevForm)viewModel.Controls[view.Tag]).Form;
-            _host = new Form { Size = new System.Drawing.Size(800, 600) };
-            _host.Controls.Add(form);
-            _host.Show();
-            form.Show();
-            WaitFor(() => viewModel.BindContext != null && viewModel.Commands["Refresh"].Enabled);
+            var viewModel = new ViewModel();
+            _host = Show(view, viewModel);
             return viewModel;
-        }
-
-        private static void WaitFor(Func<bool> condition)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(20), "timed out");
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         /// <summary>Runs a command that first opens the detail tab and waits until the tab is built and bound.</summary>
@@ -116,11 +87,6 @@ namespace TORTANIX.Tests
         private static void Type(ViewModel viewModel, string field, object value)
         {
             ((BaseEdit)viewModel.Controls[field].Owner).EditValue = value;
-        }
-
-        private static string Column(string sql)
-        {
-            return string.Join(",", BusinessDbUtil.GetDataTable(sql).Rows.Cast<DataRow>().Select(row => row[0].ToString()));
         }
 
         private static int GridRows(ViewModel viewModel)

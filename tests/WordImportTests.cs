@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using DocumentFormat.OpenXml;
-using DocumentFormat.OpenXml.Packaging;
-using DocumentFormat.OpenXml.Wordprocessing;
 using TORTANIX.Access;
 using TORTANIX.Model.Word;
 using TORTANIX.Util;
@@ -16,57 +13,22 @@ namespace TORTANIX.Tests
     /// database (..\Xml\TORTANIX.accdb from the working directory, as the client sees it).
     /// </summary>
     [Collection("WorkingDirectory")]
-    public class WordImportTests : IDisposable
+    public class WordImportTests : ClientDatabase
     {
-        private readonly string _root = Path.Combine(Path.GetTempPath(), "tortanix-word-" + Guid.NewGuid().ToString("N"));
-        private readonly string _workingDirectory = Environment.CurrentDirectory;
         private readonly string _userId = "word-test-" + Guid.NewGuid().ToString("N");
 
         public WordImportTests()
         {
-            Directory.CreateDirectory(Path.Combine(_root, "bin"));
-            Directory.CreateDirectory(Path.Combine(_root, "Xml"));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "TORTANIX.accdb"),
-                Path.Combine(_root, "Xml", "TORTANIX.accdb"));
-            Environment.CurrentDirectory = Path.Combine(_root, "bin");
             SecurityUtil.ClientSession.OrganizationId = "org-1";
             SecurityUtil.ClientSession.UserId = _userId;
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            Environment.CurrentDirectory = _workingDirectory;
-            Directory.Delete(_root, true);
+            base.Dispose();
             // ProjectDocManager keeps the copies under the client's Xml\Document\<user>
             string copies = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Xml", "Document", _userId);
             if (Directory.Exists(copies)) Directory.Delete(copies, true);
-        }
-
-        /// <summary>
-        /// A document with the identification code, two text bookmarks, a date and a member table
-        /// (header row and one member, the name in column 2 as every member reader takes it).
-        /// </summary>
-        private string MakeDocument(string code)
-        {
-            string file = Path.Combine(_root, "申请书.docx");
-            using (WordprocessingDocument doc = WordprocessingDocument.Create(file, WordprocessingDocumentType.Document))
-            {
-                Body body = new Body();
-                int id = 0;
-                Action<string, string> text = (name, value) => body.Append(new Paragraph(
-                    new BookmarkStart { Id = (++id).ToString(), Name = name }, new Run(new Text(value)), new BookmarkEnd { Id = id.ToString() }));
-                if (code != null) text("Code", code);
-                text("ResearchName", "肝病研究");
-                text("ResultName", "肝病研究");
-                text("StartTime", "2024-03-01");
-                Func<string[], TableRow> row = cells => new TableRow(Array.ConvertAll(cells, cell => new TableCell(new Paragraph(new Run(new Text(cell))))));
-                body.Append(new Paragraph(new BookmarkStart { Id = (++id).ToString(), Name = "ResearchMembers" }),
-                    new Table(row(new[] { "序号", "姓名", "性别", "4", "5", "6", "7", "8", "9" }),
-                              row(new[] { "1", "张三", "男", "", "", "", "", "", "" })),
-                    new Paragraph(new BookmarkEnd { Id = id.ToString() }));
-                doc.AddMainDocumentPart().Document = new Document(body);
-            }
-            return file;
         }
 
         private BaseDom Parser(string kind, string file)
@@ -87,7 +49,7 @@ namespace TORTANIX.Tests
         [InlineData("ResultCheck", "3", "ResultAuthenticate", 1)]
         public void ImportStoresFieldsMembersAndTheStoredCopy(string kind, string applId, string table, int members)
         {
-            string file = MakeDocument(applId + "-0001");
+            string file = Document("申请书.docx", applId + "-0001");
             DataTable attachList = new DataTable();
             attachList.Columns.Add("Name");
             attachList.Columns.Add("Path");
@@ -119,7 +81,7 @@ namespace TORTANIX.Tests
         [InlineData("8-0001")]
         public void DocumentWithoutItsCodeFailsAndStoresNothing(string code)
         {
-            string file = MakeDocument(code);
+            string file = Document("申请书.docx", code);
             DataTable mainTable = null;
             int done = -1, total = -2;
 
