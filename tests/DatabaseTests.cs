@@ -168,5 +168,17 @@ namespace TORTANIX.Tests
             Assert.Equal("1:2024,2:2025", string.Join(",", BusinessDbUtil.GetDataTable("SELECT Id, KeTiYear FROM YearlyPlan ORDER BY Id")
                 .Rows.Cast<DataRow>().Select(row => row[0] + ":" + row[1])));
         }
+
+        [Fact]
+        public void DoActionWithTrascationLeavesNothingWrittenWhenAStatementFails()
+        {
+            Assert.ThrowsAny<Exception>(() => BusinessDbUtil.DoActionWithTrascation(db =>
+            {
+                db.ExecuteNonQuery("INSERT INTO YearlyPlan (Pid, KeTiYear) VALUES ('p1', '2023')");
+                db.ExecuteNonQuery("INSERT INTO NoSuchTable (Pid) VALUES ('p1')");
+            }));
+
+            Assert.Equal("0", BusinessDbUtil.ExecuteScalar("SELECT COUNT(*) FROM YearlyPlan"));
+        }
     }
 }
