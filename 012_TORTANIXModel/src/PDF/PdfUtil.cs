@@ -51,10 +51,21 @@ namespace TORTANIX.Model.PDF
 
             {
 
-                Process.Start(targetFile);// 打开
+                Open(targetFile);// 打开
 
             }
 
+        }
+
+        /// <summary>
+        /// 用系统关联的程序打开文件。Mono 的 Process.Start 不把文档交给 xdg-open（拒绝访问），Unix 上直接调用它。
+        /// </summary>
+        public static void Open(string file)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + file + "\"");
+            else
+                Process.Start(file);
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace TORTANIX.Model.Unit
                                 }
                                 else
                                 {
-                                    System.Diagnostics.Process.Start(fullPath);
+                                    TORTANIX.Model.PDF.PdfUtil.Open(fullPath);
                                 }                                
                                 this.Cursor = Cursors.Default;
                             }
