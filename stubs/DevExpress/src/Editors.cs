@@ -883,9 +883,25 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Two panels split side by side (Horizontal) or one above the other.</summary>
-    public class SplitContainerControl : SplitContainer
+    public class SplitContainerControl : SplitContainer, ISupportInitialize
     {
         private int _splitterPosition = -1;
+
+        // Children placed for the panels' designed sizes are laid out once the panels have those
+        // sizes: until EndInit, the panels' layout waits.
+        void ISupportInitialize.BeginInit()
+        {
+            BeginInit();
+            Panel1.SuspendLayout();
+            Panel2.SuspendLayout();
+        }
+
+        void ISupportInitialize.EndInit()
+        {
+            Panel1.ResumeLayout(false);
+            Panel2.ResumeLayout(false);
+            EndInit();
+        }
 
         public bool Horizontal
         {
