@@ -58,12 +58,13 @@ namespace TORTANIX.Model.PDF
         }
 
         /// <summary>
-        /// 用系统关联的程序打开文件。Mono 的 Process.Start 不把文档交给 xdg-open（拒绝访问），Unix 上直接调用它。
+        /// 用系统关联的程序打开文件。Mono 的 Process.Start 不把文档交给 xdg-open（拒绝访问），Unix 上直接调用它，
+        /// 路径中的反斜杠换成 '/'（xdg-open 不经过 MONO_IOMAP）。
         /// </summary>
         public static void Open(string file)
         {
             if (Environment.OSVersion.Platform == PlatformID.Unix)
-                Process.Start("xdg-open", "\"" + file + "\"");
+                Process.Start("xdg-open", "\"" + file.Replace('\\', '/') + "\"");
             else
                 Process.Start(file);
         }
