@@ -238,6 +238,14 @@ namespace TallaTor.Controls.Grid
                     }
                     column.ColumnEdit = hyperlinkEdit;
                     break;
+                case ColumnControlType.ButtonEdit:
+                    RepositoryItemButtonEdit buttonEdit = new RepositoryItemButtonEdit();
+                    if (config.NullText != null)
+                    {
+                        buttonEdit.NullText = config.NullText;
+                    }
+                    column.ColumnEdit = buttonEdit;
+                    break;
 
             }
 
