@@ -248,14 +248,17 @@ namespace TORTANIX.Tests
                     "INSERT INTO AttachFile (ModelType, DataId, FileName, OrgFileName, Path, IsMain) VALUES (1, 'p1', 'b.txt', '附件.txt', '..\\Xml\\Document', 0)",
                     "INSERT INTO AttachFile (ModelType, DataId, FileName, OrgFileName, Path, IsMain) VALUES (1, 'p2', 'c.txt', '别的.txt', '..\\Xml\\Document', 0)");
             var form = new AttachListForm("p1");
-            string listed = null;
+            string listed = null, open = null;
             Showing(form, () =>
             {
-                var rows = (DataView)Field<ExtendGridControl>(form, "AttachGrid").DataSource;
-                listed = string.Join(",", rows.Cast<DataRowView>().Select(row => row["OrgFileName"]));
+                var grid = Field<ExtendGridControl>(form, "AttachGrid");
+                listed = string.Join(",", ((DataView)grid.DataSource).Cast<DataRowView>().Select(row => row["OrgFileName"]));
+                // The 打开 column is a button editor captioned by its NullText
+                open = ((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)grid.MainGridView.Columns["Open"].ColumnEdit).NullText;
             });
 
             Assert.Equal("申请书.docx,附件.txt", listed);
+            Assert.Equal("打开", open);
         }
 
         [Fact]
