@@ -6,6 +6,8 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using TallaTor.Common;
+using TallaTor.Communication;
+using TallaTor.Communication.Client;
 using TallaTor.Config;
 using TallaTor.Model;
 using TallaTor.Uitity;
@@ -79,7 +81,7 @@ namespace TORTANIX.Tests
         }
 
         [Fact]
-        public void MainForm_ShowsTheUsersMenusAsATwoLevelTreeInMenuOrder()
+        public void MainForm_FetchesTheOrganisationsAtItsStartAndShowsTheUsersMenusAsATwoLevelTreeFoundByShortcut()
         {
             BusinessDbUtil.ExecuteNonQuery("DELETE FROM SYS_MENU");
             Menu("A", "A", "/", "0", "", "", 2);
@@ -87,11 +89,36 @@ namespace TORTANIX.Tests
             Menu("a2", "A2", "A", "0", "", "", 2);
             Menu("a1", "A1", "A", "0", "", "", 1);
             Menu("a11", "A11", "a1", "0", "", "", 1);
-            Menu("b1", "B1", "B", "0", "", "", 1);
+            Menu("b1", "B1", "B", "1", "", "", 1);
+            BusinessDbUtil.ExecuteNonQuery("UPDATE SYS_MENU SET SHORTCUT='JFCX' WHERE MID='b1'");
 
-            var menus = ShownMainForm().Menus;
+            MainForm mainForm;
+            // A client without an organisation fetches the host's at its start.
+            using (var host = new HostFixture())
+            {
+                ClientSetting.Instance.ProxyUrls[SourceAgent.PortalName] = host.PortalUrl;
+                try
+                {
+                    mainForm = ShownMainForm();
+                }
+                finally
+                {
+                    ClientSetting.Instance.ProxyUrls.Remove(SourceAgent.PortalName);
+                }
+            }
 
-            Assert.Equal("B,b1,A,a1,a2", string.Join(",", menus.Select(menu => menu.Id)));
+            Assert.Equal("区卫生健康局,市卫生健康委员会", Column("SELECT CName FROM Organization ORDER BY CName"));
+            Assert.Equal("B,b1,A,a1,a2", string.Join(",", mainForm.Menus.Select(menu => menu.Id)));
+            // The search box finds a menu by its name (once the menus are read in), then by its shortcut.
+            var search = Controls(mainForm).OfType<DevExpress.XtraEditors.PopupContainerEdit>().Single();
+            var button = Controls(search).OfType<Button>().Single();
+            var list = (ListBox)search.Properties.PopupControl.Controls[0];
+            search.EditValue = "b1";
+            WaitFor(() => Dialogs.Answering(DialogResult.OK, button.PerformClick).Count == 0);
+            list.Items.Clear();
+            search.EditValue = "jfcx";
+            Assert.Empty(Dialogs.Answering(DialogResult.OK, button.PerformClick));
+            Assert.Equal("b1", ((SearchTag)list.Items.Cast<object>().Single()).Menu.Id);
         }
 
         [Theory]
@@ -172,6 +199,11 @@ namespace TORTANIX.Tests
             BusinessDbUtil.ExecuteNonQuery(string.Format(
                 "INSERT INTO SYS_MENU (MID, MCODE, MNAME, PID, ISLASTLEVEL, OPENNAME, FILENAME, FILETYPE, PARAMLIST, LAYER, MORDER, SHORTCUT) VALUES ('{0}', '{1}', '{0}', '{2}', '{3}', '{4}', '{5}', '{6}', '{7}', 1, {8}, '')",
                 id, code, parentId, isLastLevel, openName, fileName, fileType, parameters, order));
+        }
+
+        private static IEnumerable<Control> Controls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Controls(child)));
         }
 
         /// <summary>A main window, shown: its Shown handler builds the menus.</summary>

@@ -29,6 +29,7 @@ namespace TORTANIX.Tests
         public string Database { get; }
         public string ServerXml => Path.Combine(_root, "TORTANIX.Server", "Xml");
         public AgentSide Client { get; }
+        public string PortalUrl { get; }
 
         public HostFixture()
         {
@@ -50,11 +51,12 @@ namespace TORTANIX.Tests
             _host = (PortalHostSide)hostDomain.CreateInstanceFromAndUnwrap(typeof(PortalHostSide).Assembly.Location, typeof(PortalHostSide).FullName);
             _host.Start();
 
+            PortalUrl = string.Format("http://127.0.0.1:{0}/ServicePortal", portal);
             var clientConfig = Path.Combine(_root, "client.config");
             File.WriteAllText(clientConfig, string.Format(@"<configuration>
   <configSections><section name=""applicationConfig"" type=""TallaTor.Config.ApplicationConfig, TallaTor.Common"" /></configSections>
-  <applicationConfig><serviceHostList><add name=""ServicePortal"" url=""http://127.0.0.1:{0}/ServicePortal"" /></serviceHostList></applicationConfig>
-</configuration>", portal));
+  <applicationConfig><serviceHostList><add name=""ServicePortal"" url=""{0}"" /></serviceHostList></applicationConfig>
+</configuration>", PortalUrl));
             _clientDomain = AppDomain.CreateDomain("client", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = clientConfig });
             Client = (AgentSide)_clientDomain.CreateInstanceAndUnwrap(typeof(AgentSide).Assembly.FullName, typeof(AgentSide).FullName);
         }

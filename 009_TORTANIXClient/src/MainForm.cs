@@ -43,7 +43,7 @@ namespace TORTANIX.Client
         public MainForm()
         {
             var orgId = SecurityUtil.ClientSession.OrganizationId;
-            var count=BusinessDbUtil.ExecuteNonQuery(string.Format("SELECT count(*) FROM ThisOrganization"));
+            var count=BusinessDbUtil.ExecuteScalar(string.Format("SELECT count(*) FROM ThisOrganization")).ConvertInt32();
             if (!string.IsNullOrEmpty(orgId))
             {
                 var dt=BusinessDbUtil.GetDataTable(string.Format("SELECT * FROM ThisOrganization where Guid='{0}'", orgId.Replace("'", "''")));

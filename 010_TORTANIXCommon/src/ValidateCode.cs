@@ -59,9 +59,10 @@ namespace TORTANIX.Common
             for (int i = 0; i < length; i++)
             {
                 Random rand = new Random(seeks[i]);
-                // The floor is 10^length, so each number has more than length digits to pick from.
-                // For length 4, every number is at least 10000.
-                int pownum = 1 * (int)Math.Pow(10, length);
+                // The floor is 10^length, at most 10^9 (an int holds no more), so each number is
+                // positive and has more than one digit to pick from. For length 4, every number is
+                // at least 10000.
+                int pownum = 1 * (int)Math.Pow(10, Math.Min(length, 9));
                 randMembers[i] = rand.Next(pownum, Int32.MaxValue);
             }
             //抽取随机数字

@@ -13,7 +13,7 @@ using TallaTor.Uitity;
 namespace TORTANIX.Client.MainView
 {
     /// <summary>
-    /// 菜单搜索框：输入菜单名称或编码后回车（或点击按钮），在下拉列表中列出匹配的菜单，双击或回车打开
+    /// 菜单搜索框：输入菜单名称、编码或简拼后回车（或点击按钮），在下拉列表中列出匹配的菜单，双击或回车打开
     /// </summary>
     public class MenuSearchInput
     {
@@ -61,14 +61,15 @@ namespace TORTANIX.Client.MainView
         }
 
         /// <summary>
-        /// 按名称或编码查找菜单，列在下拉列表中
+        /// 按名称、编码或简拼查找菜单，列在下拉列表中
         /// </summary>
         private void Search(PopupBaseEdit edit)
         {
             var text = Convert.ToString(edit.EditValue).Trim();
             if (text.Length == 0) return;
             var tags = _searchTags.Where(tag => tag.Name.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0
-                || (tag.Menu.Code ?? string.Empty).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0).ToArray();
+                || (tag.Menu.Code ?? string.Empty).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0
+                || (tag.Menu.ShortCut ?? string.Empty).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0).ToArray();
             if (tags.Length == 0)
             {
                 MsgBox.Show(string.Format("没有找到与“{0}”匹配的菜单！", text), "提示");
