@@ -33,6 +33,9 @@ namespace TORTANIX.Tests
 
         public HostFixture()
         {
+            // Mono keeps an assembly's resolved references across domains: this domain binds the client's
+            // settings (TallaTor.Communication) before the host's domain would bind them to the host's copy.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ClientSetting).TypeHandle);
             var layout = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!Directory.Exists(Path.Combine(layout.FullName, "out", "TORTANIX.Server")))
                 layout = layout.Parent;
