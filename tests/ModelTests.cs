@@ -106,7 +106,7 @@ namespace TORTANIX.Tests
         }
 
         [Fact]
-        public void InsertAndSave_WriteTheRowWithTheValueChosenInTheLookup()
+        public void InsertAndSave_WriteTheRowWithTheValueChosenInTheLookupAndItCanBeChangedAgain()
         {
             ViewModel viewModel = Open("USERROLE");
 
@@ -117,10 +117,17 @@ namespace TORTANIX.Tests
             Type(viewModel, "ROLEID", "R02");
             viewModel.InvokeCommand("Save");
 
-            Assert.Equal("R01:user,R02:admin", string.Join(",", BusinessDbUtil.GetDataTable("SELECT ROLEID, USERID FROM SYS_USER_ROLE ORDER BY Id")
-                .Rows.Cast<DataRow>().Select(row => row[0] + ":" + row[1])));
+            Func<string> roles = () => string.Join(",", BusinessDbUtil.GetDataTable("SELECT ROLEID, USERID FROM SYS_USER_ROLE ORDER BY Id")
+                .Rows.Cast<DataRow>().Select(row => row[0] + ":" + row[1]));
+            Assert.Equal("R01:user,R02:admin", roles());
             Assert.Equal(FormStatus.Normal, viewModel.Status);
             Assert.False(viewModel.Commands["Save"].Enabled);
+
+            // The saved row, without 刷新, is changed in the database too.
+            InvokeOnDetailTab(viewModel, "Modify");
+            Type(viewModel, "ROLEID", "R03");
+            viewModel.InvokeCommand("Save");
+            Assert.Equal("R01:user,R03:admin", roles());
         }
 
         [Fact]

@@ -86,6 +86,8 @@ namespace TallaTor.Model
                 gridControl.BindingContext[gridControl.DataSource].EndCurrentEdit();
             }
             DataSet postSet = new DataSet();
+            // 新增的行与提交的副本：保存后新增行取回数据库生成的 Id
+            var addedRows = new List<Tuple<DataRow, DataRow>>();
             IEnumerable<DataTable> tables = new DataTable[] { table };
             if (detailSet != null)
             {
@@ -97,6 +99,7 @@ namespace TallaTor.Model
                 if (changes != null)
                 {
                     postSet.Tables.Add(changes);
+                    addedRows.AddRange(AddedRows(item).Zip(AddedRows(changes), Tuple.Create));
                 }
             }
             if (postSet.Tables.Count == 0) return;
@@ -104,11 +107,20 @@ namespace TallaTor.Model
             AccessProxy proxy = CreateProxy(viewModel, "Save");
             proxy.PostSet = postSet;
             proxy.Do();
+            foreach (var added in addedRows.Where(added => added.Item1.Table.Columns.Contains("Id")))
+            {
+                added.Item1["Id"] = added.Item2["Id"];
+            }
             table.AcceptChanges();
             if (detailSet != null)
             {
                 detailSet.AcceptChanges();
             }
+        }
+
+        private static IEnumerable<DataRow> AddedRows(DataTable table)
+        {
+            return table.Rows.Cast<DataRow>().Where(row => row.RowState == DataRowState.Added);
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace TallaTor.DbComponent
         }
 
         /// <summary>
-        /// 写入表中的变化；只写数据库表中存在的列。每行写入后即接受该行的变化。
+        /// 写入表中的变化；只写数据库表中存在的列。每行写入后即接受该行的变化，自动编号的新增行带回数据库生成的 Id。
         /// </summary>
         /// <param name="table">TableName 为数据库表名</param>
         /// <param name="autoNumberId">Id 为自动编号：新增行不写 Id 列，由数据库生成</param>
@@ -51,6 +51,9 @@ namespace TallaTor.DbComponent
                                 string.Join(",", insertColumns.Select(column => "[" + column.ColumnName + "]")),
                                 string.Join(",", insertColumns.Select(column => "?"))),
                             insertColumns.Select(column => row[column]));
+                        // 自动编号的 Id 取回到行中，之后按 Id 修改和删除该行
+                        if (autoNumberId && columns.Count > valueColumns.Count)
+                            row[KeyColumn] = _db.ExecuteScalar("SELECT @@IDENTITY");
                         break;
                     case DataRowState.Modified:
                         Execute(string.Format("UPDATE [{0}] SET {1} WHERE [{2}]=?", table.TableName,

@@ -9,13 +9,15 @@ namespace AccessEngine.Stub
 {
     /// <summary>
     /// Runs the caller's SQL as given, except for what SQLite lacks: table hints such as
-    /// WITH (NOLOCK) are dropped (functions such as Year() are added by AccessFunctions).
+    /// WITH (NOLOCK) are dropped, @@IDENTITY is SQLite's last_insert_rowid() (functions such as
+    /// Year() are added by AccessFunctions).
     /// Positional '?' parameters bind in order. As with OLE DB, ExecuteNonQuery of a SELECT
     /// gives -1.
     /// </summary>
     public sealed class AccessCommand : DbCommand
     {
         private static readonly Regex TableHint = new Regex(@"\s+WITH\s*\(\s*NOLOCK\s*\)", RegexOptions.IgnoreCase);
+        private static readonly Regex Identity = new Regex(@"@@IDENTITY\b", RegexOptions.IgnoreCase);
         private static readonly Regex Select = new Regex(@"^\s*\(*\s*SELECT\b", RegexOptions.IgnoreCase);
 
         private readonly SqliteCommand _inner = new SqliteCommand();
@@ -119,7 +121,7 @@ namespace AccessEngine.Stub
 
         private void SetText(string sql)
         {
-            _inner.CommandText = TableHint.Replace(sql ?? string.Empty, string.Empty);
+            _inner.CommandText = Identity.Replace(TableHint.Replace(sql ?? string.Empty, string.Empty), "last_insert_rowid()");
         }
     }
 }
