@@ -114,20 +114,41 @@ namespace TORTANIX.Tests
             Assert.Equal(new[] { "_taskqueue", SamplePath },
                 Directory.GetFiles(download, "*", SearchOption.AllDirectories).Select(f => f.Substring(download.Length + 1)).OrderBy(f => f));
 
-            // The client's next start (TORTANIX.Upgrade, in a domain based in the client's bin) sees the
-            // mark and starts FWUpgrade -u with its name and a port it listens on; the status code arrives.
+            // The client's next start (the client program as the build lays it out) sees the mark, starts
+            // FWUpgrade -u with its name and a port it listens on, and exits once the updater's status code
+            // reaches its IAutoUpgrade.Code; the updater waits for that exit, then puts the files in place.
+            var layout = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(layout.FullName, "out", "TORTANIX.Client")))
+                layout = layout.Parent;
+            foreach (var folder in new[] { "bin", Path.Combine("bin", "ModuleModelPlugIn"), Path.Combine("Xml", "View") })
+                foreach (var file in Directory.GetFiles(Path.Combine(layout.FullName, "out", "TORTANIX.Client", folder)))
+                    File.Copy(file, Path.Combine(Directory.CreateDirectory(ClientFile(Path.Combine("TORTANIX.Client", folder))).FullName, Path.GetFileName(file)), true);
             var clientBin = ClientFile(Path.Combine("TORTANIX.Client", "bin"));
-            foreach (var name in new[] { "TORTANIX.Upgrade.dll", "TallaTor.Common.dll", "TallaTor.Uitity.dll", "ProcessCommunication.Core.dll", "log4net.dll" })
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), Path.Combine(clientBin, name));
-            var domain = AppDomain.CreateDomain("client", null, new AppDomainSetup { ApplicationBase = clientBin + Path.DirectorySeparatorChar });
-            var client = (ClientSide)domain.CreateInstanceFromAndUnwrap(typeof(ClientSide).Assembly.Location, typeof(ClientSide).FullName);
-            Assert.True(client.Start(Process.GetCurrentProcess().ProcessName));
-            for (int i = 0; i < 300 && client.Code == 0; i++)
-                System.Threading.Thread.Sleep(100);
-            Assert.Equal(FWUpgrade.Core.AutoUpgrade.UpgradedCode, client.Code);
+            // Started as the README starts it: through a wrapper (there xvfb-run) that names the program and
+            // outlives it for a moment.
+            var info = new ProcessStartInfo("sh", "-c 'mono \"$0\"; sleep 3' TORTANIX.Client.exe")
+            {
+                WorkingDirectory = clientBin,
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                StandardOutputEncoding = Encoding.UTF8
+            };
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (var client = Process.Start(info))
+            {
+                client.StandardInput.Close();
+                // The updater writes to the client's output too, so the output ends when both have ended.
+                var output = client.StandardOutput.ReadToEndAsync();
+                var errors = client.StandardError.ReadToEndAsync();
+                Assert.True(output.Wait(60000) && errors.Wait(60000), "the client and the updater end");
+                Assert.Contains("更新完成", output.Result);
+                Assert.DoesNotContain("Exception", output.Result + errors.Result);
+            }
             Assert.Equal("v2", Read(ClientFile(SamplePath)));
+            Assert.Equal("v1", Read(ClientFile(Path.Combine("TORTANIX.Client", "UpgradeService", "Backup", SamplePath))));
             Assert.False(Directory.Exists(download));
-            Assert.False(client.Start("TORTANIX.Client"));
 
             Updater("-m TORTANIX.Client");
             Assert.Equal("v1", Read(ClientFile(SamplePath)));
@@ -195,25 +216,6 @@ namespace TORTANIX.Tests
         public void Close()
         {
             _host.Close();
-        }
-    }
-
-    /// <summary>
-    /// Runs in the client's domain: the start's upgrade step as the client program takes it.
-    /// </summary>
-    public class ClientSide : MarshalByRefObject
-    {
-        readonly TallaTor.Common.IAutoUpgrade _upgrade = new TORTANIX.Upgrade.AutoUpgrade();
-
-        public int Code => _upgrade.Code;
-
-        public bool Start(string processName)
-        {
-            bool ready = false;
-            _upgrade.Run(downloaded => ready = downloaded);
-            if (ready)
-                _upgrade.StartUpgradeProcess(new[] { "-u", processName });
-            return ready;
         }
     }
 }

@@ -71,9 +71,13 @@ namespace FWUpgrade
                     download.Run();
                 }
 
-                // Holds the console open until Enter is pressed so the output can be read.
-                Console.WriteLine("按任意键将退出...");
-                Console.ReadLine();
+                // Holds the console open until Enter is pressed so the output can be read; started by a
+                // client (a port given), it ends at once, as that client has exited and left the console.
+                if (ConfigUtil.Port == 0)
+                {
+                    Console.WriteLine("按任意键将退出...");
+                    Console.ReadLine();
+                }
             }
             catch (Exception ex)
             {

@@ -36,7 +36,7 @@ namespace TORTANIX.Client
                 GlobalContext.ServiceContainer.RegisterType(typeof(IViewModel), type, type.Name);
             }
             PlugInService.Register();
-            //升级：已下载完成时启动升级程序并退出
+            //升级：已下载完成时启动升级程序，收到它的状态码后退出（升级程序等客户端退出后再替换文件）
             var autoUpgrade = GlobalContext.ServiceContainer.GetInstance<IAutoUpgrade>();
             var upgrading = false;
             autoUpgrade.Run(downloaded =>
@@ -47,7 +47,11 @@ namespace TORTANIX.Client
                     upgrading = true;
                 }
             });
-            if (upgrading) return;
+            if (upgrading)
+            {
+                while (autoUpgrade.Code == 0) System.Threading.Thread.Sleep(100);
+                return;
+            }
             //登录
             ILogInView logInView = new LogonForm();
             logInView.ShowDialog();

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Threading;
+using FWUpgrade.BusinessRule;
 using ProcessCommunication.Core;
 
 namespace FWUpgrade.Core
@@ -10,7 +12,7 @@ namespace FWUpgrade.Core
     public class AutoUpgrade
     {
         /// <summary>
-        /// 更新完成时发给主进程的状态码。
+        /// 替换文件前发给主进程的状态码：主进程收到后退出。
         /// </summary>
         public const int UpgradedCode = 1;
 
@@ -22,13 +24,18 @@ namespace FWUpgrade.Core
                 return;
             }
 
+            // 由客户端启动（给了端口）时，先请主进程退出，等它退出后它的文件才能替换
+            if (ConfigUtil.Port > 0)
+            {
+                ClientProxy.Request(MainProcess.ExistsMainProcess, UpgradedCode);
+                while (MainProcess.ExistsMainProcess)
+                    Thread.Sleep(100);
+            }
             if (Directory.Exists(UpgradeFolder.BackupPath))
                 Directory.Delete(UpgradeFolder.BackupPath, true);
             var files = UpgradeFolder.CopyFiles(UpgradeFolder.DownloadPath, UpgradeFolder.RootPath, UpgradeFolder.TaskQueueFile, UpgradeFolder.BackupPath);
             Directory.Delete(UpgradeFolder.DownloadPath, true);
             Console.WriteLine("更新完成，共{0}个文件。", files.Length);
-
-            ClientProxy.Request(MainProcess.ExistsMainProcess, UpgradedCode);
         }
     }
 }
