@@ -72,9 +72,9 @@ namespace TORTANIX.Tests
 
         string Read(string path) => File.Exists(path) ? File.ReadAllText(path) : null;
 
-        string Updater(string args)
+        static ProcessStartInfo StartInfo(string fileName, string args)
         {
-            var info = new ProcessStartInfo(ClientFile(Path.Combine("TORTANIX.Client", "UpgradeService", "FWUpgrade.exe")), args)
+            var info = new ProcessStartInfo(fileName, args)
             {
                 UseShellExecute = false,
                 RedirectStandardInput = true,
@@ -82,7 +82,12 @@ namespace TORTANIX.Tests
                 StandardOutputEncoding = Encoding.UTF8
             };
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
-            using (var process = Process.Start(info))
+            return info;
+        }
+
+        string Updater(string args)
+        {
+            using (var process = Process.Start(StartInfo(ClientFile(Path.Combine("TORTANIX.Client", "UpgradeService", "FWUpgrade.exe")), args)))
             {
                 process.StandardInput.Close();
                 var output = process.StandardOutput.ReadToEnd();
@@ -126,16 +131,9 @@ namespace TORTANIX.Tests
             var clientBin = ClientFile(Path.Combine("TORTANIX.Client", "bin"));
             // Started as the README starts it: through a wrapper (there xvfb-run) that names the program and
             // outlives it for a moment.
-            var info = new ProcessStartInfo("sh", "-c 'mono \"$0\"; sleep 3' TORTANIX.Client.exe")
-            {
-                WorkingDirectory = clientBin,
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-                StandardOutputEncoding = Encoding.UTF8
-            };
-            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            var info = StartInfo("sh", "-c 'mono \"$0\"; sleep 3' TORTANIX.Client.exe");
+            info.WorkingDirectory = clientBin;
+            info.RedirectStandardError = true;
             using (var client = Process.Start(info))
             {
                 client.StandardInput.Close();
