@@ -36,13 +36,8 @@ namespace TORTANIX.Tests
             // Mono keeps an assembly's resolved references across domains: this domain binds the client's
             // settings (TallaTor.Communication) before the host's domain would bind them to the host's copy.
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ClientSetting).TypeHandle);
-            var layout = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(layout.FullName, "out", "TORTANIX.Server")))
-                layout = layout.Parent;
+            CopyLayout("TORTANIX.Server", _root, "bin", "Xml");
             var serverBin = Path.Combine(_root, "TORTANIX.Server", "bin");
-            foreach (var folder in new[] { "bin", "Xml" })
-                foreach (var file in Directory.GetFiles(Path.Combine(layout.FullName, "out", "TORTANIX.Server", folder)))
-                    File.Copy(file, Path.Combine(Directory.CreateDirectory(Path.Combine(_root, "TORTANIX.Server", folder)).FullName, Path.GetFileName(file)));
             Database = Path.Combine(ServerXml, "TORTANIX.accdb");
 
             int portal = PortUtil.GetAvaliablePort(), upgrade = PortUtil.GetAvaliablePort();
@@ -62,6 +57,19 @@ namespace TORTANIX.Tests
 </configuration>", PortalUrl));
             _clientDomain = AppDomain.CreateDomain("client", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = clientConfig });
             Client = (AgentSide)_clientDomain.CreateInstanceAndUnwrap(typeof(AgentSide).Assembly.FullName, typeof(AgentSide).FullName);
+        }
+
+        /// <summary>
+        /// Copies the files of the given folders of a program as the build lays it out (out/&lt;program&gt;) to root/&lt;program&gt;.
+        /// </summary>
+        public static void CopyLayout(string program, string root, params string[] folders)
+        {
+            var layout = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(layout.FullName, "out", program)))
+                layout = layout.Parent;
+            foreach (var folder in folders)
+                foreach (var file in Directory.GetFiles(Path.Combine(layout.FullName, "out", program, folder)))
+                    File.Copy(file, Path.Combine(Directory.CreateDirectory(Path.Combine(root, program, folder)).FullName, Path.GetFileName(file)), true);
         }
 
         /// <summary>

@@ -122,12 +122,7 @@ namespace TORTANIX.Tests
             // The client's next start (the client program as the build lays it out) sees the mark, starts
             // FWUpgrade -u with its name and a port it listens on, and exits once the updater's status code
             // reaches its IAutoUpgrade.Code; the updater waits for that exit, then puts the files in place.
-            var layout = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(layout.FullName, "out", "TORTANIX.Client")))
-                layout = layout.Parent;
-            foreach (var folder in new[] { "bin", Path.Combine("bin", "ModuleModelPlugIn"), Path.Combine("Xml", "View") })
-                foreach (var file in Directory.GetFiles(Path.Combine(layout.FullName, "out", "TORTANIX.Client", folder)))
-                    File.Copy(file, Path.Combine(Directory.CreateDirectory(ClientFile(Path.Combine("TORTANIX.Client", folder))).FullName, Path.GetFileName(file)), true);
+            HostFixture.CopyLayout("TORTANIX.Client", ClientFile(""), "bin", Path.Combine("bin", "ModuleModelPlugIn"), Path.Combine("Xml", "View"));
             var clientBin = ClientFile(Path.Combine("TORTANIX.Client", "bin"));
             // Started as the README starts it: through a wrapper (there xvfb-run) that names the program and
             // outlives it for a moment.
