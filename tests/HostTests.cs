@@ -180,6 +180,34 @@ namespace TORTANIX.Tests
             _host = host;
         }
 
+        /// <summary>
+        /// The client's windows call the host on their own thread, one call after another (MainForm's start-up
+        /// sync is the first); each call comes back with its data.
+        /// </summary>
+        [Fact]
+        public void CallsMadeOnAWindowsThreadComeBack()
+        {
+            ClientSetting.Instance.ProxyUrls[SourceAgent.PortalName] = _host.PortalUrl;
+            try
+            {
+                // A window puts its thread's synchronization context on this thread.
+                using (new System.Windows.Forms.Form())
+                    for (int i = 0; i < 10; i++)
+                    {
+                        // Apart as a user's clicks are: each call then takes up the connection the last one left open.
+                        Thread.Sleep(100);
+                        var agent = new SourceAgent("UpgradeSource");
+                        agent["Action"] = "BaseData";
+                        agent["MasterTable"] = "Organization";
+                        Assert.Contains("区卫生健康局", agent.Do().Tables["Organization"].Rows.Cast<DataRow>().Select(row => row["CName"]));
+                    }
+            }
+            finally
+            {
+                ClientSetting.Instance.ProxyUrls.Remove(SourceAgent.PortalName);
+            }
+        }
+
         [Fact]
         public void SubmitNumberSourceCountsTheOrganisationsProjectsOfThisYear()
         {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Specialized;
 using System.Data;
 using System.ServiceModel;
+using System.Threading;
 using TallaTor.Common;
 using TallaTor.Communication.Client;
 using TallaTor.Uitity.Util;
@@ -93,6 +94,9 @@ namespace TallaTor.Communication
         {
             string url = ClientSetting.Instance.ProxyUrls[PortalName];
             ChannelFactory<IServicePortal> factory = new ChannelFactory<IServicePortal>(BindingFactory.GetBinding(url), new EndpointAddress(url));
+            // 调用期间不带界面线程的同步上下文：通道的异步完成若回到正在等待的界面线程，Mono 下调用要等到超时
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
             try
             {
                 IServicePortal portal = factory.CreateChannel();
@@ -104,6 +108,10 @@ namespace TallaTor.Communication
             {
                 factory.Abort();
                 throw;
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
             }
         }
     }
