@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using System.Threading;
+using System.Threading.Tasks;
 using ProcessCommunication.Core;
 using TallaTor.Common;
 using TallaTor.Communication;
@@ -181,8 +182,8 @@ namespace TORTANIX.Tests
         }
 
         /// <summary>
-        /// The client's windows call the host on their own thread, one call after another (MainForm's start-up
-        /// sync is the first); each call comes back with its data.
+        /// The client's windows call the host on their own thread, one call after another, as 数据同步's 同步 does
+        /// (in a task on the window's scheduler); each call comes back with its data.
         /// </summary>
         [Fact]
         public void CallsMadeOnAWindowsThreadComeBack()
@@ -190,17 +191,24 @@ namespace TORTANIX.Tests
             ClientSetting.Instance.ProxyUrls[SourceAgent.PortalName] = _host.PortalUrl;
             try
             {
-                // A window puts its thread's synchronization context on this thread.
                 using (new System.Windows.Forms.Form())
-                    for (int i = 0; i < 10; i++)
+                {
+                    var calls = Task.Factory.StartNew(() =>
                     {
-                        // Apart as a user's clicks are: each call then takes up the connection the last one left open.
-                        Thread.Sleep(100);
-                        var agent = new SourceAgent("UpgradeSource");
-                        agent["Action"] = "BaseData";
-                        agent["MasterTable"] = "Organization";
-                        Assert.Contains("区卫生健康局", agent.Do().Tables["Organization"].Rows.Cast<DataRow>().Select(row => row["CName"]));
-                    }
+                        for (int i = 0; i < 10; i++)
+                        {
+                            // Apart as a user's clicks are: each call then takes up the connection the last one left open.
+                            Thread.Sleep(100);
+                            var agent = new SourceAgent("UpgradeSource");
+                            agent["Action"] = "BaseData";
+                            agent["MasterTable"] = "Organization";
+                            Assert.Contains("区卫生健康局", agent.Do().Tables["Organization"].Rows.Cast<DataRow>().Select(row => row["CName"]));
+                        }
+                    }, CancellationToken.None, TaskCreationOptions.None, TaskScheduler.FromCurrentSynchronizationContext());
+                    while (!calls.IsCompleted)
+                        System.Windows.Forms.Application.DoEvents();
+                    calls.GetAwaiter().GetResult();
+                }
             }
             finally
             {

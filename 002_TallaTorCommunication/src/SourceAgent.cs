@@ -2,7 +2,7 @@ using System;
 using System.Collections.Specialized;
 using System.Data;
 using System.ServiceModel;
-using System.Threading;
+using System.Threading.Tasks;
 using TallaTor.Common;
 using TallaTor.Communication.Client;
 using TallaTor.Uitity.Util;
@@ -94,13 +94,11 @@ namespace TallaTor.Communication
         {
             string url = ClientSetting.Instance.ProxyUrls[PortalName];
             ChannelFactory<IServicePortal> factory = new ChannelFactory<IServicePortal>(BindingFactory.GetBinding(url), new EndpointAddress(url));
-            // 调用期间不带界面线程的同步上下文：通道的异步完成若回到正在等待的界面线程，Mono 下调用要等到超时
-            SynchronizationContext context = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(null);
             try
             {
                 IServicePortal portal = factory.CreateChannel();
-                Byte[] response = portal.ProcessRequest(_handler, ObjectUtil.Serialize(_requestData));
+                // 在线程池线程上调用并等待：调用若在界面线程上（或界面调度的任务中），Mono 下通道的异步完成会排回这个正等待的线程，调用要等到超时
+                Byte[] response = Task.Run(() => portal.ProcessRequest(_handler, ObjectUtil.Serialize(_requestData))).GetAwaiter().GetResult();
                 factory.Close();
                 return ((IResponseData)ObjectUtil.Deserialize(response)).Read();
             }
@@ -108,10 +106,6 @@ namespace TallaTor.Communication
             {
                 factory.Abort();
                 throw;
-            }
-            finally
-            {
-                SynchronizationContext.SetSynchronizationContext(context);
             }
         }
     }
