@@ -121,6 +121,26 @@ namespace TORTANIX.Tests
             Assert.Equal("b1", ((SearchTag)list.Items.Cast<object>().Single()).Menu.Id);
         }
 
+        [Fact]
+        public void MenuSelector_LoadsABranchsMenusOnceHoweverOftenItIsExpanded()
+        {
+            BusinessDbUtil.ExecuteNonQuery("DELETE FROM SYS_MENU");
+            Menu("A", "A", "/", "0", "", "", 1);
+            Menu("a1", "A1", "A", "1", "", "", 1);
+            // As the client's start: the container's main window, then the home-page dialog's menu selector.
+            ShownMainForm((MainForm)GlobalContext.ServiceContainer.GetInstance<IMainFormView>());
+            var firstPage = new FirstPageForm();
+            _forms.Add(firstPage);
+            firstPage.Show();
+            var branch = Controls(firstPage).OfType<TreeView>().Single().Nodes[0];
+
+            branch.Expand();
+            branch.Collapse();
+            branch.Expand();
+
+            Assert.Equal(new[] { "a1" }, branch.Nodes.Cast<TreeNode>().Select(node => node.Text));
+        }
+
         [Theory]
         [InlineData("0", "L", "TORTANIX.Client.SchedulerForm", "", typeof(SchedulerForm), false)]
         [InlineData("0", "L", "TORTANIX.Client.SchedulerForm", "MODEL:TRUE", typeof(SchedulerForm), true)]
@@ -207,9 +227,9 @@ namespace TORTANIX.Tests
         }
 
         /// <summary>A main window, shown: its Shown handler builds the menus.</summary>
-        private MainForm ShownMainForm()
+        private MainForm ShownMainForm(MainForm mainForm = null)
         {
-            var mainForm = new MainForm();
+            mainForm = mainForm ?? new MainForm();
             _forms.Add(mainForm);
             mainForm.Show();
             for (int i = 0; i < 200 && mainForm.Menus == null; i++)

@@ -176,7 +176,8 @@ namespace TORTANIX.Tests
             Assert.True(Time(second) > Time(first));
 
             var service = ChannelFactory<IUpgradeContract>.CreateChannel(RemoteCallManager.CreateBinding(), new EndpointAddress(_url));
-            var files = service.DownloadFile(new[] { SamplePath, "missing.dll" });
+            // A path that leaves the service's root (here to the client's copy) gives nothing.
+            var files = service.DownloadFile(new[] { SamplePath, "missing.dll", Path.Combine("..", "client", SamplePath) });
             Assert.Equal("v22", Encoding.UTF8.GetString(CompressUtil.Decompress(files.Single().FileBytes)));
         }
 

@@ -15,7 +15,7 @@ namespace TallaTor.Communication
 
         public string AuthenticationType
         {
-            get { return _context.User.UserName; }
+            get { return "TallaTor"; }
         }
 
         public bool IsAuthenticated

@@ -206,6 +206,7 @@ namespace FWUpgrade.BusinessRule
                     {
                         dataRow.BeginEdit();
                         dataRow["UpdateTime"] = fileInfo.LastWriteTime.ToLocalTime().ToString();                                                
+                        dataRow["Length"] = fileInfo.Length;
                         dataRow.EndEdit();
                     }
                 }
@@ -273,10 +274,10 @@ namespace FWUpgrade.BusinessRule
             
             foreach (var filePath in filePaths)
             {
-                var realFilePath = RootPath + filePath;
+                var realFilePath = Path.GetFullPath(RootPath + filePath);
 
-                // 如果没有该文件，则继续接收下一个文件
-                if (!File.Exists(realFilePath))
+                // 如果没有该文件或它不在根目录下，则继续接收下一个文件
+                if (!realFilePath.StartsWith(RootPath) || !File.Exists(realFilePath))
                 {
                     continue;
                 }

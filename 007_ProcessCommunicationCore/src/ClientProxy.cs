@@ -24,6 +24,7 @@ namespace ProcessCommunication.Core
                 // called first or Build returns null.
                 var request = ComponentBuilder<ICommunication>.Build("ProcessCommunication.Core.Communication");
                 request.Response(requestCode);
+                ((System.ServiceModel.ICommunicationObject)request).Close();
             }
             catch (Exception e)
             {

@@ -44,8 +44,7 @@ namespace TORTANIX.Client
             }
             //验证机构
             DataTable dtr = BusinessDbUtil.GetDataTable(string.Format("SELECT * FROM {0}", "ThisOrganization"));
-            var orgData = dtr.Rows[0];
-            if (orgData["AgencyCode"].ToString() != agencyCode)
+            if (dtr.Rows.Count == 0 || dtr.Rows[0]["AgencyCode"].ToString() != agencyCode)
             {
                 MsgBox.Show("输入的机构代码不符，请重新确认！", "提示");
                 return;

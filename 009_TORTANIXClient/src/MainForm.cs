@@ -85,14 +85,14 @@ namespace TORTANIX.Client
         private void InitData()
         {
             bbiInfo.Caption = string.Format("欢迎，{0}！", SecurityUtil.ClientSession.UserName);
-            // The count is fetched off the UI thread. The plain welcome caption set above stays
-            // unless the count is above zero.
+            // The count is fetched off the UI thread, and the caption set back on it. The plain
+            // welcome caption set above stays unless the count is above zero.
             System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
                 var count = GetUnCheckData();
                 if (count > 0)
                 {
-                    bbiInfo.Caption = string.Format("欢迎，{0},您有{1}个项目申请需审核！", SecurityUtil.ClientSession.UserName, count);
+                    BeginInvoke((Action)(() => bbiInfo.Caption = string.Format("欢迎，{0},您有{1}个项目申请需审核！", SecurityUtil.ClientSession.UserName, count)));
                 }
             });
             Menus = new List<SysMenu>();
@@ -394,7 +394,7 @@ namespace TORTANIX.Client
                     }
                     // The first navigation happens right after Show and adds the organisation id
                     // as a query parameter. The Shown handler registered below navigates again to
-                    // the bare OpenName, without OrgId.
+                    // the same address.
                     if (parameter.Form is WebBrowserForm)
                     {
                         (parameter.Form as WebBrowserForm).NavigateUrl(menu.OpenName + "?OrgId=" + SecurityUtil.ClientSession.OrganizationId);
@@ -419,7 +419,7 @@ namespace TORTANIX.Client
                         var webForm = (parameter.Form as WebBrowserForm);
                         webForm.Shown += (sender, e) =>
                         {
-                            webForm.NavigateUrl(menu.OpenName);
+                            webForm.NavigateUrl(menu.OpenName + "?OrgId=" + SecurityUtil.ClientSession.OrganizationId);
                         };
                     }
                 }
@@ -507,7 +507,7 @@ namespace TORTANIX.Client
         /// Timer callback that runs only when ThisOrganization has rows. The remote source must
         /// return three tables, each with at least one row. Table 0 gives the submitted
         /// applications, table 1 the submitted plans, and table 2 the year. That year filters the
-        /// local counts of rows with UploadFlag 0.
+        /// local counts of rows with UploadFlag 0. The caption is set on the window's thread.
         /// </summary>
         public void GetSubmitNumber(Object source, System.Timers.ElapsedEventArgs e)
         {
@@ -540,7 +540,7 @@ namespace TORTANIX.Client
                 {
                     info = string.Format("欢迎，{0}！", SecurityUtil.ClientSession.UserName);
                 }
-                bbiInfo.Caption = info;
+                BeginInvoke((Action)(() => bbiInfo.Caption = info));
             }
         }
 

@@ -132,9 +132,9 @@ namespace TORTANIX.Client
         private void TlMenuBeforeExpand(object sender, BeforeExpandEventArgs e)
         {
             var menu = e.Node.Tag as SysMenu;
-            if (menu == null || menu.IsLastLevel)
+            // Lazy load, once: the menu's Id is the ParentId of its children.
+            if (menu == null || menu.IsLastLevel || e.Node.Nodes.Count > 0)
                 return;
-            // Lazy load: the menu's Id is the ParentId of its children.
             LoadDataToTreeList(menu.Id, e.Node);
         }
 

@@ -125,10 +125,10 @@ namespace TORTANIX.Common
                     int x2 = random.Next(image.Width);
                     int y1 = random.Next(image.Height);
                     int y2 = random.Next(image.Height);
-                    g.DrawLine(new Pen(Color.Silver), x1, y1, x2, y2);
+                    g.DrawLine(Pens.Silver, x1, y1, x2, y2);
                 }
-                Font font = new Font("Arial", 12, (FontStyle.Bold | FontStyle.Italic));
-                LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0, 0, image.Width, image.Height),
+                using Font font = new Font("Arial", 12, (FontStyle.Bold | FontStyle.Italic));
+                using LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0, 0, image.Width, image.Height),
                  Color.Blue, Color.DarkRed, 1.2f, true);
                 // The text is drawn before the foreground dots, so the dots fall on top of the
                 // digits.
@@ -144,7 +144,7 @@ namespace TORTANIX.Common
                 }
 
                 //画图片的边框线
-                g.DrawRectangle(new Pen(Color.Silver), 0, 0, image.Width - 1, image.Height - 1);
+                g.DrawRectangle(Pens.Silver, 0, 0, image.Width - 1, image.Height - 1);
                 //保存图片数据
                 MemoryStream stream = new MemoryStream();
                 image.Save(stream, System.Drawing.Imaging.ImageFormat.Jpeg);

@@ -11,7 +11,7 @@ namespace TORTANIX.CommonAccess
 
         public override string ToString()
         {
-            return string.Format("SELECT {0} FROM {1} WITH (NOLOCK){2}{3}", Fields, TableName,
+            return string.Format("SELECT {0} FROM {1}{2}{3}", Fields, TableName,
                 string.IsNullOrWhiteSpace(Condition) ? string.Empty : string.Format(" WHERE {0}", Condition),
                 string.IsNullOrWhiteSpace(Sort) ? string.Empty : string.Format(" ORDER BY {0}", Sort));
         }

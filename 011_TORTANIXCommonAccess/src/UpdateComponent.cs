@@ -71,8 +71,8 @@ namespace TORTANIX.CommonAccess
                                     foreach (var item in dataRelationConfig.ForeignTables)
                                     {
                                         Db.ExecuteNonQuery(
-                                            string.Format("DELETE FROM {0} WHERE {1}='{2}'",
-                                            item.TableName, item.FieldName, foreignKeyValue.Replace("'", "''")
+                                            string.Format("DELETE FROM [{0}] WHERE [{1}]='{2}'",
+                                            item.TableName.Replace("]", "]]"), item.FieldName.Replace("]", "]]"), foreignKeyValue.Replace("'", "''")
                                             ));
                                     }
                                 }

@@ -72,7 +72,7 @@ namespace TORTANIX.Upgrade
                 RunProcessServices(port);
             }
 
-            var process = new Process()
+            using (var process = new Process()
             {
                 StartInfo =
                 {
@@ -81,9 +81,10 @@ namespace TORTANIX.Upgrade
                     UseShellExecute = true,
                     CreateNoWindow = true
                 }
-            };
-
-            process.Start();
+            })
+            {
+                process.Start();
+            }
         }
 
         /// <summary>

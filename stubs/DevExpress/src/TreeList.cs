@@ -1,8 +1,10 @@
 // Stand-in for the DevExpress WinForms controls: the tree list over a tree view (DevExpress.XtraTreeList).
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraTreeList.Columns;
@@ -58,6 +60,12 @@ namespace DevExpress.XtraTreeList.Nodes
                     TreeNode.Nodes.RemoveByKey(PlaceholderKey);
                 }
             }
+        }
+
+        /// <summary>The loaded child nodes (without the placeholder).</summary>
+        public IList<TreeListNode> Nodes
+        {
+            get { return TreeNode.Nodes.Cast<TreeNode>().Select(child => child.Tag).OfType<TreeListNode>().ToList(); }
         }
 
         public int ImageIndex
