@@ -86,6 +86,37 @@ namespace TORTANIX.Tests
         }
 
         [Fact]
+        public void NormalGrid_MergesACellOnlyWhereTheMergeColumnsToItsLeftHoldEqualValues()
+        {
+            var table = new DataTable();
+            table.Columns.Add("Year", typeof(int));
+            table.Columns.Add("Dept");
+            table.Rows.Add(2020, "内科");
+            table.Rows.Add(2020, "内科");
+            table.Rows.Add(2021, "内科");
+            var grid = new ExtendGridControl();
+            grid.GridConfig = new GridConfig
+            {
+                Columns = new List<GridColumnConfig>
+                {
+                    new GridColumnConfig { FieldName = "Year", Caption = "年度", XmlDataType = "int", AllowCellMerge = true },
+                    new GridColumnConfig { FieldName = "Dept", Caption = "科室", AllowCellMerge = true }
+                }
+            };
+            grid.InitGridColumns();
+
+            using (ShowOnForm(grid))
+            {
+                grid.Refresh(table);
+                Application.DoEvents();
+                DataGridView rows = RowsOf(grid);
+
+                // 内科 of 2021 starts a new cell under a new year.
+                Assert.Equal(new object[] { "内科", "", "内科" }, Enumerable.Range(0, 3).Select(i => rows.Rows[i].Cells["Dept"].FormattedValue).ToArray());
+            }
+        }
+
+        [Fact]
         public void MasterDetailGrid_ShowsTheRelationsDetailRowsOfTheFocusedMasterRow_DetailEditable()
         {
             // As SyncDataForm builds its table list.

@@ -368,9 +368,8 @@ namespace TallaTor.Controls.Grid
                     object value1 = gridView.GetRowCellValue(row1, allowMergeColumn);
                     object value2 = gridView.GetRowCellValue(row2, allowMergeColumn);
 
-                    // Values are compared as strings. Values that are not strings both become null
-                    // here and so count as equal.
-                    if (value1 as string != value2 as string)
+                    // Values are compared by value, so numbers and dates that differ stop the merge.
+                    if (!object.Equals(value1, value2))
                     {
                         return false;
                     }

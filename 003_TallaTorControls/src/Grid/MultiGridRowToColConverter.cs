@@ -505,9 +505,8 @@ namespace TallaTor.Controls.Grid
                     object cellValue1 = gridView.GetRowCellValue(row1, column);
                     object cellValue2 = gridView.GetRowCellValue(row2, column);
 
-                    // Values that are not strings turn into null through "as string" and so always
-                    // compare equal here. Only string columns can stop a merge.
-                    if (cellValue1 as string != cellValue2 as string)
+                    // Values are compared by value, so numbers and dates that differ stop the merge.
+                    if (!object.Equals(cellValue1, cellValue2))
                     {
                         return false;
                     }

@@ -279,7 +279,7 @@ namespace TallaTor.Controls.Grid
         /// <summary>
         /// Cells merge only when every visible merge column to the left of the tested column holds
         /// equal values in both rows, so a right-hand column never merges across a boundary of a
-        /// column before it. Values are compared as strings.
+        /// column before it. Values are compared by value, whatever their type.
         /// </summary>
         private bool TestMerge(int row1, int row2, GridColumn testColumn, GridView gridView)
         {
@@ -292,7 +292,7 @@ namespace TallaTor.Controls.Grid
                         object column1 = gridView.GetRowCellValue(row1, column);
                         object column2 = gridView.GetRowCellValue(row2, column);
 
-                        if (column1 as string != column2 as string)
+                        if (!object.Equals(column1, column2))
                         {
                             return false;
                         }
