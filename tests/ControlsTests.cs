@@ -281,6 +281,71 @@ namespace TORTANIX.Tests
             }
         }
 
+        [Fact]
+        public void RowToColGrid_WithItsSizeColumnsHiddenShowsTheTotals_NoStyleMergesAcrossYears()
+        {
+            RowToColConverter.StructureTable = SizeStructure();
+            var grid = new ExtendGridControl();
+            grid.GridConfig = new GridConfig
+            {
+                GridType = GridType.RowToColGrid,
+                Columns = new List<GridColumnConfig>
+                {
+                    new GridColumnConfig { FieldName = "Year", Caption = "年度", ViewType = ColumnViewType.Fixed, XmlDataType = "int", AllowCellMerge = true },
+                    new GridColumnConfig { FieldName = "Style", Caption = "款号", ViewType = ColumnViewType.Fixed, AllowCellMerge = true },
+                    new GridColumnConfig { FieldName = "Qty", Caption = "尺码", ViewType = ColumnViewType.Cross, Visible = false },
+                    new GridColumnConfig { FieldName = "Qty", Caption = "合计", ViewType = ColumnViewType.CrossTotal, XmlDataType = "decimal", AggregateType = ColumnAggregateType.Sum }
+                }
+            };
+            grid.InitGridColumns();
+            DataTable table = SizeRows();
+            table.Columns.Add("Year", typeof(int));
+            // A01's first row is of 2020, the others of 2021.
+            for (int i = 0; i < table.Rows.Count; i++) table.Rows[i]["Year"] = i == 0 ? 2020 : 2021;
+
+            using (ShowOnForm(grid))
+            {
+                grid.Refresh(table);
+                Application.DoEvents();
+                DataGridView rows = RowsOf(grid);
+
+                Assert.Equal(new[] { "年度", "款号", "合计" }, VisibleHeaders(rows));
+                Assert.Equal(new object[] { 2m, 4m, 5m }, CellValues(grid.MainGridView, "_CrossTotal"));
+                Assert.Equal(new object[] { "A01", "A01", "B02" }, Enumerable.Range(0, 3).Select(i => rows.Rows[i].Cells["Style"].FormattedValue).ToArray());
+            }
+        }
+
+        [Theory]
+        [InlineData(GridType.RowToColGrid)]
+        [InlineData(GridType.MultiRowToColGrid)]
+        public void RowToColGrids_WithoutTotalColumnsStillFoldRowsIntoSizeColumns(GridType gridType)
+        {
+            RowToColConverter.StructureTable = SizeStructure();
+            var grid = new ExtendGridControl();
+            grid.GridConfig = new GridConfig
+            {
+                GridType = gridType,
+                Columns = new List<GridColumnConfig>
+                {
+                    new GridColumnConfig { FieldName = "Style", Caption = "款号", ViewType = ColumnViewType.Fixed },
+                    gridType == GridType.RowToColGrid
+                        ? new GridColumnConfig { FieldName = "Qty", Caption = "尺码", ViewType = ColumnViewType.Cross }
+                        : new GridColumnConfig { FieldName = "Size", Caption = "尺码", ViewType = ColumnViewType.CrossInput, CrossFields = new List<CrossFieldConfig> { new CrossFieldConfig { FieldName = "Qty", Caption = "数量" } } }
+                }
+            };
+            grid.InitGridColumns();
+
+            using (ShowOnForm(grid))
+            {
+                grid.Refresh(SizeRows());
+                Application.DoEvents();
+                GridView view = grid.MainGridView;
+
+                Assert.Equal(new object[] { "A01", "B02" }, CellValues(view, "Style"));
+                Assert.Equal(new[] { "2", "", "4", "", "", "5" }, new[] { "size_0", "size_1", "size_2" }.SelectMany(name => CellValues(view, name)).Select(Convert.ToString));
+            }
+        }
+
         #endregion
 
         #region 消息框与验证

@@ -422,9 +422,10 @@ namespace TallaTor.Controls.Grid
         }
 
         /// <summary>
-        /// Each source row is written once per CrossTotal config. Rows sharing the same
-        /// fixed-column values and caption collect into one display row, and the source value lands
-        /// in the size column picked by its Arrange value.
+        /// Each source row is written once per CrossTotal config, or once per shown Cross config
+        /// when there is no CrossTotal config. Rows sharing the same fixed-column values and caption
+        /// collect into one display row, and the source value lands in the size column picked by
+        /// its Arrange value.
         /// </summary>
         protected virtual void BuildTransDataRow(DataRow originalRow)
         {
@@ -433,7 +434,7 @@ namespace TallaTor.Controls.Grid
             StrJoin strHashKey = null;
 
             //色组的行
-            foreach (GridColumnConfig config in _crossTotalColumns)
+            foreach (GridColumnConfig config in _crossTotalColumns.Count > 0 ? _crossTotalColumns : _crossInputColumns)
             {
                 row = TransTable.NewRow();
                 strHashKey = new StrJoin();
@@ -483,6 +484,7 @@ namespace TallaTor.Controls.Grid
                         row[fieldName] = originalRow[config.FieldName].Equals(DBNull.Value) || string.IsNullOrEmpty(originalRow[config.FieldName].ToString().Trim()) ? result : Convert.ToDecimal(originalRow[config.FieldName]) + result;
 
                     //汇总总量
+                    if (_crossTotalColumns.Count == 0) continue;
                     decimal crossTotal = Convert.ToDecimal(row["_CrossTotal"]);
                     // The total changes by the cell's new value minus its old value. For example,
                     // 5 going to 8 adds 3 to the total. A cell left as DBNull changes the total by
@@ -512,7 +514,9 @@ namespace TallaTor.Controls.Grid
             }
 
             //添加横向固定名称（用于合并的）
-            if (_crossInputColumns.Count > 0)
+            // Every row writes it: one per total config, whether or not a Cross config is shown, or
+            // one per shown Cross config when there is no total config.
+            if (_crossTotalColumns.Count > 0 || _crossInputColumns.Count > 0)
             {
                 dtResult.Columns.Add("_SLDisplayName", typeof(string));
             }

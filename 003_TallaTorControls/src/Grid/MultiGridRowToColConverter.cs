@@ -558,10 +558,11 @@ namespace TallaTor.Controls.Grid
         {
             // Each cross-total column makes its own pass over the same source row. The same folded
             // line is found again through its hash, and only size cells whose cross field has the
-            // same name as that total are written.
-            for (int totalIndex = 0; totalIndex < _crossTotalColumns.Count; totalIndex++)
+            // same name as that total are written. Without cross-total columns one pass writes
+            // every cross field's size cell.
+            for (int totalIndex = 0; totalIndex < Math.Max(_crossTotalColumns.Count, 1); totalIndex++)
             {
-                GridColumnConfig crossTotalColumn = _crossTotalColumns[totalIndex];
+                GridColumnConfig crossTotalColumn = totalIndex < _crossTotalColumns.Count ? _crossTotalColumns[totalIndex] : null;
 
                 DataRow innerRow = TransTable.NewRow();
 
@@ -604,7 +605,7 @@ namespace TallaTor.Controls.Grid
                         for (int j = 0; j < config.CrossFields.Count; j++)
                         {
                             CrossFieldConfig field = config.CrossFields[j];
-                            if (field.FieldName.Equals(crossTotalColumn.FieldName, StringComparison.OrdinalIgnoreCase))
+                            if (crossTotalColumn == null || field.FieldName.Equals(crossTotalColumn.FieldName, StringComparison.OrdinalIgnoreCase))
                             {
                                 // Size columns are laid out position by position, with one column
                                 // per cross field inside each position. For example, Arrange 3
@@ -630,6 +631,8 @@ namespace TallaTor.Controls.Grid
                                     innerRow[sizeFieldName] = originalRow[field.FieldName].Equals(DBNull.Value) || string.IsNullOrEmpty(originalRow[field.FieldName].ToString().Trim())
                                         ? value : (Convert.ToDecimal(originalRow[field.FieldName]) + value);
                                 }
+                                // Without a total column there is no total to keep.
+                                if (crossTotalColumn == null) continue;
                                 // This cannot meet DBNull on a new row, because the total columns
                                 // default to 0 in BuildTransDataTableStructure.
                                 decimal crossTotal = Convert.ToDecimal(innerRow["_CrossTotal" + totalIndex]);
