@@ -37,9 +37,10 @@ namespace TORTANIX.Tests
             table.Columns.Add("Researcher", typeof(int));
             table.Columns.Add("Gender");
             table.Columns.Add("Flag");
-            table.Rows.Add("1", "内科", "张三", 3, "1", "1");
-            table.Rows.Add("2", "内科", "李四", 4, "2", "0");
-            table.Rows.Add("3", "外科", "王五", 5, "1", "1");
+            table.Columns.Add("Paid", typeof(decimal));
+            table.Rows.Add("1", "内科", "张三", 3, "1", "1", 1m);
+            table.Rows.Add("2", "内科", "李四", 4, "2", "0", 0m);
+            table.Rows.Add("3", "外科", "王五", 5, "1", "1", 1m);
 
             // As ProjectDetailForm builds its member grid.
             var grid = new ExtendGridControl();
@@ -52,7 +53,8 @@ namespace TORTANIX.Tests
                     new GridColumnConfig { FieldName = "Cname", Caption = "姓名", ReadOnly = false },
                     new GridColumnConfig { FieldName = "Researcher", Caption = "人数", ReadOnly = false, ControlType = ColumnControlType.Spin, XmlDataType = "int", AggregateType = ColumnAggregateType.Sum },
                     new GridColumnConfig { FieldName = "Gender", Caption = "性别", ReadOnly = false, ControlType = ColumnControlType.Combox },
-                    new GridColumnConfig { FieldName = "Flag", Caption = "选中", ReadOnly = false, ControlType = ColumnControlType.Check }
+                    new GridColumnConfig { FieldName = "Flag", Caption = "选中", ReadOnly = false, ControlType = ColumnControlType.Check },
+                    new GridColumnConfig { FieldName = "Paid", Caption = "已付", ReadOnly = false, ControlType = ColumnControlType.Check, XmlDataType = "decimal" }
                 }
             };
             grid.InitGridColumns();
@@ -67,11 +69,13 @@ namespace TORTANIX.Tests
                 DataGridView rows = RowsOf(grid);
 
                 Assert.IsType<ExtendGridView>(view);
-                Assert.Equal(new[] { "科室", "姓名", "人数", "性别", "选中" }, VisibleHeaders(rows));
+                Assert.Equal(new[] { "科室", "姓名", "人数", "性别", "选中", "已付" }, VisibleHeaders(rows));
                 Assert.IsType<RepositoryItemSpinEdit>(view.Columns["Researcher"].ColumnEdit);
                 // ComboxUtil.InitializeEnumType fills the combo column as an image combo box.
                 Assert.IsType<RepositoryItemImageComboBox>(view.Columns["Gender"].ColumnEdit);
                 Assert.Equal("1", ((RepositoryItemCheckEdit)view.Columns["Flag"].ColumnEdit).ValueChecked);
+                // A decimal column checks on a decimal 1, as its data holds.
+                Assert.Equal(1m, ((RepositoryItemCheckEdit)view.Columns["Paid"].ColumnEdit).ValueChecked);
 
                 Assert.Equal(3, CellValues(view, "Cname").Length);
                 Assert.Equal("王五", view.GetRowCellValue(2, "Cname"));

@@ -190,12 +190,12 @@ namespace TallaTor.Controls.Grid
                 case ColumnControlType.Check:
                     RepositoryItemCheckEdit checkEdit = new RepositoryItemCheckEdit();
                     // The checked and unchecked values must have the same type as the data in the
-                    // column. Numeric XML types get boxed ints 1/0, and everything else gets the
-                    // strings "1"/"0".
+                    // column. Numeric XML types get 1/0 of that type (int or decimal), and
+                    // everything else gets the strings "1"/"0".
                     if (config.XmlDataType == "int" || config.XmlDataType == "decimal")
                     {
-                        checkEdit.ValueChecked = 1;
-                        checkEdit.ValueUnchecked = 0;
+                        checkEdit.ValueChecked = Convert.ChangeType(1, config.DataType);
+                        checkEdit.ValueUnchecked = Convert.ChangeType(0, config.DataType);
                     }
                     else
                     {
