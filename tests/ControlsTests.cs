@@ -15,6 +15,7 @@ using TallaTor.Common;
 using TallaTor.Config;
 using TallaTor.Controls;
 using TallaTor.Controls.Common;
+using TallaTor.Controls.Form;
 using TallaTor.Controls.Grid;
 using TallaTor.Enum;
 using TallaTor.Uitity;
@@ -457,6 +458,18 @@ namespace TORTANIX.Tests
 
             Assert.Equal("连接失败", Assert.IsType<InvalidOperationException>(error).Message);
             Assert.Equal(new[] { "show", "hide" }, log);
+        }
+
+        [Fact]
+        public void DevForm_DisposeDisposesAModalFormOnceItsDialogHasEnded()
+        {
+            var devForm = new DevForm();
+            // As a modal view's 关闭 command (CommandDo.Close) disposes it from its own form.
+            devForm.Form.Shown += (sender, e) => devForm.Dispose();
+            devForm.Form.ShowDialog();
+            Application.DoEvents();
+
+            Assert.True(devForm.Form.IsDisposed);
         }
 
         #endregion

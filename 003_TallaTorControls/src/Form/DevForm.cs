@@ -84,8 +84,15 @@ namespace TallaTor.Controls.Form
                     // Release managed resources
                     if (_form != null)
                     {
-                        // Dispose closes the form, and the finalizer path leaves the form alone.
+                        // Close disposes a form shown modelessly or never shown. A modal form it
+                        // only ends (hides it, or gives it a dialog result), so that one is
+                        // disposed once its dialog has returned. A close cancelled in FormClosing
+                        // keeps the form. The finalizer path leaves the form alone.
                         _form.Close();
+                        if (_form.Modal && (!_form.Visible || _form.DialogResult != DialogResult.None))
+                        {
+                            _form.BeginInvoke(new MethodInvoker(_form.Dispose));
+                        }
                     }
                 }
             }
