@@ -159,7 +159,7 @@ namespace TallaTor.Controls.Grid
                             column.SummaryItem.FieldName = column.FieldName;
                             band.Columns.Add(column);
 
-                            switch (config.FixedType)
+                            switch (crossTotalColumn.FixedType)
                             {
                                 case FixedType.Left: band.Fixed = FixedStyle.Left; break;
                                 case FixedType.Right: band.Fixed = FixedStyle.Right; break;
