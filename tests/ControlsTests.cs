@@ -15,6 +15,7 @@ using TallaTor.Common;
 using TallaTor.Config;
 using TallaTor.Controls;
 using TallaTor.Controls.Common;
+using TallaTor.Controls.Form;
 using TallaTor.Controls.Grid;
 using TallaTor.Enum;
 using TallaTor.Uitity;
@@ -37,9 +38,10 @@ namespace TORTANIX.Tests
             table.Columns.Add("Researcher", typeof(int));
             table.Columns.Add("Gender");
             table.Columns.Add("Flag");
-            table.Rows.Add("1", "内科", "张三", 3, "1", "1");
-            table.Rows.Add("2", "内科", "李四", 4, "2", "0");
-            table.Rows.Add("3", "外科", "王五", 5, "1", "1");
+            table.Columns.Add("Paid", typeof(decimal));
+            table.Rows.Add("1", "内科", "张三", 3, "1", "1", 1m);
+            table.Rows.Add("2", "内科", "李四", 4, "2", "0", 0m);
+            table.Rows.Add("3", "外科", "王五", 5, "1", "1", 1m);
 
             // As ProjectDetailForm builds its member grid.
             var grid = new ExtendGridControl();
@@ -52,7 +54,8 @@ namespace TORTANIX.Tests
                     new GridColumnConfig { FieldName = "Cname", Caption = "姓名", ReadOnly = false },
                     new GridColumnConfig { FieldName = "Researcher", Caption = "人数", ReadOnly = false, ControlType = ColumnControlType.Spin, XmlDataType = "int", AggregateType = ColumnAggregateType.Sum },
                     new GridColumnConfig { FieldName = "Gender", Caption = "性别", ReadOnly = false, ControlType = ColumnControlType.Combox },
-                    new GridColumnConfig { FieldName = "Flag", Caption = "选中", ReadOnly = false, ControlType = ColumnControlType.Check }
+                    new GridColumnConfig { FieldName = "Flag", Caption = "选中", ReadOnly = false, ControlType = ColumnControlType.Check },
+                    new GridColumnConfig { FieldName = "Paid", Caption = "已付", ReadOnly = false, ControlType = ColumnControlType.Check, XmlDataType = "decimal" }
                 }
             };
             grid.InitGridColumns();
@@ -67,11 +70,13 @@ namespace TORTANIX.Tests
                 DataGridView rows = RowsOf(grid);
 
                 Assert.IsType<ExtendGridView>(view);
-                Assert.Equal(new[] { "科室", "姓名", "人数", "性别", "选中" }, VisibleHeaders(rows));
+                Assert.Equal(new[] { "科室", "姓名", "人数", "性别", "选中", "已付" }, VisibleHeaders(rows));
                 Assert.IsType<RepositoryItemSpinEdit>(view.Columns["Researcher"].ColumnEdit);
                 // ComboxUtil.InitializeEnumType fills the combo column as an image combo box.
                 Assert.IsType<RepositoryItemImageComboBox>(view.Columns["Gender"].ColumnEdit);
                 Assert.Equal("1", ((RepositoryItemCheckEdit)view.Columns["Flag"].ColumnEdit).ValueChecked);
+                // A decimal column checks on a decimal 1, as its data holds.
+                Assert.Equal(1m, ((RepositoryItemCheckEdit)view.Columns["Paid"].ColumnEdit).ValueChecked);
 
                 Assert.Equal(3, CellValues(view, "Cname").Length);
                 Assert.Equal("王五", view.GetRowCellValue(2, "Cname"));
@@ -82,6 +87,37 @@ namespace TORTANIX.Tests
 
                 Assert.False(Edits(rows, 0, "Dept"));
                 Assert.True(Edits(rows, 0, "Cname"));
+            }
+        }
+
+        [Fact]
+        public void NormalGrid_MergesACellOnlyWhereTheMergeColumnsToItsLeftHoldEqualValues()
+        {
+            var table = new DataTable();
+            table.Columns.Add("Year", typeof(int));
+            table.Columns.Add("Dept");
+            table.Rows.Add(2020, "内科");
+            table.Rows.Add(2020, "内科");
+            table.Rows.Add(2021, "内科");
+            var grid = new ExtendGridControl();
+            grid.GridConfig = new GridConfig
+            {
+                Columns = new List<GridColumnConfig>
+                {
+                    new GridColumnConfig { FieldName = "Year", Caption = "年度", XmlDataType = "int", AllowCellMerge = true },
+                    new GridColumnConfig { FieldName = "Dept", Caption = "科室", AllowCellMerge = true }
+                }
+            };
+            grid.InitGridColumns();
+
+            using (ShowOnForm(grid))
+            {
+                grid.Refresh(table);
+                Application.DoEvents();
+                DataGridView rows = RowsOf(grid);
+
+                // 内科 of 2021 starts a new cell under a new year.
+                Assert.Equal(new object[] { "内科", "", "内科" }, Enumerable.Range(0, 3).Select(i => rows.Rows[i].Cells["Dept"].FormattedValue).ToArray());
             }
         }
 
@@ -250,6 +286,71 @@ namespace TORTANIX.Tests
             }
         }
 
+        [Fact]
+        public void RowToColGrid_WithItsSizeColumnsHiddenShowsTheTotals_NoStyleMergesAcrossYears()
+        {
+            RowToColConverter.StructureTable = SizeStructure();
+            var grid = new ExtendGridControl();
+            grid.GridConfig = new GridConfig
+            {
+                GridType = GridType.RowToColGrid,
+                Columns = new List<GridColumnConfig>
+                {
+                    new GridColumnConfig { FieldName = "Year", Caption = "年度", ViewType = ColumnViewType.Fixed, XmlDataType = "int", AllowCellMerge = true },
+                    new GridColumnConfig { FieldName = "Style", Caption = "款号", ViewType = ColumnViewType.Fixed, AllowCellMerge = true },
+                    new GridColumnConfig { FieldName = "Qty", Caption = "尺码", ViewType = ColumnViewType.Cross, Visible = false },
+                    new GridColumnConfig { FieldName = "Qty", Caption = "合计", ViewType = ColumnViewType.CrossTotal, XmlDataType = "decimal", AggregateType = ColumnAggregateType.Sum }
+                }
+            };
+            grid.InitGridColumns();
+            DataTable table = SizeRows();
+            table.Columns.Add("Year", typeof(int));
+            // A01's first row is of 2020, the others of 2021.
+            for (int i = 0; i < table.Rows.Count; i++) table.Rows[i]["Year"] = i == 0 ? 2020 : 2021;
+
+            using (ShowOnForm(grid))
+            {
+                grid.Refresh(table);
+                Application.DoEvents();
+                DataGridView rows = RowsOf(grid);
+
+                Assert.Equal(new[] { "年度", "款号", "合计" }, VisibleHeaders(rows));
+                Assert.Equal(new object[] { 2m, 4m, 5m }, CellValues(grid.MainGridView, "_CrossTotal"));
+                Assert.Equal(new object[] { "A01", "A01", "B02" }, Enumerable.Range(0, 3).Select(i => rows.Rows[i].Cells["Style"].FormattedValue).ToArray());
+            }
+        }
+
+        [Theory]
+        [InlineData(GridType.RowToColGrid)]
+        [InlineData(GridType.MultiRowToColGrid)]
+        public void RowToColGrids_WithoutTotalColumnsStillFoldRowsIntoSizeColumns(GridType gridType)
+        {
+            RowToColConverter.StructureTable = SizeStructure();
+            var grid = new ExtendGridControl();
+            grid.GridConfig = new GridConfig
+            {
+                GridType = gridType,
+                Columns = new List<GridColumnConfig>
+                {
+                    new GridColumnConfig { FieldName = "Style", Caption = "款号", ViewType = ColumnViewType.Fixed },
+                    gridType == GridType.RowToColGrid
+                        ? new GridColumnConfig { FieldName = "Qty", Caption = "尺码", ViewType = ColumnViewType.Cross }
+                        : new GridColumnConfig { FieldName = "Size", Caption = "尺码", ViewType = ColumnViewType.CrossInput, CrossFields = new List<CrossFieldConfig> { new CrossFieldConfig { FieldName = "Qty", Caption = "数量" } } }
+                }
+            };
+            grid.InitGridColumns();
+
+            using (ShowOnForm(grid))
+            {
+                grid.Refresh(SizeRows());
+                Application.DoEvents();
+                GridView view = grid.MainGridView;
+
+                Assert.Equal(new object[] { "A01", "B02" }, CellValues(view, "Style"));
+                Assert.Equal(new[] { "2", "", "4", "", "", "5" }, new[] { "size_0", "size_1", "size_2" }.SelectMany(name => CellValues(view, name)).Select(Convert.ToString));
+            }
+        }
+
         #endregion
 
         #region 消息框与验证
@@ -357,6 +458,18 @@ namespace TORTANIX.Tests
 
             Assert.Equal("连接失败", Assert.IsType<InvalidOperationException>(error).Message);
             Assert.Equal(new[] { "show", "hide" }, log);
+        }
+
+        [Fact]
+        public void DevForm_DisposeDisposesAModalFormOnceItsDialogHasEnded()
+        {
+            var devForm = new DevForm();
+            // As a modal view's 关闭 command (CommandDo.Close) disposes it from its own form.
+            devForm.Form.Shown += (sender, e) => devForm.Dispose();
+            devForm.Form.ShowDialog();
+            Application.DoEvents();
+
+            Assert.True(devForm.Form.IsDisposed);
         }
 
         #endregion

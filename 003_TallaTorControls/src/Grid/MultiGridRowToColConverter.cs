@@ -505,9 +505,8 @@ namespace TallaTor.Controls.Grid
                     object cellValue1 = gridView.GetRowCellValue(row1, column);
                     object cellValue2 = gridView.GetRowCellValue(row2, column);
 
-                    // Values that are not strings turn into null through "as string" and so always
-                    // compare equal here. Only string columns can stop a merge.
-                    if (cellValue1 as string != cellValue2 as string)
+                    // Values are compared by value, so numbers and dates that differ stop the merge.
+                    if (!object.Equals(cellValue1, cellValue2))
                     {
                         return false;
                     }
@@ -559,10 +558,11 @@ namespace TallaTor.Controls.Grid
         {
             // Each cross-total column makes its own pass over the same source row. The same folded
             // line is found again through its hash, and only size cells whose cross field has the
-            // same name as that total are written.
-            for (int totalIndex = 0; totalIndex < _crossTotalColumns.Count; totalIndex++)
+            // same name as that total are written. Without cross-total columns one pass writes
+            // every cross field's size cell.
+            for (int totalIndex = 0; totalIndex < Math.Max(_crossTotalColumns.Count, 1); totalIndex++)
             {
-                GridColumnConfig crossTotalColumn = _crossTotalColumns[totalIndex];
+                GridColumnConfig crossTotalColumn = totalIndex < _crossTotalColumns.Count ? _crossTotalColumns[totalIndex] : null;
 
                 DataRow innerRow = TransTable.NewRow();
 
@@ -605,7 +605,7 @@ namespace TallaTor.Controls.Grid
                         for (int j = 0; j < config.CrossFields.Count; j++)
                         {
                             CrossFieldConfig field = config.CrossFields[j];
-                            if (field.FieldName.Equals(crossTotalColumn.FieldName, StringComparison.OrdinalIgnoreCase))
+                            if (crossTotalColumn == null || field.FieldName.Equals(crossTotalColumn.FieldName, StringComparison.OrdinalIgnoreCase))
                             {
                                 // Size columns are laid out position by position, with one column
                                 // per cross field inside each position. For example, Arrange 3
@@ -631,6 +631,8 @@ namespace TallaTor.Controls.Grid
                                     innerRow[sizeFieldName] = originalRow[field.FieldName].Equals(DBNull.Value) || string.IsNullOrEmpty(originalRow[field.FieldName].ToString().Trim())
                                         ? value : (Convert.ToDecimal(originalRow[field.FieldName]) + value);
                                 }
+                                // Without a total column there is no total to keep.
+                                if (crossTotalColumn == null) continue;
                                 // This cannot meet DBNull on a new row, because the total columns
                                 // default to 0 in BuildTransDataTableStructure.
                                 decimal crossTotal = Convert.ToDecimal(innerRow["_CrossTotal" + totalIndex]);

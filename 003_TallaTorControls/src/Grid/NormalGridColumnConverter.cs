@@ -190,12 +190,12 @@ namespace TallaTor.Controls.Grid
                 case ColumnControlType.Check:
                     RepositoryItemCheckEdit checkEdit = new RepositoryItemCheckEdit();
                     // The checked and unchecked values must have the same type as the data in the
-                    // column. Numeric XML types get boxed ints 1/0, and everything else gets the
-                    // strings "1"/"0".
+                    // column. Numeric XML types get 1/0 of that type (int or decimal), and
+                    // everything else gets the strings "1"/"0".
                     if (config.XmlDataType == "int" || config.XmlDataType == "decimal")
                     {
-                        checkEdit.ValueChecked = 1;
-                        checkEdit.ValueUnchecked = 0;
+                        checkEdit.ValueChecked = Convert.ChangeType(1, config.DataType);
+                        checkEdit.ValueUnchecked = Convert.ChangeType(0, config.DataType);
                     }
                     else
                     {
@@ -279,7 +279,7 @@ namespace TallaTor.Controls.Grid
         /// <summary>
         /// Cells merge only when every visible merge column to the left of the tested column holds
         /// equal values in both rows, so a right-hand column never merges across a boundary of a
-        /// column before it. Values are compared as strings.
+        /// column before it. Values are compared by value, whatever their type.
         /// </summary>
         private bool TestMerge(int row1, int row2, GridColumn testColumn, GridView gridView)
         {
@@ -292,7 +292,7 @@ namespace TallaTor.Controls.Grid
                         object column1 = gridView.GetRowCellValue(row1, column);
                         object column2 = gridView.GetRowCellValue(row2, column);
 
-                        if (column1 as string != column2 as string)
+                        if (!object.Equals(column1, column2))
                         {
                             return false;
                         }
