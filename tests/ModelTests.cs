@@ -3,11 +3,14 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
 using TallaTor.Common;
 using TallaTor.Config;
 using TallaTor.Controls.Common;
@@ -135,8 +138,11 @@ namespace TORTANIX.Tests
         {
             ViewModel viewModel = Open("ADMIN");
             viewModel.InvokeCommand("MoveLast");
+            FormStatus statusOnTabChange = FormStatus.Normal;
+            ((XtraTabControl)viewModel.Controls["MainTab"].Owner).SelectedPageChanged += (sender, e) => statusOnTabChange = viewModel.Status;
 
             InvokeOnDetailTab(viewModel, "Modify");
+            Assert.Equal(FormStatus.Modifying, statusOnTabChange);
             Assert.Equal("user", Editor(viewModel, "AdminName"));
             DataTable roles = viewModel.DetailSet.Tables["SYS_USER_ROLE"];
             Assert.Equal("R01", roles.Rows.Cast<DataRow>().Single()["ROLEID"]);
@@ -164,6 +170,19 @@ namespace TORTANIX.Tests
             Assert.Equal(password, viewModel.CurRow["Password"]);
             Assert.Equal(status, viewModel.Status);
             Assert.Equal(answer == DialogResult.No, viewModel.Commands["Save"].Enabled);
+        }
+
+        [Fact]
+        public void DetailToolbar_IsEnabledWhileEditingOnly()
+        {
+            ViewModel viewModel = Open("ADMIN", view => view.DetailAreas[0].Bar = new BarConfig { Items = { new BarItemConfig { Caption = "添加角色", Command = "AddRole" } } });
+            InvokeOnDetailTab(viewModel, "Modify");
+
+            Answer(DialogResult.Yes);
+            viewModel.InvokeCommand("Cancel");
+            Assert.False(viewModel.Commands["AddRole"].Enabled);
+            viewModel.InvokeCommand("Modify");
+            Assert.True(viewModel.Commands["AddRole"].Enabled);
         }
 
         [Fact]
@@ -212,6 +231,35 @@ namespace TORTANIX.Tests
             viewModel.InvokeCommand("MoveFirst");
             Assert.Equal(0, viewModel.BindContext.Position);
             Assert.False(viewModel.Commands["MovePrevious"].Enabled);
+        }
+
+        [Fact]
+        public void DetailTab_ChangedTwiceBeforeItIsBound_IsBuiltOnce()
+        {
+            ViewModel viewModel = Open("ADMIN");
+            var tabs = (XtraTabControl)viewModel.Controls["MainTab"].Owner;
+
+            tabs.SelectedTabPageIndex = 1;
+            tabs.SelectedTabPageIndex = 0;
+            WaitFor(() => viewModel.BindCompleted);
+            Stopwatch watch = Stopwatch.StartNew();
+            WaitFor(() => watch.ElapsedMilliseconds > 500);
+
+            // The primary form's panel and the detail pages' tab control.
+            Assert.Equal(2, ((TabControl)tabs).TabPages[1].Controls.Count);
+        }
+
+        [Fact]
+        public void Enter_InTheDetailFormWhileBrowsing_WhereEveryEditorIsReadOnly_Returns()
+        {
+            ViewModel viewModel = Open("ADMIN");
+            ((XtraTabControl)viewModel.Controls["MainTab"].Owner).SelectedTabPageIndex = 1;
+            WaitFor(() => viewModel.BindCompleted);
+
+            // Pressed on a pool thread, so a switch that never ends fails the test instead of hanging it.
+            Control editor = viewModel.Controls["AdminName"].Owner;
+            MethodInfo onKeyUp = typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.True(Task.Run(() => onKeyUp.Invoke(editor, new object[] { new KeyEventArgs(Keys.Return) })).Wait(5000));
         }
 
         [Fact]

@@ -57,16 +57,15 @@ namespace TallaTor.Model
 
             gc.RefreshDataSource();
 
-            // Forms without a "MainTab" control stop here with the row added but Status left
-            // unchanged.
+            // Status is set before the tab switch, because changing the tab can raise handlers
+            // that read Status.
+            _viewModel.Status = Enum.FormStatus.Adding;
+
+            // Forms without a "MainTab" control stop here with the row added.
             if (_viewModel.Controls.ContainsKey("MainTab") == false)
                 return;
 
             XtraTabControl tabControl = _viewModel.Controls["MainTab"].Owner as XtraTabControl;
-
-            // Status is set before the tab switch, because changing the tab can raise handlers
-            // that read Status.
-            _viewModel.Status = Enum.FormStatus.Adding;
 
             // Switching to page 1 is expected to rebind the detail page through the tab-change
             // path; only when page 1 is already showing is the rebind done here.
@@ -95,13 +94,14 @@ namespace TallaTor.Model
                 return;
             }
 
+            // As in Insert, Status is set before the tab switch, whose handlers can read it.
+            _viewModel.Status = Enum.FormStatus.Modifying;
+
             if (_viewModel.Controls.ContainsKey("MainTab"))
             {
                 XtraTabControl tabControl = _viewModel.Controls["MainTab"].Owner as XtraTabControl;
                 tabControl.SelectedTabPageIndex = 1;
             }
-
-            _viewModel.Status = Enum.FormStatus.Modifying;
         }
 
         /// <summary>
@@ -653,9 +653,9 @@ namespace TallaTor.Model
             {
                 foreach (BarItemConfig button in detailPage.Bar.Items)
                 {
-                    // Here the same flag is passed to Enabled, not ReadOnly, so the detail toolbar
-                    // buttons are enabled exactly when the fields are read-only.
-                    _viewModel.Commands[button.Command].Enabled = enabled;
+                    // The flag means read-only, so the detail toolbar buttons take its inverse:
+                    // enabled exactly when the fields are editable.
+                    _viewModel.Commands[button.Command].Enabled = !enabled;
                 }
             }
             if (detailPage.Form != null)

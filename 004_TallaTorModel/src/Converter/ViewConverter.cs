@@ -101,13 +101,16 @@ namespace TallaTor.Model.Converter
                 };
             //子表格
             BarManager barManager = null;
-            // Until BindCompleted is set, any page change builds the detail area and primary form
-            // first, then binds; afterwards only switching to the detail tab (index 1) rebinds and
-            // reruns the "MainTab" command.
+            // Until BindCompleted is set, the first page change builds the detail area and primary
+            // form, then binds, and later changes wait for that binding; afterwards only switching
+            // to the detail tab (index 1) rebinds and reruns the "MainTab" command.
+            bool detailAreaBuilt = false;
             tabContainer.SelectedPageChanged += new TabPageChangedEventHandler((sender, e) =>
             {
                 if (!_viewModel.BindCompleted)
                 {
+                    if (detailAreaBuilt) return;
+                    detailAreaBuilt = true;
                     //绑定子表格
                     Task.Factory.StartNew(() => { devForm.Form.Invoke(
                         (MethodInvoker)delegate()
@@ -165,7 +168,12 @@ namespace TallaTor.Model.Converter
                     devForm.Form.Invoke((MethodInvoker)delegate()
                     {
                         // "Load" runs in a continuation so the grid and toolbars already exist
-                        // when data arrives.
+                        // when data arrives; if building them failed, the failure is shown instead.
+                        if (task.IsFaulted)
+                        {
+                            MsgBox.Show(task.Exception.InnerException.GetBaseException().Message);
+                            return;
+                        }
                         _viewModel.InvokeCommand("Load");
                     });
                 });
@@ -344,10 +352,11 @@ namespace TallaTor.Model.Converter
                         formControl2.Controls.Add(formControl);
                     }
                     tabPage.Controls.AddRange(new PanelControl[] { detailControl, formControl2 });
-                    // TableName and Fields come from the grid converter's last Initialize. For
-                    // example, a table T with fields A and B gives "T:A,B". Entries are joined
-                    // with "|" in DetailTableField.
-                    tables.Add(string.Format("{0}:{1}", _gridConverter.TableName, string.Join(",", _gridConverter.Fields)));
+                    // TableName and Fields come from this page's grid, just built; a page without
+                    // a grid has no detail table. For example, a table T with fields A and B gives
+                    // "T:A,B". Entries are joined with "|" in DetailTableField.
+                    if (page.Grid != null)
+                        tables.Add(string.Format("{0}:{1}", _gridConverter.TableName, string.Join(",", _gridConverter.Fields)));
                 }
                 tabControl.TabPages.Add(tabPage);
             }
