@@ -8,11 +8,15 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.Threading;
 using System.Xml.Serialization;
+using ProcessCommunication.Core;
 using TallaTor.Common;
+using TallaTor.Communication;
+using TallaTor.Communication.Client;
 using TallaTor.Config;
 using TallaTor.Controls.Common;
 using TallaTor.Controls.Form;
 using TallaTor.Controls.Grid;
+using TallaTor.DbComponent;
 using TallaTor.Model.Converter;
 using TallaTor.Uitity;
 using TORTANIX.CommonAccess;
@@ -130,6 +134,40 @@ namespace TORTANIX.Tests
             Assert.True(SecurityUtil.ClientSession.IsAuthenticated);
         }
 
+        /// <summary>
+        /// 本单位信息 of a unit not yet approved fetches the unit from the host as it opens; the host here
+        /// knows this one unit alone, approved. A host that cannot be reached is told, and nothing fetched.
+        /// </summary>
+        [Fact]
+        public void OwnOrganization_OpeningFetchesTheUnitsApprovalOrSaysItCannot()
+        {
+            Execute("INSERT INTO ThisOrganization (Guid, OrgCode, CName, IsAudit) VALUES ('org-1', 'MTIzNDU2Nzg=', '本单位', 0)");
+            var shown = new List<string>();
+            Action<Form> answer = box => { if (!(box is SyncProgress)) box.DialogResult = DialogResult.OK; };
+            using (var host = new HostFixture())
+            {
+                using (IDbUtil db = DBManager.Build(DataBaseType.OleDb, "Data Source=" + host.Database))
+                    db.ExecuteNonQuery("DELETE FROM Organization");
+                host.Insert("Organization", "Guid", "org-1", "OrgCode", "MTIzNDU2Nzg=", "CName", "本单位（已审核）", "IsAudit", 1);
+                try
+                {
+                    ClientSetting.Instance.ProxyUrls[SourceAgent.PortalName] = "http://127.0.0.1:" + PortUtil.GetAvaliablePort() + "/ServicePortal";
+                    shown.AddRange(Dialogs.Answering(answer, () => new OrgSettingForm().Dispose()));
+                    Assert.Equal("本单位 0", Column("SELECT CName || ' ' || IsAudit FROM ThisOrganization"));
+                    ClientSetting.Instance.ProxyUrls[SourceAgent.PortalName] = host.PortalUrl;
+                    shown.AddRange(Dialogs.Answering(answer, () => new OrgSettingForm().Dispose()));
+                }
+                finally
+                {
+                    ClientSetting.Instance.ProxyUrls.Remove(SourceAgent.PortalName);
+                }
+            }
+
+            Assert.Equal(new[] { "同步单位信息失败！" }, shown);
+            Assert.Equal("本单位（已审核） 1", Column("SELECT CName || ' ' || IsAudit FROM ThisOrganization"));
+            Assert.Equal("org-1", Column("SELECT Guid FROM Organization"));
+        }
+
         [Fact]
         public void SyncScreen_ListsTheTablesOfTheChosenKindAllTicked()
         {
@@ -172,6 +210,37 @@ namespace TORTANIX.Tests
 
             Assert.Equal(new[] { message }, shown);
             Assert.Equal("本单位 a@b.c MTIzNDU2Nzg=", Column("SELECT CName || ' ' || Email || ' ' || OrgCode FROM ThisOrganization"));
+        }
+
+        /// <summary>
+        /// A save that cannot reach the host fails; the next one, the host reached, stores the code
+        /// encoded once, and the session keeps the code as the form shows it.
+        /// </summary>
+        [Fact]
+        public void OwnOrganizationSave_AfterAFailedSaveStoresTheCodeEncodedOnce()
+        {
+            OwnOrganization();
+            var form = new OrgSettingForm();
+            using (var host = new HostFixture())
+            {
+                try
+                {
+                    ClientSetting.Instance.ProxyUrls[SourceAgent.PortalName] = "http://127.0.0.1:" + PortUtil.GetAvaliablePort() + "/ServicePortal";
+                    Showing(form, () =>
+                    {
+                        Assert.ThrowsAny<Exception>(() => Call(form, "btnSave_Click", form, EventArgs.Empty));
+                        ClientSetting.Instance.ProxyUrls[SourceAgent.PortalName] = host.PortalUrl;
+                        Call(form, "btnSave_Click", form, EventArgs.Empty);
+                    });
+                }
+                finally
+                {
+                    ClientSetting.Instance.ProxyUrls.Remove(SourceAgent.PortalName);
+                }
+            }
+
+            Assert.Equal("MTIzNDU2Nzg=", Column("SELECT OrgCode FROM ThisOrganization"));
+            Assert.Equal("12345678", SecurityUtil.ClientSession.OrganizationCode);
         }
 
         [Fact]
@@ -259,6 +328,30 @@ namespace TORTANIX.Tests
 
             Assert.Equal("申请书.docx,附件.txt", listed);
             Assert.Equal("打开", open);
+        }
+
+        /// <summary>
+        /// 打开 on the main document shows it as a PDF; where the PDF cannot be made (the tests' machine
+        /// has no LibreOffice), the user is told why, not handed a PDF that was never made.
+        /// </summary>
+        [Fact]
+        public void AttachmentList_OpeningAMainDocumentThatCannotBeConvertedSaysWhy()
+        {
+            string document = Document("申请书.docx", "1-0001");
+            Execute($"INSERT INTO AttachFile (ModelType, DataId, FileName, OrgFileName, Path, IsMain) VALUES (1, 'p1', '申请书.docx', '申请书.docx', '{_root}', 1)");
+            var form = new AttachListForm("p1");
+            List<string> shown = null;
+            Showing(form, () =>
+            {
+                var grid = Field<ExtendGridControl>(form, "AttachGrid");
+                var open = grid.MainGridView.Columns["Open"];
+                var cells = AllControls(grid).OfType<DataGridView>().Single(view => view.Columns.Cast<DataGridViewColumn>().Any(column => column.Tag == open));
+                cells.CurrentCell = cells.Rows[0].Cells.Cast<DataGridViewCell>().Single(cell => cell.OwningColumn.Tag == open);
+                shown = Dialogs.Answering(DialogResult.OK, () => Call(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            });
+
+            // The conversion's own error, which names the document
+            Assert.Contains(document, shown.Single());
         }
 
         [Fact]

@@ -39,8 +39,8 @@ namespace TORTANIX.Model.PDF
 
         {
 
-            // Nothing happens for a missing file. Create returns the desktop path even when export
-            // fails, so isOpen may then start a file that does not exist.
+            // Nothing happens for a missing file. A failed export throws out of Create, so
+            // nothing is opened then.
             if (!File.Exists(wordPath)) return;// 如果文件名为空或者文件不存在则返回
 
             // 转换操作
@@ -152,9 +152,10 @@ namespace TORTANIX.Model.PDF
             }
             catch (Exception ex)
             {
-                // The exception is only logged, and the caller still gets targetFile, not an empty
-                // string.
+                // The exception is logged and passed on, so the caller is never handed a file
+                // that was not made.
                 ErrorLog.Write(ex);
+                throw;
             }
             finally
             {

@@ -48,9 +48,9 @@ namespace TORTANIX.Model.Sys
         private void InitData()
         {
             CommandUtil.Initialize(new CommandTag[] { 
-                new CommandTag { Item = bbiUnCheck, Keys = Keys.F2, Command = "UnChoose" },
+                new CommandTag { Item = bbiUnCheck, Keys = Keys.F3, Command = "UnChoose" },
                 new CommandTag { Item = bbiCheckAll, Keys = Keys.F2, Command = "ChooseAll" },
-                new CommandTag { Item = bbiSync, Keys = Keys.F2, Command = "Upload" },
+                new CommandTag { Item = bbiSync, Keys = Keys.F4, Command = "Upload" },
                 new CommandTag { Item = bbiClose, Keys = Keys.Escape, Command = "Close" }
             });
         }
@@ -261,7 +261,7 @@ namespace TORTANIX.Model.Sys
                         else if (row["Type"].ToString() == "BaseData")
                         {
                             DataSet dataSet = agent.Do();
-                            if (dataSet.Tables[row["TableName"].ToString()].Rows.Count>1)
+                            if (dataSet.Tables[row["TableName"].ToString()].Rows.Count>0)
                             {
                                 DoResult(dataSet.Tables[row["TableName"].ToString()]);
                             }
@@ -277,9 +277,13 @@ namespace TORTANIX.Model.Sys
                 progressForm.ShowAction(0);
             }, CancellationToken.None, TaskCreationOptions.LongRunning, uiSchedult);
             progressForm.ShowDialog(); 
+            progressForm.Dispose();
         }
 
-        public void SyncData(string ActionType,string TableName,int TableCount, int curCount=1)
+        /// <summary>
+        /// 同步一个表到本地；取数或保存失败时返回 false。
+        /// </summary>
+        public bool SyncData(string ActionType,string TableName,int TableCount, int curCount=1)
         {
             var uiSchedult = TaskScheduler.FromCurrentSynchronizationContext();
             string OrgId = ClientSession.OrganizationId;
@@ -300,15 +304,18 @@ namespace TORTANIX.Model.Sys
                 agent["OrgId"] = OrgId;
                 agent["MasterTable"] = TableName;
                 resultSet = agent.Do();
-                if (resultSet.Tables[TableName].Rows.Count > 1)
+                if (resultSet.Tables[TableName].Rows.Count > 0)
                 {
                     Task.Factory.StartNew(updateProgress, CancellationToken.None, TaskCreationOptions.LongRunning, uiSchedult);
                     progressForm.ShowDialog();
+                    progressForm.Dispose();
                 }
+                return true;
             }
             catch (Exception)
             {
                 progressForm.ShowAction(0);              
+                return false;
             }
         }
        
@@ -366,6 +373,7 @@ namespace TORTANIX.Model.Sys
                 progressForm.ShowAction(0);
             }, CancellationToken.None, TaskCreationOptions.LongRunning, uiSchedult);
             progressForm.ShowDialog();
+            progressForm.Dispose();
         }
 
         /// <summary>

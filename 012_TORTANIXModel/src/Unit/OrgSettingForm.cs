@@ -31,7 +31,8 @@ namespace TORTANIX.Model.Unit
                 if (thisOrg.Rows.Count != 0)
                 {
                     SyncDataForm syncForm = new SyncDataForm();
-                    syncForm.SyncData("BaseData","Organization",1,1);
+                    if (!syncForm.SyncData("BaseData","Organization",1,1))
+                        MsgBox.Show("同步单位信息失败！", "提示");
                 }
             }
 
@@ -118,6 +119,7 @@ namespace TORTANIX.Model.Unit
 
                 }
             }
+            orgChooseForm.Dispose();
         }
 
         private void btnNew_Click(object sender, EventArgs e)
@@ -258,18 +260,20 @@ namespace TORTANIX.Model.Unit
                     DataSource.Rows[0].EndEdit();
                 }
 
-                DataRow dr = DataSource.Rows[0];
+                DataTable saveTable = DataSource.Copy();
+                DataRow dr = saveTable.Rows[0];
                 dr.BeginEdit();
                 // The column is stored as Base64 of the Encoding.Default bytes, and DataBinding
-                // decodes it for display. This must run before both saves so the remote and local
-                // copies get the encoded form. Example: "00000000" becomes "MDAwMDAwMDA=".
+                // decodes it for display. Both saves get the encoded form, from a copy, so the
+                // bound row keeps the decoded code (shown, and taken by FormClosing) and a failed
+                // save leaves nothing to encode twice. Example: "00000000" becomes "MDAwMDAwMDA=".
                 dr["OrgCode"] = Convert.ToBase64String(Encoding.Default.GetBytes(dr["OrgCode"].ToString()));
                 dr.EndEdit();
                 // The remote save runs first. If it throws, the exception is rethrown and the
                 // local save and Close are skipped, so the local record changes only after the
                 // server accepted it.
-                RemoteSave(DataSource);
-                BusinessDbUtil.Save(DataSource);
+                RemoteSave(saveTable);
+                BusinessDbUtil.Save(saveTable);
                 Close();
             }
             catch (Exception ex)
@@ -287,8 +291,8 @@ namespace TORTANIX.Model.Unit
             SourceAgent agent = new SourceAgent("OrgSource");
             agent["Action"] = "Save";
             agent.PostSet = new DataSet();
-            // Works on a copy, so the defaults filled in for the server do not alter the bound
-            // DataSource that is saved locally next.
+            // Works on a copy, so the defaults filled in for the server do not alter the table
+            // that is saved locally next.
             DataTable insertTable = table.Copy();
             if (insertTable != null)
                 foreach (DataRow row in insertTable.Rows)
@@ -333,10 +337,10 @@ namespace TORTANIX.Model.Unit
             lueUnit.Properties.DisplayMember = "Name";
             lueUnit.Properties.ValueMember = "Value";
             lueUnit.Properties.DataSource = orgNature;
-            // Parent choices are the other organisations at DisplayLevel 1, plus every row whose
-            // Pid is the fixed id, whatever its level. The current organisation is excluded, so it
-            // cannot be chosen as its own parent.
-            DataTable orgTable = BusinessDbUtil.GetDataTable(string.Format("SELECT Guid,CName FROM Organization WHERE (Guid<>'{0}' and DisplayLevel=1) or Pid='6E10ED5F-53F5-4C27-A4AE-4E41406A18D5' ORDER BY Id", (SecurityUtil.ClientSession.OrganizationId ?? "").Replace("'", "''")));
+            // Parent choices are the other organisations at DisplayLevel 1, plus every other row
+            // whose Pid is the fixed id, whatever its level. The current organisation is excluded,
+            // so it cannot be chosen as its own parent.
+            DataTable orgTable = BusinessDbUtil.GetDataTable(string.Format("SELECT Guid,CName FROM Organization WHERE Guid<>'{0}' and (DisplayLevel=1 or Pid='6E10ED5F-53F5-4C27-A4AE-4E41406A18D5') ORDER BY Id", (SecurityUtil.ClientSession.OrganizationId ?? "").Replace("'", "''")));
             lueParentUnit.Properties.DisplayMember = "CName";
             lueParentUnit.Properties.ValueMember = "Guid";
             lueParentUnit.Properties.DataSource = orgTable;
@@ -376,8 +380,8 @@ namespace TORTANIX.Model.Unit
                 //在界面上修改单位代码
                 row.BeginEdit();
                 // Decodes the stored Base64 code into plain text for editing; btnSave_Click
-                // encodes it again. The row is edited directly, so after this step DataSource
-                // holds the decoded form until the next save.
+                // encodes a copy for saving. The row is edited directly, so after this step
+                // DataSource holds the decoded form.
                 row["OrgCode"] = Encoding.Default.GetString(Convert.FromBase64String(row["OrgCode"].ToString()));
                 row.EndEdit();
 
@@ -1167,7 +1171,7 @@ namespace TORTANIX.Model.Unit
                     // message.
                     string extension = path.Substring(path.LastIndexOf("."));
                     string devKey = Path.Combine("..\\Xml\\Document\\admin", System.Guid.NewGuid().ToString() + extension);//设置上传文件名为Guid
-                    using (FileStream fsReader = new FileStream(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, orgKey), FileMode.Open))
+                    using (FileStream fsReader = new FileStream(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, orgKey), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
                         byte[] bytes = new byte[fsReader.Length];
                         fsReader.Read(bytes, 0, bytes.Length);
