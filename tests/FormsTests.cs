@@ -232,6 +232,45 @@ namespace TORTANIX.Tests
             Assert.Equal("别的项目 other,新成员 p1", Column("SELECT Cname || ' ' || Pid FROM ResearchMembers ORDER BY Id"));
         }
 
+        [Theory]
+        [InlineData(typeof(ProjectDetailForm), "BureauLevelProject")]
+        [InlineData(typeof(ProjectPlanDetailForm), "BureauLevelProjectPlan")]
+        public void ProjectDetailEditor_BudgetBarAddsARowAndEditingOwnFundsKeepsTheOtherFunds(Type editor, string table)
+        {
+            Execute($"INSERT INTO {table} (Guid, CorgId, ResearchName) VALUES ('p1', 'org-1', '课题')",
+                    "INSERT INTO Budget (Pid, ExportProject, AssistantMoney, PerPrice, Money, MoneySum) VALUES ('p1', '设备费', 10, 20, 30, 60)");
+            var form = (Form)Activator.CreateInstance(editor, "p1");
+            Showing(form, () =>
+            {
+                var grid = Field<ExtendGridControl>(form, "TitleGrid");
+                // The 新增 of the bar above the budget grid
+                AllControls(grid.Parent).OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(item => item.Text == "新增").PerformClick();
+                DataGridView rows = AllControls(grid).OfType<DataGridView>().First();
+                rows.CurrentCell = rows.Rows[0].Cells["PerPrice"];
+                rows.BeginEdit(false);
+                rows.EditingControl.Text = "25";
+                rows.EndEdit();
+                Call(form, "btnSave_Click", form, EventArgs.Empty);
+            });
+
+            Assert.Equal("设备费 25 30 65,", Column("SELECT ExportProject || ' ' || PerPrice || ' ' || Money || ' ' || MoneySum FROM Budget ORDER BY Id"));
+        }
+
+        [Fact]
+        public void ProjectDetailEditor_ChoosingTheGradeOfTheTitleKeepsTheTitle()
+        {
+            Execute("INSERT INTO BureauLevelProject (Guid, CorgId, ResearchName, ZhiCheng) VALUES ('p1', 'org-1', '课题', '主任医师')");
+            var form = new ProjectDetailForm("p1");
+            Showing(form, () =>
+            {
+                // 正高级, the grade of 主任医师
+                Field<DevExpress.XtraEditors.LookUpEdit>(form, "lueDuration").EditValue = 5;
+                Call(form, "btnSave_Click", form, EventArgs.Empty);
+            });
+
+            Assert.Equal("5 主任医师", Column("SELECT Duration || ' ' || ZhiCheng FROM BureauLevelProject"));
+        }
+
         private static IEnumerable<Control> AllControls(Control parent)
         {
             foreach (Control child in parent.Controls)

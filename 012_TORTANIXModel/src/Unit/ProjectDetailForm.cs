@@ -1851,7 +1851,9 @@ namespace TORTANIX.Model.Unit
                     {
                         dr["PerPrice"] = e.Value.ConvertDecimal();
                     }
-                    dr["Money"] = dr["Count"].ConvertInt32() * dr["PerPrice"].ConvertDecimal();
+                    // 合计 (MoneySum) is the row's subsidy, own funds and other funds together; 其他
+                    // (Money) is an amount of its own and is kept.
+                    dr["MoneySum"] = dr["AssistantMoney"].ConvertDecimal() + dr["PerPrice"].ConvertDecimal() + dr["Money"].ConvertDecimal();
                     dr.EndEdit();
                 }
             });
@@ -1980,8 +1982,9 @@ namespace TORTANIX.Model.Unit
                     DataView dv = lueZhiCheng.Properties.DataSource as DataView;
                     // The filter value is placed inside quotes in a DataView filter expression.
                     dv.RowFilter = String.Format("ZCode = '{0}'",lueDuration.EditValue);
-                    // The first item is selected only when the filter leaves at least one row.
-                    if (dv.Count > 0)
+                    // The first item is selected only when the filter leaves at least one row
+                    // and the bound title is not among them.
+                    if (dv.Count > 0 && lueZhiCheng.ItemIndex < 0)
                     {
                         lueZhiCheng.ItemIndex = 0;
                     }

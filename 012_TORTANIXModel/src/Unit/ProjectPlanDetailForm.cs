@@ -166,19 +166,19 @@ namespace TORTANIX.Model.Unit
                     row.BeginEdit();
                     if (TitleGrid.MainGridView.FocusedColumn.FieldName == "Count")
                     {
-                        // e.Value is converted before it is stored, so the product below works on
-                        // numeric values rather than editor text.
+                        // e.Value is converted before it is stored, so the row holds a number
+                        // rather than editor text.
                         row["Count"] = e.Value.ConvertInt32();
                     }
                     else if (this.TitleGrid.MainGridView.FocusedColumn.FieldName == "PerPrice")
                     {
                         row["PerPrice"] = e.Value.ConvertDecimal();
                     }
-                    // Money is always recomputed from the row after the new value has been
-                    // written, so the product uses the value just entered. For example, Count 3
-                    // and PerPrice 2.5 give Money 7.5. The footer shows sums for Money and
+                    // MoneySum (合计) is recomputed from the row after the new value has been
+                    // written, as subsidy + own funds + other funds; Money (其他) is kept. For
+                    // example, 1, 2.5 and 3 give MoneySum 6.5. The footer shows sums for Money and
                     // MoneySum.
-                    row["Money"] = row["Count"].ConvertInt32() * row["PerPrice"].ConvertDecimal();
+                    row["MoneySum"] = row["AssistantMoney"].ConvertDecimal() + row["PerPrice"].ConvertDecimal() + row["Money"].ConvertDecimal();
                     row.EndEdit();
                 }
             };

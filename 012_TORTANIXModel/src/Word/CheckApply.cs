@@ -48,50 +48,53 @@ namespace TORTANIX.Model.Word
             // FORMTEXT cleanup.
             IEnumerator enu = Doc.Bookmarks.GetEnumerator();
             int j = 0;
-            while (enu.MoveNext())
+            try
             {
-                Bookmark bm = enu.Current as Bookmark;
-                switch (bm.Name)
+                while (enu.MoveNext())
                 {
-                    case "Monograph":
-                        DataTable monograph = ComDo.CreateMonographTable(bm, dr, applId);
-                        ds.Tables.Add(monograph);
-                        break;
-                    case "Patent":
-                        DataTable patent = ComDo.CreatePatentTable(bm, dr, applId);
-                        ds.Tables.Add(patent);
-                        break;
-                    case "ResearchMembers":
-                        DataTable mbTable = ComDo.CreateMemberTable_YSSQ(bm, dr, applId);
-                        ds.Tables.Add(mbTable);
-                        break;
-                    case "Budget":
-                        DataTable beTable = ComDo.CreateProjectExportTable_YSSQ(bm, dr, applId);
-                        ds.Tables.Add(beTable);
-                        break;
-                    case "Thesis":
-                        DataTable thesis = ComDo.CreateThesisTable(bm, dr, applId);
-                        ds.Tables.Add(thesis);
-                        break;
-                    default:
-                        SetOtherValue(mainTable, dr, bm.Name, bm.Range.Text);
-                        break;
+                    Bookmark bm = enu.Current as Bookmark;
+                    switch (bm.Name)
+                    {
+                        case "Monograph":
+                            DataTable monograph = ComDo.CreateMonographTable(bm, dr, applId);
+                            ds.Tables.Add(monograph);
+                            break;
+                        case "Patent":
+                            DataTable patent = ComDo.CreatePatentTable(bm, dr, applId);
+                            ds.Tables.Add(patent);
+                            break;
+                        case "ResearchMembers":
+                            DataTable mbTable = ComDo.CreateMemberTable_YSSQ(bm, dr, applId);
+                            ds.Tables.Add(mbTable);
+                            break;
+                        case "Budget":
+                            DataTable beTable = ComDo.CreateProjectExportTable_YSSQ(bm, dr, applId);
+                            ds.Tables.Add(beTable);
+                            break;
+                        case "Thesis":
+                            DataTable thesis = ComDo.CreateThesisTable(bm, dr, applId);
+                            ds.Tables.Add(thesis);
+                            break;
+                        default:
+                            SetOtherValue(mainTable, dr, bm.Name, bm.Range.Text);
+                            break;
+                    }
+                    // Progress is j of Count per bookmark, followed by one final Count of Count call.
+                    if (j < Doc.Bookmarks.Count)
+                    {
+                        action(j, Doc.Bookmarks.Count);
+                    }
+                    j++;
                 }
-                // Progress is j of Count per bookmark, followed by one final Count of Count call.
-                if (j < Doc.Bookmarks.Count)
-                {
-                    action(j, Doc.Bookmarks.Count);
-                }
-                j++;
+                mainTable.Rows.Add(dr);
+                action(Doc.Bookmarks.Count, Doc.Bookmarks.Count);
             }
-            mainTable.Rows.Add(dr);
-            action(Doc.Bookmarks.Count, Doc.Bookmarks.Count);
+            finally
+            {
+                //关闭Word对象
+                DisposeResource();
+            }
             //添加文档
-
-
-            //关闭Word对象
-            DisposeResource();
-
             string fileID = ProjectDocManager.SaveDocument(fileName);
 
             //添加附件

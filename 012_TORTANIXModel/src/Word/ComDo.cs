@@ -45,6 +45,7 @@ namespace TORTANIX.Model.Word
                             if (wTable.Cell(i, 1).Range.Text.TrimEx() == "课题主要研究人员")
                             {
                                 isResearcher = true;
+                                isParticipant = false;
                             }
                             else
                             {
@@ -128,6 +129,7 @@ namespace TORTANIX.Model.Word
                             if (wTable.Cell(i, 1).Range.Text.TrimEx() == "课题主要研究人员")
                             {
                                 isResearcher = true;
+                                isParticipant = false;
                             }
                             else
                             {
