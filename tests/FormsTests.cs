@@ -370,8 +370,8 @@ namespace TORTANIX.Tests
         }
 
         /// <summary>
-        /// 打开 on the main document shows it as a PDF; where the PDF cannot be made (the tests' machine
-        /// has no LibreOffice), the user is told why, not handed a PDF that was never made.
+        /// 打开 on the main document shows it as a PDF; where the PDF cannot be made (here LibreOffice is
+        /// not found), the user is told why, not handed a PDF that was never made.
         /// </summary>
         [Fact]
         public void AttachmentList_OpeningAMainDocumentThatCannotBeConvertedSaysWhy()
@@ -386,7 +386,16 @@ namespace TORTANIX.Tests
                 var open = grid.MainGridView.Columns["Open"];
                 var cells = AllControls(grid).OfType<DataGridView>().Single(view => view.Columns.Cast<DataGridViewColumn>().Any(column => column.Tag == open));
                 cells.CurrentCell = cells.Rows[0].Cells.Cast<DataGridViewCell>().Single(cell => cell.OwningColumn.Tag == open);
-                shown = Dialogs.Answering(DialogResult.OK, () => Call(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                string path = Environment.GetEnvironmentVariable("PATH");
+                Environment.SetEnvironmentVariable("PATH", _root);
+                try
+                {
+                    shown = Dialogs.Answering(DialogResult.OK, () => Call(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PATH", path);
+                }
             });
 
             // The conversion's own error, which names the document

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Threading;
 using ProcessCommunication.Core;
 using Xunit;
 
@@ -15,8 +16,15 @@ namespace TORTANIX.Tests
             ServerProxy.Run(port);
             ClientProxy.Run(port);
 
-            ClientProxy.Request(false, 7);
-            ClientProxy.Request(true, 3);
+            // From a thread of its own, as the updater calls from its process: under Mono the channel leaves
+            // a transaction scope on the calling thread.
+            var updater = new Thread(() =>
+            {
+                ClientProxy.Request(false, 7);
+                ClientProxy.Request(true, 3);
+            });
+            updater.Start();
+            updater.Join();
 
             Assert.Equal(new[] { 3 }, received);
         }
