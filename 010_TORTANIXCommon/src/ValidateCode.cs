@@ -127,12 +127,14 @@ namespace TORTANIX.Common
                     int y2 = random.Next(image.Height);
                     g.DrawLine(Pens.Silver, x1, y1, x2, y2);
                 }
-                using Font font = new Font("Arial", 12, (FontStyle.Bold | FontStyle.Italic));
-                using LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0, 0, image.Width, image.Height),
-                 Color.Blue, Color.DarkRed, 1.2f, true);
-                // The text is drawn before the foreground dots, so the dots fall on top of the
-                // digits.
-                g.DrawString(validateCode, font, brush, 3, 2);
+                using (Font font = new Font("Arial", 12, (FontStyle.Bold | FontStyle.Italic)))
+                using (LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0, 0, image.Width, image.Height),
+                 Color.Blue, Color.DarkRed, 1.2f, true))
+                {
+                    // The text is drawn before the foreground dots, so the dots fall on top of the
+                    // digits.
+                    g.DrawString(validateCode, font, brush, 3, 2);
+                }
 
                 //画图片的前景噪音点
                 for (int i = 0; i < 100; i++)
