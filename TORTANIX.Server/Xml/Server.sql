@@ -1,4 +1,4 @@
--- The service host's database: the schema that ships with the host (016_TORTANIXServer/Xml). The build
+-- The service host's database: the schema that ships with the host (TORTANIX.Server/Xml). The build
 -- writes Xml/TORTANIX.accdb beside the host's bin from it (stubs/AccessEngine keeps the file as SQLite).
 -- It holds what the remote sources work on: the organisations (IsAudit 0 new, 1 approved, 2 refused),
 -- the projects the organisations submitted with their child tables, and the uploaded files.
