@@ -20,20 +20,18 @@ namespace FWUpgrade.BusinessRule
         {
             get
             {
-                var productName = ConfigurationManager.AppSettings.AllKeys.Contains("ProductName")
+                return ConfigurationManager.AppSettings.AllKeys.Contains("ProductName")
                     ? ConfigurationManager.AppSettings["ProductName"]
                     : "TORTANIX";
-                return productName;
             }
         }
         public static string VersionPath
         {
             get
             {
-                var path = ConfigurationManager.AppSettings.AllKeys.Contains("VersionPath")
+                return ConfigurationManager.AppSettings.AllKeys.Contains("VersionPath")
                     ? ConfigurationManager.AppSettings["VersionPath"].Trim()
                     : "TORTANIX.Client\\bin\\ProductVersion";
-                return path;
             }
         }
     }

@@ -47,8 +47,7 @@ namespace FWUpgrade.BusinessRule
         {
             try
             {
-              var path=  UpgradePathUtil.GetUpradePath();
-              return path;
+                return UpgradePathUtil.GetUpradePath();
             }
             catch (Exception ex)
             {
