@@ -22,12 +22,12 @@ namespace ProcessCommunication.Core
 
         static bool IsAvaliable(int port)
         {
-            Socket test2 = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.IP);
+            Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.IP);
             try
             {
                 // Binding to IPAddress.Any detects a port taken on any local interface, not only
                 // loopback; the port may still be taken between this check and later use.
-                test2.Bind(new IPEndPoint(IPAddress.Any, port));
+                socket.Bind(new IPEndPoint(IPAddress.Any, port));
                 return true;
             }
             catch
@@ -36,7 +36,7 @@ namespace ProcessCommunication.Core
             }
             finally
             {
-                test2.Close();
+                socket.Close();
             }
         }
     }
