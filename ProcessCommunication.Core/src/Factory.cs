@@ -27,8 +27,7 @@ namespace ProcessCommunication.Core
                 if (contract == null)
                     return default(T);
 
-                T instance = ChannelFactory<T>.CreateChannel(contract.HostBinding, new EndpointAddress(contract.Uri));
-                return instance;
+                return ChannelFactory<T>.CreateChannel(contract.HostBinding, new EndpointAddress(contract.Uri));
             }
             catch (Exception e)
             {
