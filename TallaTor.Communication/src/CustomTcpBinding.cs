@@ -38,8 +38,8 @@ namespace TallaTor.Communication
         {
             BindingElementCollection bc = base.CreateBindingElements();
             BindingFactory.BindMessageEncoding(bc);
-            TcpTransportBindingElement tcpBinding = bc.Find<TcpTransportBindingElement>();
-            tcpBinding.ChannelInitializationTimeout = TimeSpan.FromMinutes(1);
+            TcpTransportBindingElement tcpTransport = bc.Find<TcpTransportBindingElement>();
+            tcpTransport.ChannelInitializationTimeout = TimeSpan.FromMinutes(1);
             return bc;
         }
     }
