@@ -8,7 +8,7 @@ namespace TallaTor.Common
     public class AsyncWatchEventArgs : EventArgs
     {
         /// <summary>
-        /// Both constructors overwrite this false initial value, so every instance carries exactly
+        /// The constructor overwrites this false initial value, so every instance carries exactly
         /// the flag its creator passed.
         /// </summary>
         bool _isCompleted = false;
