@@ -85,8 +85,7 @@ namespace TallaTor.Model
                 // returned.
                 if (curGrid.MainGridView.FocusedRowHandle < 0)
                     return null;
-                DataRow dr = curGrid.MainGridView.GetDataRow(curGrid.MainGridView.FocusedRowHandle);
-                return dr;
+                return curGrid.MainGridView.GetDataRow(curGrid.MainGridView.FocusedRowHandle);
             }
         }
         /// <summary>
