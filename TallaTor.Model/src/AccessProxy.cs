@@ -78,8 +78,8 @@ namespace TallaTor.Model
                     }
                 }
                 source.Initialize(_requestData);
-                IResponseData rsponseData = source.FillCustomData(_requestData);
-                return rsponseData.Read() as DataSet;
+                IResponseData responseData = source.FillCustomData(_requestData);
+                return responseData.Read() as DataSet;
             }
             catch (Exception ex)
             {
