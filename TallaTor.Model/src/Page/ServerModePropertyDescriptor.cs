@@ -36,9 +36,9 @@ namespace TallaTor.Model.Page
         /// A component that is not a DataRowView yields null rather than throwing.
         /// </summary>
         public override object GetValue(object component) {
-            DataRowView prop = component as DataRowView;
-            if (prop == null) return null;
-                else return prop[Name];
+            DataRowView rowView = component as DataRowView;
+            if (rowView == null) return null;
+                else return rowView[Name];
         }
 
         /// <summary>
@@ -46,15 +46,15 @@ namespace TallaTor.Model.Page
         /// empty.
         /// </summary>
         public override void ResetValue(object component) {
-            DataRowView prop = component as DataRowView;
-            if (prop != null) {
-                prop[Name] = DBNull.Value;
+            DataRowView rowView = component as DataRowView;
+            if (rowView != null) {
+                rowView[Name] = DBNull.Value;
             }
         }
         public override void SetValue(object component, object value) {
-            DataRowView prop = component as DataRowView;
-            if (prop != null) {
-                prop[Name] = value;
+            DataRowView rowView = component as DataRowView;
+            if (rowView != null) {
+                rowView[Name] = value;
                 // Change is raised only after the row value is written, and never for a
                 // non-DataRowView component.
                 OnValueChanged(component, EventArgs.Empty);
