@@ -320,7 +320,7 @@ namespace TallaTor.Model.Converter
                 else
                 {
                     var detailControl = new PanelControl() { BorderStyle = BorderStyles.NoBorder, Dock = DockStyle.Fill };
-                    var formControl2 = new PanelControl() { BorderStyle = BorderStyles.NoBorder, Dock = DockStyle.Bottom };
+                    var formPanel = new PanelControl() { BorderStyle = BorderStyles.NoBorder, Dock = DockStyle.Bottom };
                     if (page.Grid != null)
                     {
                         var gridControl = _gridConverter.Initialize(page.Grid);
@@ -347,11 +347,11 @@ namespace TallaTor.Model.Converter
                     }
                     if (page.Form != null)
                     {
-                        DevExpress.XtraLayout.LayoutControl formControl = _formConverter.Initialize(page.Form, formControl2.Size);
-                        formControl2.Height = formControl.Height;
-                        formControl2.Controls.Add(formControl);
+                        DevExpress.XtraLayout.LayoutControl formControl = _formConverter.Initialize(page.Form, formPanel.Size);
+                        formPanel.Height = formControl.Height;
+                        formPanel.Controls.Add(formControl);
                     }
-                    tabPage.Controls.AddRange(new PanelControl[] { detailControl, formControl2 });
+                    tabPage.Controls.AddRange(new PanelControl[] { detailControl, formPanel });
                     // TableName and Fields come from this page's grid, just built; a page without
                     // a grid has no detail table. For example, a table T with fields A and B gives
                     // "T:A,B". Entries are joined with "|" in DetailTableField.
