@@ -41,9 +41,9 @@ namespace TallaTor.Model
         public void AddTableField(ITableField tableField, string key)
         {
             // Format "TABLE:f1,f2", for example "ORDERS:ID,NAME".
-            string fieldName = string.Format("{0}:{1}", tableField.TableName,
+            string columns = string.Format("{0}:{1}", tableField.TableName,
                                             string.Join(",", tableField.Fields));
-            this[key] = fieldName;
+            this[key] = columns;
         }
 
         /// <summary>
