@@ -79,11 +79,11 @@ namespace TallaTor.Model
             // "TABLENAME:T;FIELDS:a,b;CONDITION:x;SORT:a Asc;". Table names are compared without
             // regard to case.
             StrJoin columns = string.Empty;
-            IList<string> exsitTablenames = new List<string>();
+            IList<string> existTableNames = new List<string>();
             for (int i = 0; i < gridConfigs.Count(); i++)
             {
                 GridConfig gridConfig = gridConfigs.ElementAt(i);
-                if (exsitTablenames.Contains(gridConfig.TableName.ToUpper()))
+                if (existTableNames.Contains(gridConfig.TableName.ToUpper()))
                     continue;
 
                 // Blocks are separated by "|", so a skipped duplicate leaves no stray separator.
@@ -96,14 +96,14 @@ namespace TallaTor.Model
                 columns += string.IsNullOrEmpty(gridConfig.Filter) ? string.Empty : string.Format("CONDITION:{0};", gridConfig.Filter);
                 columns += (gridConfig.Sort == null || gridConfig.Sort.Count < 1) ? string.Empty : string.Format("SORT:{0};", string.Join(",", gridConfig.Sort.Select(sort => string.Format("{0} {1}", sort.FieldName, sort.Type.ToString()))));
 
-                exsitTablenames.Add(gridConfig.TableName.ToUpper());
+                existTableNames.Add(gridConfig.TableName.ToUpper());
             }
             // A lookup's table is fetched only if no grid already claims it; its fields are the
             // display and value columns.
             for (int j = 0; j < lookupConfigs.Count(); j++)
             {
                 LookUpConfig lookupConfig = lookupConfigs.ElementAt(j);
-                if (exsitTablenames.Contains(lookupConfig.TableName.ToUpper()))
+                if (existTableNames.Contains(lookupConfig.TableName.ToUpper()))
                     continue;
 
                 if (!string.IsNullOrEmpty(columns))
@@ -116,7 +116,7 @@ namespace TallaTor.Model
                 columns += string.IsNullOrEmpty(lookupConfig.Filter) ? string.Empty : string.Format("CONDITION:{0};", lookupConfig.Filter);
                 columns += (lookupConfig.Sort == null || lookupConfig.Sort.Count < 1) ? string.Empty : string.Format("SORT:{0};", string.Join(",", lookupConfig.Sort.Select(sort => string.Format("{0} {1}", sort.FieldName, sort.Type.ToString()))));
 
-                exsitTablenames.Add(lookupConfig.TableName.ToUpper());
+                existTableNames.Add(lookupConfig.TableName.ToUpper());
             }
             // The key is written only when at least one block was built; otherwise any earlier
             // value under the key stays.
