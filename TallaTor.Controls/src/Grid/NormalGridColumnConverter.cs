@@ -289,10 +289,10 @@ namespace TallaTor.Controls.Grid
                 {
                     if (column.VisibleIndex < testColumn.VisibleIndex)
                     {
-                        object column1 = gridView.GetRowCellValue(row1, column);
-                        object column2 = gridView.GetRowCellValue(row2, column);
+                        object value1 = gridView.GetRowCellValue(row1, column);
+                        object value2 = gridView.GetRowCellValue(row2, column);
 
-                        if (!object.Equals(column1, column2))
+                        if (!object.Equals(value1, value2))
                         {
                             return false;
                         }
