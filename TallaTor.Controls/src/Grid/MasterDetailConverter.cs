@@ -212,8 +212,8 @@ namespace TallaTor.Controls.Grid
                     num.IsFloatValue = false;
                     num.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
                     num.DisplayFormat.FormatString = config.Format;
-                    num.MinValue = (decimal)int.MinValue;
-                    num.MaxValue = (decimal)int.MaxValue;
+                    num.MinValue = int.MinValue;
+                    num.MaxValue = int.MaxValue;
 
                     column.ColumnEdit = num;
                     break;
