@@ -387,10 +387,9 @@ namespace TallaTor.Controls.Grid
         /// <param name="table"></param>
         public void Refresh(DataTable table)
         {
-            DataTable transData = BuildTransDataSource(table);
             // The same TransTable instance is assigned on every refresh, so RefreshDataSource is
             // what makes the grid reread its rows.
-            _gridControl.DataSource = transData;
+            _gridControl.DataSource = BuildTransDataSource(table);
             _gridControl.RefreshDataSource();
         }
 

@@ -517,8 +517,7 @@ namespace TallaTor.Controls.Grid
         
         public void Refresh(DataTable table)
         {
-            DataTable gridSource = BuildTransDataSource(table);
-            _gridControl.DataSource = gridSource;
+            _gridControl.DataSource = BuildTransDataSource(table);
             _gridControl.RefreshDataSource();
         }
         /// <summary>
