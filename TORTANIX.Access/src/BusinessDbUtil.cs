@@ -142,10 +142,10 @@ namespace TORTANIX.Access
                          Save(tableAdded);
                      }
                      // Deleted and modified rows keep Id so the update can match existing records.
-                     var tableDerive = table.GetChanges(DataRowState.Deleted | DataRowState.Modified);
-                     if (tableDerive != null && tableDerive.Rows.Count > 0)
+                     var tableDeletedOrModified = table.GetChanges(DataRowState.Deleted | DataRowState.Modified);
+                     if (tableDeletedOrModified != null && tableDeletedOrModified.Rows.Count > 0)
                      {
-                         Save(tableDerive);
+                         Save(tableDeletedOrModified);
                      }
                  }
              }
