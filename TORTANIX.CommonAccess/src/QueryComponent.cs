@@ -23,10 +23,10 @@ namespace TORTANIX.CommonAccess
         {
             using (IDbUtil Db = DBManager.Build(DataBaseType.OleDb, "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=..\\Xml\\TORTANIX.accdb;Jet OLEDB:Database Password=YOUR_DB_PASSWORD"))
             {
-                String table = QueryString["MasterTableField"];
+                String tableField = QueryString["MasterTableField"];
                 String fieldList = string.Empty;
                 String tableName  = string.Empty;
-                RegexUtil.Parse(table, out tableName, out fieldList);
+                RegexUtil.Parse(tableField, out tableName, out fieldList);
 
                 string sql = RegexUtil.GetSql(tableName, fieldList, QueryString["Condition"], QueryString["Sort"]);
                 DataTable dt = Db.GetDataTable(sql);
