@@ -514,15 +514,15 @@ namespace TORTANIX.Client
             var count = BusinessDbUtil.ExecuteScalar(string.Format("SELECT COUNT(*) FROM ThisOrganization")).ConvertInt32();
             if (count > 0)
             {
-                var source1 = new SourceAgent("SubmitNumberSource");
-                source1.QueryString["Action"] = "Query";
-                source1.QueryString["OrgId"] = SecurityUtil.ClientSession.OrganizationId;//机构ID
-                var ds = source1.Do();
-                var num1 = ds.Tables[0].Rows[0]["Num"];
-                var num2 = ds.Tables[1].Rows[0]["Num"];
+                var submitNumberSource = new SourceAgent("SubmitNumberSource");
+                submitNumberSource.QueryString["Action"] = "Query";
+                submitNumberSource.QueryString["OrgId"] = SecurityUtil.ClientSession.OrganizationId;//机构ID
+                var ds = submitNumberSource.Do();
+                var submittedApplications = ds.Tables[0].Rows[0]["Num"];
+                var submittedPlans = ds.Tables[1].Rows[0]["Num"];
                 var year = ds.Tables[2].Rows[0]["Yearly"];
-                var n3 = BusinessDbUtil.ExecuteScalar(string.Format("SELECT COUNT(*) FROM BureauLevelProject WHERE UploadFlag=0 AND Field6='{0}'", Convert.ToString(year).Replace("'", "''"))).ConvertInt32();
-                var n4 = BusinessDbUtil.ExecuteScalar(string.Format("SELECT COUNT(*) FROM BureauLevelProjectPlan WHERE UploadFlag=0 AND Field6='{0}'", Convert.ToString(year).Replace("'", "''"))).ConvertInt32();
+                var unsubmittedApplications = BusinessDbUtil.ExecuteScalar(string.Format("SELECT COUNT(*) FROM BureauLevelProject WHERE UploadFlag=0 AND Field6='{0}'", Convert.ToString(year).Replace("'", "''"))).ConvertInt32();
+                var unsubmittedPlans = BusinessDbUtil.ExecuteScalar(string.Format("SELECT COUNT(*) FROM BureauLevelProjectPlan WHERE UploadFlag=0 AND Field6='{0}'", Convert.ToString(year).Replace("'", "''"))).ConvertInt32();
                 string info = "";
                 var uncheckedCount = GetUnCheckData();
                 if (uncheckedCount > 0)
@@ -532,9 +532,9 @@ namespace TORTANIX.Client
                 // Both parts can appear together. For example, 2 pending reviews and 1 unsent
                 // application give the review sentence followed by the submission sentence. When
                 // both counts are zero, the caption falls back to the plain welcome.
-                if (n3 + n4 > 0)
+                if (unsubmittedApplications + unsubmittedPlans > 0)
                 {
-                    info += string.Format("申请书已经提交{0}项，未提交{1}；计划书已经提交{2}项，未提交{3}。", num1, n3, num2, n4);
+                    info += string.Format("申请书已经提交{0}项，未提交{1}；计划书已经提交{2}项，未提交{3}。", submittedApplications, unsubmittedApplications, submittedPlans, unsubmittedPlans);
                 }
                 if (string.IsNullOrEmpty(info))
                 {
