@@ -494,12 +494,12 @@ namespace TORTANIX.Client
         {
             Assembly assembly = Assembly.LoadFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"ModuleModelPlugIn\TORTANIX.Model.dll"));
             Type type = assembly.GetType("TORTANIX.Model.Sys.SyncDataForm");
-            var o = assembly.CreateInstance("TORTANIX.Model.Sys.SyncDataForm");
+            var syncForm = assembly.CreateInstance("TORTANIX.Model.Sys.SyncDataForm");
             var args = new Type[]{
                 Type.GetType("System.String"), Type.GetType("System.String"), Type.GetType("System.Int32"), Type.GetType("System.Int32")
             };
-            MethodInfo m = type.GetMethod("SyncData", args);
-            var values = m.Invoke(o, new object[]{
+            MethodInfo syncDataMethod = type.GetMethod("SyncData", args);
+            syncDataMethod.Invoke(syncForm, new object[]{
                 "BaseData", "Organization", 1, 1
             });
         }
