@@ -353,18 +353,18 @@ namespace TORTANIX.Client
                     return;
                 }
                 //检查当前打开窗体是否包含了该菜单对应的窗体,如果是的话只激活该窗体
-                var childForms = MdiChildren.Select((form => form.Tag as SysMenu)).ToList();
+                var openMenus = MdiChildren.Select((form => form.Tag as SysMenu)).ToList();
                 var isInstance = false;
                 // An open child form is matched by the Id of the SysMenu stored in its Tag. A
                 // match only activates that form and never creates a second instance.
-                var menuForm = childForms.FirstOrDefault(sysMenu => sysMenu.Id == menu.Id);
-                if (menuForm != null)
+                var openMenu = openMenus.FirstOrDefault(sysMenu => sysMenu.Id == menu.Id);
+                if (openMenu != null)
                 {
                     isInstance = true;
                     foreach (var form in MdiChildren)
                     {
                         var sysMenu = form.Tag as SysMenu;
-                        if (sysMenu.Id == menuForm.Id)
+                        if (sysMenu.Id == openMenu.Id)
                         {
                             form.Activate();
                         }
@@ -407,8 +407,8 @@ namespace TORTANIX.Client
                     {
                         _historyMenus.RemoveAt(0);
                     }
-                    var hasHistrory = _historyMenus.FirstOrDefault(sysMenu => sysMenu.Id == menu.Id);
-                    if (hasHistrory == null)
+                    var historyEntry = _historyMenus.FirstOrDefault(sysMenu => sysMenu.Id == menu.Id);
+                    if (historyEntry == null)
                     {
                         _historyMenus.Add(menu);
                     }
