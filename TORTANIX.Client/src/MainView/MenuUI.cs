@@ -84,7 +84,7 @@ namespace TORTANIX.Client.MainView
                     {
                         menu.OpenName = string.Format("{0}{1}", SysRoleConfig.GetOrgFundsSearchUrl(), SecurityUtil.ClientSession.OrganizationId);
                     }
-                    WebBrowserForm alipayform = new WebBrowserForm()
+                    WebBrowserForm accountForm = new WebBrowserForm()
                     {
                         Tag = menu,
                         Text = menu.Name,
@@ -93,7 +93,7 @@ namespace TORTANIX.Client.MainView
                         Dock = DockStyle.Fill
                     };
                     menuParameter.IsModel = IsModel(menu.ParameterList);
-                    menuParameter.Form = alipayform;
+                    menuParameter.Form = accountForm;
                     break;
                 case FileType.DevForm:
                     break;
@@ -112,8 +112,8 @@ namespace TORTANIX.Client.MainView
             if (string.IsNullOrWhiteSpace(menuParameterList)) return false;
             // Entries are upper-cased but not trimmed, so "model:true" matches while " MODEL:1" or
             // "MODEL: 1" do not. E.g. "a:2;Model:1" gives true.
-            var pmodel = new List<string>(menuParameterList.Split(";".ToCharArray()).Select(param => param.ToUpper()));
-            return pmodel.Contains("MODEL:1") || pmodel.Contains("MODEL:TRUE");
+            var parameters = new List<string>(menuParameterList.Split(";".ToCharArray()).Select(param => param.ToUpper()));
+            return parameters.Contains("MODEL:1") || parameters.Contains("MODEL:TRUE");
         }
     }
 }
