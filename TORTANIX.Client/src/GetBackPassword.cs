@@ -43,8 +43,8 @@ namespace TORTANIX.Client
                 return;
             }
             //验证机构
-            DataTable dtr = BusinessDbUtil.GetDataTable(string.Format("SELECT * FROM {0}", "ThisOrganization"));
-            if (dtr.Rows.Count == 0 || dtr.Rows[0]["AgencyCode"].ToString() != agencyCode)
+            DataTable dtOrg = BusinessDbUtil.GetDataTable(string.Format("SELECT * FROM {0}", "ThisOrganization"));
+            if (dtOrg.Rows.Count == 0 || dtOrg.Rows[0]["AgencyCode"].ToString() != agencyCode)
             {
                 MsgBox.Show("输入的机构代码不符，请重新确认！", "提示");
                 return;
@@ -57,12 +57,12 @@ namespace TORTANIX.Client
             }
             else
             {
-                var d = dt.Rows[0];
+                var adminRow = dt.Rows[0];
                 DialogResult = DialogResult.OK;
                 //显示下一步的窗口
                 var logform = logForm;
                 logform.UserName = adminName;
-                logform.PassWord = d["Password"].ToString();
+                logform.PassWord = adminRow["Password"].ToString();
                 logform.Show();
             }
 
