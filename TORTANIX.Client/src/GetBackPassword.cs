@@ -60,10 +60,9 @@ namespace TORTANIX.Client
                 var adminRow = dt.Rows[0];
                 DialogResult = DialogResult.OK;
                 //显示下一步的窗口
-                var logform = logForm;
-                logform.UserName = adminName;
-                logform.PassWord = adminRow["Password"].ToString();
-                logform.Show();
+                logForm.UserName = adminName;
+                logForm.PassWord = adminRow["Password"].ToString();
+                logForm.Show();
             }
 
         }
