@@ -16,7 +16,7 @@ namespace TORTANIX.Client
             {
                 // A new SysMenu is returned on every read. The Id is fixed, so the entry is always
                 // recognised by Id.
-                var menu = new SysMenu()
+                return new SysMenu()
                 {
                     Id = "D3A4AB6E-8692-4C8B-A9B1-06BA9AD2B3C4",
                     Code = "RCAP",
@@ -27,7 +27,6 @@ namespace TORTANIX.Client
                     IsLastLevel = true,
                     ShortCut = "RCAP",
                 };
-                return menu;
             }
         }
 
@@ -40,7 +39,7 @@ namespace TORTANIX.Client
             {
                 // Like the scheduler entry, this is a leaf, so the picker lets it be selected.
                 // Only this entry carries a ParameterList.
-                var menu = new SysMenu()
+                return new SysMenu()
                 {
                     Id = "2A8E5C99-1F66-44C7-857D-3ABA3EB627B5",
                     Code = "SYSZ",
@@ -52,7 +51,6 @@ namespace TORTANIX.Client
                     ShortCut = "SYSZ",
                     ParameterList = "MODEL:TRUE"
                 };
-                return menu;
             }
         }
     }
