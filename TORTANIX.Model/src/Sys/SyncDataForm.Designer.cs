@@ -108,7 +108,7 @@ namespace TORTANIX.Model.Sys
             this.bbiUnCheck.Caption = "全不选";
             this.bbiUnCheck.Id = 11;
             this.bbiUnCheck.Name = "bbiUnCheck";
-            this.bbiUnCheck.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbilUnCheck_ItemClick);
+            this.bbiUnCheck.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiUnCheck_ItemClick);
             // 
             // bbiSync
             // 
@@ -214,7 +214,7 @@ namespace TORTANIX.Model.Sys
             this.Controls.Add(this.barDockControlTop);
             this.Name = "SyncDataForm";
             this.Text = "数据同步";
-            this.Shown += new System.EventHandler(this.ProjectListForm_Shown);
+            this.Shown += new System.EventHandler(this.SyncDataForm_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lueType)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.SyncGrid)).EndInit();

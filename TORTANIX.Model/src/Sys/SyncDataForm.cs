@@ -95,7 +95,7 @@ namespace TORTANIX.Model.Sys
         /// <summary>
         /// 显示时对数据检索和状态绑定。
         /// </summary>
-        private void ProjectListForm_Shown(object sender, EventArgs e)
+        private void SyncDataForm_Shown(object sender, EventArgs e)
         {
             this.BindStatus();
             this.BindData();
@@ -211,7 +211,7 @@ namespace TORTANIX.Model.Sys
         /// <summary>
         /// 反选事件。
         /// </summary>
-        private void bbilUnCheck_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbiUnCheck_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (DataSource == null) return;
             foreach (DataRow row in DataSource.Rows)
