@@ -485,14 +485,14 @@ namespace TORTANIX.Model.Sys
             }
 
             Application.DoEvents();
-            List<string> OrgId1 = (from row in table.AsEnumerable()
-                                   where !row["GUID"].ToString().Equals(ClientSession.OrganizationId, StringComparison.OrdinalIgnoreCase)
-                                   select string.Format("'{0}'", EscapeSql(row["GUID"]))
-                                ).ToList<string>();
+            List<string> otherGuids = (from row in table.AsEnumerable()
+                                       where !row["GUID"].ToString().Equals(ClientSession.OrganizationId, StringComparison.OrdinalIgnoreCase)
+                                       select string.Format("'{0}'", EscapeSql(row["GUID"]))
+                                    ).ToList<string>();
             if (table.TableName == "Organization")
                 BusinessDbUtil.ExecuteNonQuery(string.Format("DELETE FROM {0} ", table.TableName));//因为只能下一条Organization数据，应删除所有旧数据
             else
-                BusinessDbUtil.ExecuteNonQuery(string.Format("DELETE FROM {0} WHERE GUID IN({1})", table.TableName, string.Join(",", OrgId1)));
+                BusinessDbUtil.ExecuteNonQuery(string.Format("DELETE FROM {0} WHERE GUID IN({1})", table.TableName, string.Join(",", otherGuids)));
             Application.DoEvents();
             if (table.Columns.Contains("Id"))
             {
