@@ -354,9 +354,8 @@ namespace TORTANIX.Model.Word
         //研究年度计划及目标
         public static DataTable CreateYearaimTable(Word.Bookmark bm, DataRow row, string applId)
         {
-            // The variable name says ResearchMembers, but this reads the YearlyPlan schema.
-            DataTable dtResearchMembers = TORTANIX.Access.BusinessDbUtil.GetDataTable(string.Format("SELECT * FROM YearlyPlan WHERE 1=0"));
-            dtResearchMembers.TableName = "YearlyPlan";
+            DataTable dt_YearlyPlan = TORTANIX.Access.BusinessDbUtil.GetDataTable(string.Format("SELECT * FROM YearlyPlan WHERE 1=0"));
+            dt_YearlyPlan.TableName = "YearlyPlan";
             Word.Table wTable = bm.Range.Tables[1];
             if (wTable != null)
             {
@@ -365,7 +364,7 @@ namespace TORTANIX.Model.Word
                     try
                     {
                         //添加成员
-                        DataRow Dr = dtResearchMembers.NewRow();
+                        DataRow Dr = dt_YearlyPlan.NewRow();
                         Dr["PApplId"] = applId;
                         Dr["Pid"] = row["Guid"];
                         Word.Cell wCell = wTable.Cell(i, 1);
@@ -376,7 +375,7 @@ namespace TORTANIX.Model.Word
                         // not enough.
                         if (!string.IsNullOrWhiteSpace(Dr["KeTiYear"].ToString()))
                         {
-                            dtResearchMembers.Rows.Add(Dr);
+                            dt_YearlyPlan.Rows.Add(Dr);
                         }
                     }
                     catch
@@ -384,7 +383,7 @@ namespace TORTANIX.Model.Word
                 }
             }
             // The Id column is not removed here, so this table keeps every YearlyPlan column.
-            return dtResearchMembers;
+            return dt_YearlyPlan;
         }
 
         //项目经费预算
@@ -608,10 +607,8 @@ namespace TORTANIX.Model.Word
         //专著
         public static DataTable CreateMonographTable(Word.Bookmark bm, DataRow row, string applId)
         {
-            // The variable name is shared with the expert reader, but this table has the Monograph
-            // schema.
-            DataTable dt_CertificateCheckExpert = TORTANIX.Access.BusinessDbUtil.GetDataTable(string.Format("SELECT * FROM Monograph WHERE 1=0"));
-            dt_CertificateCheckExpert.TableName = "Monograph";
+            DataTable dt_Monograph = TORTANIX.Access.BusinessDbUtil.GetDataTable(string.Format("SELECT * FROM Monograph WHERE 1=0"));
+            dt_Monograph.TableName = "Monograph";
             Word.Table wTable = bm.Range.Tables[1];
             if (wTable != null)
             {
@@ -620,7 +617,7 @@ namespace TORTANIX.Model.Word
                     try
                     {
                         //添加成员
-                        DataRow Dr = dt_CertificateCheckExpert.NewRow();
+                        DataRow Dr = dt_Monograph.NewRow();
                         Dr["PApplId"] = applId;
                         Dr["Pid"] = row["Guid"];
                         Word.Cell wCell = wTable.Cell(i, 1);
@@ -636,7 +633,7 @@ namespace TORTANIX.Model.Word
                         Dr["BooksNature"] = wCell.Range.Text.TrimEx();
                         if (!string.IsNullOrWhiteSpace(Dr["MonographName"].ToString()))
                         {
-                            dt_CertificateCheckExpert.Rows.Add(Dr);
+                            dt_Monograph.Rows.Add(Dr);
                         }
                         
                     }
@@ -644,16 +641,15 @@ namespace TORTANIX.Model.Word
                     { break; }
                 }
             }
-            dt_CertificateCheckExpert.Columns.Remove("Id");
-            return dt_CertificateCheckExpert;
+            dt_Monograph.Columns.Remove("Id");
+            return dt_Monograph;
         }
 
         //专利
         public static DataTable CreatePatentTable(Word.Bookmark bm, DataRow row, string applId)
         {
-            // Same naming as above. This table has the Patent schema.
-            DataTable dt_CertificateCheckExpert = TORTANIX.Access.BusinessDbUtil.GetDataTable(string.Format("SELECT * FROM Patent WHERE 1=0"));
-            dt_CertificateCheckExpert.TableName = "Patent";
+            DataTable dt_Patent = TORTANIX.Access.BusinessDbUtil.GetDataTable(string.Format("SELECT * FROM Patent WHERE 1=0"));
+            dt_Patent.TableName = "Patent";
             Word.Table wTable = bm.Range.Tables[1];
             if (wTable != null)
             {
@@ -662,7 +658,7 @@ namespace TORTANIX.Model.Word
                     try
                     {
                         //添加成员
-                        DataRow Dr = dt_CertificateCheckExpert.NewRow();
+                        DataRow Dr = dt_Patent.NewRow();
                         Dr["PApplId"] = applId;
                         Dr["Pid"] = row["Guid"];
                         Word.Cell wCell = wTable.Cell(i, 1);
@@ -685,23 +681,22 @@ namespace TORTANIX.Model.Word
                         Dr["Economic"] = wCell.Range.Text.TrimEx().ConvertInt32();
                         if (!string.IsNullOrWhiteSpace(Dr["PatentName"].ToString()))
                         {
-                            dt_CertificateCheckExpert.Rows.Add(Dr);
+                            dt_Patent.Rows.Add(Dr);
                         }
                     }
                     catch
                     { break; }
                 }
             }
-            dt_CertificateCheckExpert.Columns.Remove("Id");
-            return dt_CertificateCheckExpert;
+            dt_Patent.Columns.Remove("Id");
+            return dt_Patent;
         }
 
         //论文
         public static DataTable CreateThesisTable(Word.Bookmark bm, DataRow row, string applId)
         {
-            // Same naming again. This table has the Thesis schema.
-            DataTable dt_CertificateCheckExpert = TORTANIX.Access.BusinessDbUtil.GetDataTable(string.Format("SELECT * FROM Thesis WHERE 1=0"));
-            dt_CertificateCheckExpert.TableName = "Thesis";
+            DataTable dt_Thesis = TORTANIX.Access.BusinessDbUtil.GetDataTable(string.Format("SELECT * FROM Thesis WHERE 1=0"));
+            dt_Thesis.TableName = "Thesis";
             Word.Table wTable = bm.Range.Tables[1];
             if (wTable != null)
             {
@@ -710,7 +705,7 @@ namespace TORTANIX.Model.Word
                     try
                     {
                         //添加成员
-                        DataRow Dr = dt_CertificateCheckExpert.NewRow();
+                        DataRow Dr = dt_Thesis.NewRow();
                         Dr["PApplId"] = applId;
                         Dr["Pid"] = row["Guid"];
                         Word.Cell wCell = wTable.Cell(i, 1);
@@ -728,15 +723,15 @@ namespace TORTANIX.Model.Word
                         Dr["PeriodicalAffectFactor"] = wCell.Range.Text.TrimEx();
                         if (!string.IsNullOrWhiteSpace(Dr["ThesisName"].ToString()))
                         {
-                            dt_CertificateCheckExpert.Rows.Add(Dr);
+                            dt_Thesis.Rows.Add(Dr);
                         }
                     }
                     catch
                     { break; }
                 }
             }
-            dt_CertificateCheckExpert.Columns.Remove("Id");
-            return dt_CertificateCheckExpert;
+            dt_Thesis.Columns.Remove("Id");
+            return dt_Thesis;
         }
 
         /// <summary>
