@@ -179,7 +179,7 @@ namespace TORTANIX.Model.Word
 
        
         /// <summary>
-        /// 国际合作与交流类
+        /// 成果登记表的研究人员
         /// </summary>
         /// <param name="bm"></param>
         /// <param name="row"></param>
@@ -241,7 +241,7 @@ namespace TORTANIX.Model.Word
             return dtResearchMembers;
         }
         /// <summary>
-        /// 院所青年课题申请书
+        /// 验收申请的研究人员
         /// </summary>
         /// <param name="bm"></param>
         /// <param name="row"></param>
@@ -297,7 +297,7 @@ namespace TORTANIX.Model.Word
         }
 
         /// <summary> 
-        /// 测绘地球科学与技术
+        /// 成果鉴定申请书的研究人员
         /// </summary>
         /// <param name="bm"></param>
         /// <param name="row"></param>
@@ -458,7 +458,7 @@ namespace TORTANIX.Model.Word
             return dt_Budget;
         }
 
-        ///院所青年经费
+        ///验收申请经费
         public static DataTable CreateProjectExportTable_YSSQ(Word.Bookmark bm, DataRow row, string applId)
         {
             DataTable dt_Budget = TORTANIX.Access.BusinessDbUtil.GetDataTable(string.Format("SELECT * FROM Budget WHERE 1=0"));
