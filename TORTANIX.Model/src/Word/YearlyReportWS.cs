@@ -43,7 +43,6 @@ namespace TORTANIX.Model.Word
             while (iterator.MoveNext())
             {
                 Microsoft.Office.Interop.Word.Bookmark bookmark = iterator.Current as Microsoft.Office.Interop.Word.Bookmark;
-                string name = bookmark.Name;
                 SetOtherValue(mainTable, r_Main, bookmark.Name, bookmark.Range.Text);
                 // Progress is reported as (bookmarks done, total). The call after the loop reports
                 // (total, total), so the caller always sees completion even when there are no
