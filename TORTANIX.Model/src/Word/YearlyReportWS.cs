@@ -151,16 +151,16 @@ namespace TORTANIX.Model.Word
                         r_Main[bookmark.Name] = LookupUtil.GetEnumValue(value, typeof(EnumResultLevel));
                         break;
                     case "ApplicationIndustry":
-                        string value2 = bookmark.Range.Text.TrimEx();
-                        r_Main[bookmark.Name] = LookupUtil.GetEnumValue(value2, typeof(EnumApplicationIndustry));
+                        string applicationIndustry = bookmark.Range.Text.TrimEx();
+                        r_Main[bookmark.Name] = LookupUtil.GetEnumValue(applicationIndustry, typeof(EnumApplicationIndustry));
                         break;
                     case "ProjectSource":
-                        string value3 = bookmark.Range.Text.TrimEx();
-                        r_Main[bookmark.Name] = LookupUtil.GetEnumValue(value3, typeof(EnumTaskSourceList));
+                        string projectSource = bookmark.Range.Text.TrimEx();
+                        r_Main[bookmark.Name] = LookupUtil.GetEnumValue(projectSource, typeof(EnumTaskSourceList));
                         break;
                     case "UnitProperty":
-                        string value4 = bookmark.Range.Text.TrimEx();
-                        r_Main[bookmark.Name] = LookupUtil.GetEnumValue(value4, typeof(EnumOrgPropertyList));
+                        string unitProperty = bookmark.Range.Text.TrimEx();
+                        r_Main[bookmark.Name] = LookupUtil.GetEnumValue(unitProperty, typeof(EnumOrgPropertyList));
                         break;
                     default:
                         // Any bookmark not named above is stored as plain text through
@@ -179,26 +179,26 @@ namespace TORTANIX.Model.Word
 
             DisposeResource();
 
-            System.Data.DataTable dataTable2;
+            System.Data.DataTable attachTable;
 
             string fName = ProjectDocManager.SaveDocument(fileName);
             System.IO.FileInfo file = new System.IO.FileInfo(fileName);
 
-            dataTable2 = BusinessDbUtil.GetDataTable("SELECT * FROM AttachFile WHERE 1=0");
-            dataTable2.TableName = "AttachFile";
+            attachTable = BusinessDbUtil.GetDataTable("SELECT * FROM AttachFile WHERE 1=0");
+            attachTable.TableName = "AttachFile";
 
-            System.Data.DataRow dr_Attach = dataTable2.NewRow();
+            System.Data.DataRow dr_Attach = attachTable.NewRow();
             SetAttachRow(dr_Attach, applId, r_Main["Guid"].ToString(), file.Extension, file.Name, fName);
 
-            dataTable2.Rows.Add(dr_Attach);
-            SetAttachListTable(attachListTable, dataTable2, applId, r_Main);
-            ds.Tables.Add(dataTable2);
+            attachTable.Rows.Add(dr_Attach);
+            SetAttachListTable(attachListTable, attachTable, applId, r_Main);
+            ds.Tables.Add(attachTable);
 
 
             // Same rule as in YearlyReportWS: Id is removed from both tables only after all rows
             // and the attachment list are built.
             mainTable.Columns.Remove("Id");
-            dataTable2.Columns.Remove("Id");
+            attachTable.Columns.Remove("Id");
             BusinessDbUtil.Save(ds);
 
         }
@@ -264,10 +264,10 @@ namespace TORTANIX.Model.Word
                 stream.Read(bytes, 0, bytes.Length);
                 stream.Flush();
 
-                using (System.IO.FileStream stream2 = new System.IO.FileStream(filePath, System.IO.FileMode.Create))
+                using (System.IO.FileStream targetStream = new System.IO.FileStream(filePath, System.IO.FileMode.Create))
                 {
-                    stream2.Write(bytes, 0, bytes.Length);
-                    stream2.Flush();
+                    targetStream.Write(bytes, 0, bytes.Length);
+                    targetStream.Flush();
                 }
             }
 
