@@ -53,7 +53,7 @@ namespace TORTANIX.Model
 
             // The trimmed text must equal a declared name; numeric text like "2" never matches and
             // falls to zero.
-            if (names.Cast<string>().Any(item => item.Equals(value.Trim(), StringComparison.OrdinalIgnoreCase)))
+            if (names.Any(item => item.Equals(value.Trim(), StringComparison.OrdinalIgnoreCase)))
             {
                 return Enum.Parse(enumType, value.Trim(), true);
             }
