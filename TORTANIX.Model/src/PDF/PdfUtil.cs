@@ -137,15 +137,10 @@ namespace TORTANIX.Model.PDF
                     // Close without saving: the source was opened read-only and only the exported
                     // PDF is kept.
                     object saveChanges = false;
-                    object paramMissing2 = Missing.Value;
-                    object paramMissing3 = Missing.Value;
-                    document.Close(ref saveChanges, ref paramMissing2, ref paramMissing3);
-                    object docomissing = false;
-                    object docomissing2 = Missing.Value;
-                    object docomissing3 = Missing.Value;
+                    document.Close(ref saveChanges, ref paramMissing, ref paramMissing);
                     // Quit also skips saving. If an earlier step throws, neither Close nor Quit
                     // runs, and the hidden Word process stays open.
-                    application.Quit(ref docomissing, ref docomissing2, ref docomissing3);
+                    application.Quit(ref saveChanges, ref paramMissing, ref paramMissing);
 
                     #endregion
 
