@@ -93,18 +93,18 @@ namespace TORTANIX.Model.Sys
         }
 
         /// <summary>
-        /// 显示时对数据检索和状态绑定。
+        /// 显示时对数据检索和类型绑定。
         /// </summary>
         private void SyncDataForm_Shown(object sender, EventArgs e)
         {
-            this.BindStatus();
+            this.BindTypes();
             this.BindData();
         }
 
         /// <summary>
-        /// 绑定状态下拉菜单。
+        /// 绑定类型（业务数据、基础数据）下拉菜单。
         /// </summary>
-        private void BindStatus()
+        private void BindTypes()
         {
             this.lueType.DisplayMember = "Name";
             this.lueType.ValueMember = "Value";
@@ -324,7 +324,7 @@ namespace TORTANIX.Model.Sys
         /// </summary>
         public void SyncOtherData()
         {
-            this.BindStatus();
+            this.BindTypes();
             this.BindData();
             bbiType.EditValue = "Business";
             this.RefreshData();
