@@ -1506,7 +1506,7 @@ namespace TORTANIX.Model.Unit
             this.Name = "PolicyDetailForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "政策研究";
-            this.Shown += new System.EventHandler(this.ProjectDetailForm_Shown);
+            this.Shown += new System.EventHandler(this.PolicyDetailForm_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             this.panelControl1.ResumeLayout(false);
             this.xtraTabPage4.ResumeLayout(false);

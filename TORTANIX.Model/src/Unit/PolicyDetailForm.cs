@@ -245,7 +245,7 @@ namespace TORTANIX.Model.Unit
         /// Data is loaded on Shown rather than in the constructor, so the window appears before the
         /// queries run.
         /// </summary>
-        private void ProjectDetailForm_Shown(object sender, EventArgs e)
+        private void PolicyDetailForm_Shown(object sender, EventArgs e)
         {
             BindData();
         }

@@ -1496,7 +1496,7 @@ namespace TORTANIX.Model.Unit
             Name = "PolicyPlanDetailForm";
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = "政策研究计划书";
-            Shown += new System.EventHandler(ProjectDetailForm_Shown);
+            Shown += new System.EventHandler(PolicyPlanDetailForm_Shown);
             ((System.ComponentModel.ISupportInitialize)(panelControl1)).EndInit();
             panelControl1.ResumeLayout(false);
             xtraTabPage4.ResumeLayout(false);

@@ -250,7 +250,7 @@ namespace TORTANIX.Model.Unit
             }
         }
 
-        private void ProjectDetailForm_Shown(object sender, EventArgs e)
+        private void PolicyPlanDetailForm_Shown(object sender, EventArgs e)
         {
             BindData();
         }

@@ -1319,7 +1319,7 @@ namespace TORTANIX.Model.Unit
             this.Name = "ProjectPlanDetailForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "委级课题计划书";
-            this.Shown += new System.EventHandler(this.ProjectDetailForm_Shown);
+            this.Shown += new System.EventHandler(this.ProjectPlanDetailForm_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             this.panelControl1.ResumeLayout(false);
             this.xtraTabPage4.ResumeLayout(false);

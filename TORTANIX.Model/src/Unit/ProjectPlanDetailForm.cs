@@ -266,7 +266,7 @@ namespace TORTANIX.Model.Unit
         /// BindData runs here rather than in the constructor, so the window appears before the
         /// queries start.
         /// </summary>
-        private void ProjectDetailForm_Shown(object sender, EventArgs e)
+        private void ProjectPlanDetailForm_Shown(object sender, EventArgs e)
         {
             BindData();
         }

@@ -261,7 +261,7 @@ namespace TORTANIX.Model.Unit {
         /// Data is loaded on Shown rather than in the constructor. The form appears first, and the
         /// grid columns already exist when their tables arrive.
         /// </summary>
-        private void ProjectDetailForm_Shown(object sender, EventArgs e) {
+        private void ResultDetailForm_Shown(object sender, EventArgs e) {
             this.BindData();
         }
 

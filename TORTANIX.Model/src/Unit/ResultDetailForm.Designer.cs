@@ -1772,7 +1772,7 @@ namespace TORTANIX.Model.Unit
             this.Name = "ResultDetailForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "成果登记";
-            this.Shown += new System.EventHandler(this.ProjectDetailForm_Shown);
+            this.Shown += new System.EventHandler(this.ResultDetailForm_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.teResultName.Properties)).EndInit();
