@@ -39,8 +39,8 @@ namespace TORTANIX.Model.Unit
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
         private DataTable ProjectTable
         {
-            get { return this.al; }
-            set { this.al = value; }
+            get { return this.projectTable; }
+            set { this.projectTable = value; }
         }
 
         private LabelControl labelControl2;
@@ -52,8 +52,8 @@ namespace TORTANIX.Model.Unit
         private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
         private DataTable AttachTable
         {
-            get { return this.am; }
-            set { this.am = value; }
+            get { return this.attachTable; }
+            set { this.attachTable = value; }
         }
 
         private SimpleButton btnAttachBrowse;
@@ -64,8 +64,8 @@ namespace TORTANIX.Model.Unit
         private BarDockControl barDockControlRight;
         private BarButtonItem bbiDelete;
         private PopupMenu popupMenu;
-        private DataTable al;
-        private DataTable am;
+        private DataTable projectTable;
+        private DataTable attachTable;
 
         protected override void Dispose(bool disposing)
         {
