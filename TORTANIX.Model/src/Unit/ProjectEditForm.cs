@@ -703,7 +703,7 @@ namespace TORTANIX.Model.Unit
                     break;
                 case ProjectType.ChengguoJianding:
                     {
-                        ResultCheck planApply = new ResultCheck(filePath);
+                        ResultCheck resultCheck = new ResultCheck(filePath);
                         DataTable mainTable = null;
                         Action<int, int> callback = (percent, total) =>
                                                         {
@@ -737,12 +737,12 @@ namespace TORTANIX.Model.Unit
                                                                 }
                                                              }
                                                         };
-                        planApply.Parse(ref mainTable, _parentOrgId, filePath, callback, ((int)projectTye).ToString(), AttachTable);
+                        resultCheck.Parse(ref mainTable, _parentOrgId, filePath, callback, ((int)projectTye).ToString(), AttachTable);
                     }
                     break;
                 case ProjectType.ChengguoDengji:
                     {
-                        TecalResult planApply = new TecalResult(filePath);
+                        TecalResult tecalResult = new TecalResult(filePath);
                         DataTable mainTable = null;
                         Action<int, int> callback = (percent, total) =>
                                                         {
@@ -777,13 +777,13 @@ namespace TORTANIX.Model.Unit
                                                                 }
                                                              }
                                                         };
-                        planApply.Parse(ref mainTable, _parentOrgId, filePath, callback, ((int)projectTye).ToString(), AttachTable);
+                        tecalResult.Parse(ref mainTable, _parentOrgId, filePath, callback, ((int)projectTye).ToString(), AttachTable);
                     }
                     break;
 
                 case ProjectType.YanshouShengqing:
                     {
-                        CheckApply policy = new CheckApply(filePath);
+                        CheckApply checkApply = new CheckApply(filePath);
                         DataTable mainTable = null;
                         Action<int, int> callback = (percent, total) =>
                                                         {
@@ -819,12 +819,12 @@ namespace TORTANIX.Model.Unit
                                                                 }
                                                              }
                                                         };
-                        policy.Parse(ref mainTable, _parentOrgId, filePath, callback, ((int)projectTye).ToString(), AttachTable);
+                        checkApply.Parse(ref mainTable, _parentOrgId, filePath, callback, ((int)projectTye).ToString(), AttachTable);
                     }
                     break;
                 case ProjectType.YearlyReport:
                     {
-                        YearlyReport policy = new YearlyReport(filePath);
+                        YearlyReport yearlyReport = new YearlyReport(filePath);
                         DataTable mainTable = null;
                         Action<int, int> callback = (percent, total) =>
                                                             {
@@ -856,12 +856,12 @@ namespace TORTANIX.Model.Unit
                                                                     }
                                                                 }
                                                             };
-                        policy.Parse(ref mainTable, _parentOrgId, filePath, callback, ((int)projectTye).ToString(), AttachTable);
+                        yearlyReport.Parse(ref mainTable, _parentOrgId, filePath, callback, ((int)projectTye).ToString(), AttachTable);
                     }
                     break;
                 case ProjectType.WeiShengZhengCeCheckApply: //卫生政策验收申请
                     {
-                        CheckApplyWS policy = new CheckApplyWS(filePath);
+                        CheckApplyWS checkApplyWS = new CheckApplyWS(filePath);
                         DataTable mainTable = null;
                         Action<int, int> callback = (percent, total) =>
                         {
@@ -893,12 +893,12 @@ namespace TORTANIX.Model.Unit
                                 }
                             }
                         };
-                        policy.Parse(ref mainTable, _parentOrgId, filePath, callback, ((int)projectTye).ToString(), AttachTable);
+                        checkApplyWS.Parse(ref mainTable, _parentOrgId, filePath, callback, ((int)projectTye).ToString(), AttachTable);
                     }
                     break;
                 case ProjectType.WeiShengZhengCeYearlyReport://卫生政策期中报告
                     {
-                        YearlyReportWS policy = new YearlyReportWS(filePath);
+                        YearlyReportWS yearlyReportWS = new YearlyReportWS(filePath);
                         DataTable mainTable = null;
                         Action<int, int> callback = (percent, total) =>
                         {
@@ -930,7 +930,7 @@ namespace TORTANIX.Model.Unit
                                 }
                             }
                         };
-                        policy.Parse(ref mainTable, _parentOrgId, filePath, callback, ((int)projectTye).ToString(), AttachTable);
+                        yearlyReportWS.Parse(ref mainTable, _parentOrgId, filePath, callback, ((int)projectTye).ToString(), AttachTable);
                     }
                     break;
             }
