@@ -1182,10 +1182,10 @@ namespace TORTANIX.Model.Unit
                         }
                     }
                     //获取以‘\’隔开的最后一个字符串，即文件名  
-                    string tableName = path.Substring(path.LastIndexOf("\\") + 1);
+                    string orgFileName = path.Substring(path.LastIndexOf("\\") + 1);
                     string docGuid = devKey.Substring(devKey.LastIndexOf("\\") + 1);
                     agent["MimeType"] = extension;
-                    agent["OrgFileName"] = tableName;
+                    agent["OrgFileName"] = orgFileName;
                     agent["FileName"] = docGuid;
                     agent.Bytes = TallaTor.Uitity.Util.ObjectUtil.Serialize(dicByte);
                     var file = agent.Do<object>() as Tuple<string, bool>;
@@ -1194,7 +1194,7 @@ namespace TORTANIX.Model.Unit
                     // place.
                     var result = BusinessDbUtil.ExecuteScalar(
                         string.Format(@"insert into AttachFile (ModelType,DataId,MimeType,FileName,OrgFileName,Path,IsNew,IsMain,CreateOn,CreateBy) values(12,'{0}','{1}','{2}','{3}','..\Xml\Document\admin',0,0,'{4}',1)",
-                                      Convert.ToString(agent["ProjectId"]).Replace("'", "''"), extension.Replace("'", "''"), docGuid.Replace("'", "''"), tableName.Replace("'", "''"), DateTime.Now));
+                                      Convert.ToString(agent["ProjectId"]).Replace("'", "''"), extension.Replace("'", "''"), docGuid.Replace("'", "''"), orgFileName.Replace("'", "''"), DateTime.Now));
                    
                 }
                 TallaTor.Controls.MsgBox.Show("上传成功！", "提示");
