@@ -214,7 +214,7 @@ namespace TORTANIX.Model.Unit
             DataRow dr = MemberTable.NewRow();
             // New member rows get a fixed PApplId and are tied to this project through PID.
             // Researcher defaults to 1 and Participant to 0.
-            dr["PApplId"] = 2;
+            dr["PApplId"] = (int)EnumApplyFormCatetory.PolicyResearch;
             dr["Researcher"] = "1";
             dr["Participant"] = "0";
             dr["PID"] = ProjectId;
@@ -393,7 +393,7 @@ namespace TORTANIX.Model.Unit
             DataRow dr = TitleTable.NewRow();
             // New budget rows carry the same fixed PApplId as member rows, and PID links them to
             // this project.
-            dr["PApplId"] = 2;
+            dr["PApplId"] = (int)EnumApplyFormCatetory.PolicyResearch;
             dr["PID"] = ProjectId;
             TitleTable.Rows.Add(dr);
             this.TitleGrid.RefreshDataSource();

@@ -219,7 +219,7 @@ namespace TORTANIX.Model.Unit
         private void bbiAdd_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             DataRow row = MemberTable.NewRow();
-            row["PApplId"] = 9;
+            row["PApplId"] = (int)EnumApplyFormCatetory.ZhengceYanjiuPlan;
             // A new member starts checked as a main researcher and unchecked as a participant.
             row["Researcher"] = "1";
             row["Participant"] = "0";
@@ -361,7 +361,7 @@ namespace TORTANIX.Model.Unit
         private void bbiAddKt_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             DataRow row = TitleTable.NewRow();
-            row["PApplId"] = 9;
+            row["PApplId"] = (int)EnumApplyFormCatetory.ZhengceYanjiuPlan;
             row["PID"] = ProjectId;
             TitleTable.Rows.Add(row);
 

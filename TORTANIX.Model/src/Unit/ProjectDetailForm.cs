@@ -1893,7 +1893,7 @@ namespace TORTANIX.Model.Unit
             // ties it to the current project, so it is picked up by the PID query on the next
             // load.
             DataRow dr = MemberTable.NewRow();
-            dr["PApplId"] = 1;
+            dr["PApplId"] = (int)EnumApplyFormCatetory.BureauLevelProject;
             dr["Researcher"] = "1";
             dr["Participant"] = "0";
             dr["PID"] = ProjectId;
@@ -2059,7 +2059,7 @@ namespace TORTANIX.Model.Unit
             // PID links the budget line to this project. The remaining columns start empty until
             // edited in the grid.
             DataRow dr = TitleTable.NewRow();
-            dr["PApplId"] = 1;
+            dr["PApplId"] = (int)EnumApplyFormCatetory.BureauLevelProject;
             dr["PID"] = ProjectId;
             TitleTable.Rows.Add(dr);
             TitleGrid.RefreshDataSource();
@@ -2087,7 +2087,7 @@ namespace TORTANIX.Model.Unit
         {
             // PID links the yearly plan row to this project.
             DataRow dr = YearTable.NewRow();
-            dr["PApplId"] = 1;
+            dr["PApplId"] = (int)EnumApplyFormCatetory.BureauLevelProject;
             dr["PID"] = ProjectId;
             YearTable.Rows.Add(dr);
             YearGrid.RefreshDataSource();

@@ -362,7 +362,7 @@ namespace TORTANIX.Model.Unit
         {
             DataRow row = TitleTable.NewRow();
             // PID ties the budget row to this plan, the same way as for member rows.
-            row["PApplId"] = 8;
+            row["PApplId"] = (int)EnumApplyFormCatetory.JujiKeTiPlan;
             row["PID"] = this.ProjectId;
             this.TitleTable.Rows.Add(row);
             this.TitleGrid.RefreshDataSource();
@@ -388,7 +388,7 @@ namespace TORTANIX.Model.Unit
         {
             DataRow row = YearTable.NewRow();
             // PID ties the yearly row to this plan, the same way as for member rows.
-            row["PApplId"] = 8;
+            row["PApplId"] = (int)EnumApplyFormCatetory.JujiKeTiPlan;
             row["PID"] = this.ProjectId;
             this.YearTable.Rows.Add(row);
             this.YearGrid.RefreshDataSource();

@@ -222,7 +222,7 @@ namespace TORTANIX.Model.Unit {
             // A new member is linked to this result through PID, the same key BindData filters on,
             // so it reappears on the next load. PApplId, Researcher and Participant are fixed
             // values set before the row is added.
-            row["PApplId"] = 4;
+            row["PApplId"] = (int)EnumApplyFormCatetory.ResultRegister;
             row["Researcher"] = "1";
             row["Participant"] = "0";
             row["PID"] = this.ProjectId;
@@ -401,7 +401,7 @@ namespace TORTANIX.Model.Unit {
             // An expert row gets the same PApplId and PID link as a member row, but no Researcher
             // or Participant values.
             var row = this.AssginTable.NewRow();
-            row["PApplId"] = 4;
+            row["PApplId"] = (int)EnumApplyFormCatetory.ResultRegister;
             row["PID"] = this.ProjectId;
             this.AssginTable.Rows.Add(row);
 
