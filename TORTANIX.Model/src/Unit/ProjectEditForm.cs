@@ -963,9 +963,9 @@ namespace TORTANIX.Model.Unit
             // A negative handle means no data row is focused (an empty grid, or a group or
             // new-item row). The same check guards both the menu item and the link click.
             if (AttachGrid.MainGridView.FocusedRowHandle < 0) return;
-            var drv = AttachGrid.MainGridView.GetDataRow(AttachGrid.MainGridView.FocusedRowHandle);
-            if(drv!=null)
-            AttachTable.Rows.Remove(drv);
+            var row = AttachGrid.MainGridView.GetDataRow(AttachGrid.MainGridView.FocusedRowHandle);
+            if(row!=null)
+            AttachTable.Rows.Remove(row);
         }
     }
 }
