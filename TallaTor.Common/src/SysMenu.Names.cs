@@ -37,10 +37,6 @@ namespace TallaTor.Common
             set { this.assemblyName = value; }
         }
 
-        /// <summary>
-        /// Unlike the other properties, this one and CommandName access their fields without the
-        /// this prefix, with the same effect.
-        /// </summary>
         private string implFullTypeName;
         /// <summary>
         /// 实现类全类名。
